@@ -1,0 +1,118 @@
+using System;
+using System.Reflection;
+using OBTEDEX.Data;
+using OBTEDEX.PublicData.Enumeration;
+using OBTEDEX.SqlLite;
+using OBTEDEX.Util.Extension;
+using OBTEDEX.Util.Log;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.Model.ModelEnum;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+
+namespace OBTEDEX.WindowsPOS.LocalBussiness
+{
+    /// <summary>
+    /// Base class for the local business classes. It provides database access and the uniform
+    /// AjaxResult builders.
+    /// </summary>
+    public class BaseBusiness
+    {
+
+        /// <summary>
+        /// Each access asks the factory for a helper on the SQLite connection string.
+        /// </summary>
+        protected IDbHelper DbHelper
+        {
+            get { return DbHelperFactory.GetHelper(CurrentDbType.SqlLite, CommomData.ConnectionString); }
+        }
+
+        /// <summary>
+        /// Each access calls the factory again. The subclasses use this for all reads and writes.
+        /// </summary>
+        protected IBaseManager BaseManagerHelper
+        {
+            get { return DbHelperFactory.GetBaseManager(); }
+        }
+
+        public bool InsertModel<T>(T t) where T : class
+        {
+            // A "database does not exist" exception is thrown when the table check returns false.
+            if (SqlLite.Datainitializate.IsTableCreated())
+            {
+                return SqlLite.Datainitializate.RebuilTable(Assembly.Load("OBTEDEX.WindowsPOS.Model"));
+            }
+            else
+            {
+                throw new Exception("数据库不存在！");
+            }
+        }
+
+        /// <summary>
+        /// The code comes from the success enum value and the message is empty, so callers can tell
+        /// success by type or by code.
+        /// </summary>
+        protected AjaxResult<T> Success<T>(T t)
+        {
+            var _result = new AjaxResult<T>
+            {
+                type = ResultType.success,
+                code = ResultType.success.ToInt(),
+                message = string.Empty,
+                resultdata = t
+            };
+            return _result;
+        }
+
+        /// <summary>
+        /// The code comes from the error enum value and the message is the exception text. Nothing
+        /// is logged here.
+        /// </summary>
+        protected AjaxResult<T> Error<T>(Exception ex, T t)
+        {
+            var _result = new AjaxResult<T>
+            {
+                type = ResultType.error,
+                code = ResultType.error.ToInt(),
+                message = ex.Message,
+                resultdata = t
+            };
+            return _result;
+        }
+
+        /// <summary>
+        /// 返回错误信息 适用于 catch(Exception error){return error<type>(e.Message,0,null);}
+        /// </summary>
+        /// <typeparam name="T">返回结果数据类型</typeparam>
+        /// <param name="message">提示信息</param>
+        /// <param name="code">状态码</param>
+        /// <param name="data">返回结果数据</param>
+        /// <returns></returns>
+        protected virtual AjaxResult<T> Error<T>(string message, int code, T data)
+        {
+            return new AjaxResult<T> { type = ResultType.error, code = code, message = message, resultdata = data };
+        }
+
+        /// <summary>
+        /// 返回错误信息 适用于 catch(Exception error){return error<type>(e,typeof(提出报错位置的类名));}
+        /// </summary>
+        /// <typeparam name="T">返回结果数据类型</typeparam>
+        /// <param name="ex">异常信息</param>
+        /// <param name="type">typeof(报错位置的类名)</param>
+        /// <param name="data">返回结果数据</param>
+        /// <returns></returns>
+        protected virtual AjaxResult<T> Error<T>(Exception ex, Type type, T data)
+        {
+            //由于统一异常捕获机制已经在CI层（Interface层）之后，在这里记录一下Log。
+            //可能堆栈会显示到是在这条日志记录，具体错误类及方法请看日志内容。
+            LogFactory.GetLogger(type).Error(ex);
+            // code is not set here, so it keeps the int default of 0, unlike the other Error
+            // overload, which sets ResultType.error.
+            return new AjaxResult<T>
+            {
+                type = ResultType.error,
+                message = ex.Message,
+                resultdata = data
+            };
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using OBTEDEX.WindowsPOS.Interface;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Model.ReturnModel;
+
+namespace OBTEDEX.WindowsPOS.LocalBussiness
+{
+    /// <summary>
+    /// 类说明：品牌管理
+    /// </summary>
+    public class BrandBusiness : BaseBusiness, IBrandBusiness
+    {
+        /// <summary>
+        /// 删除品牌信息
+        /// </summary>
+        /// <param name="KeyValue">品牌编号</param>
+        public AjaxResult<bool> RemoveBrand(long KeyValue)
+        {
+            // Any exception from the delete reaches the caller. Success is returned only when the
+            // delete completed.
+            try
+            {
+                BaseManagerHelper.Delete<base_brandEntity>(KeyValue);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+
+            return Success(true);
+        }
+
+        /// <summary>
+        /// 保存品牌信息
+        /// </summary>
+        /// <param name="brand">品牌信息</param>
+        public AjaxResult<CreateCommodityBrandParam> SaveBrand(base_brandEntity brand)
+        {
+            try
+            {
+                // Saving deletes any row with this brand_id and then inserts the entity, so a save
+                // works as an insert-or-replace keyed on brand_id.
+                BaseManagerHelper.Delete<base_brandEntity>(brand.brand_id);
+                BaseManagerHelper.AddEntity<base_brandEntity>(brand);
+                return Success(new CreateCommodityBrandParam { brand = brand });
+            }
+            catch (Exception ex)
+            {
+                // Save failures come back as an error result. RemoveBrand differs: its exceptions
+                // reach the caller.
+                return Error<CreateCommodityBrandParam>(ex, null);
+            }
+
+        }
+    }
+}

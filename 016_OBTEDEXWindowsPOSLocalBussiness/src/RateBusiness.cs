@@ -1,0 +1,57 @@
+using System;
+using OBTEDEX.WindowsPOS.Interface;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.Model.ReturnModel;
+
+namespace OBTEDEX.WindowsPOS.LocalBussiness
+{
+    /// <summary>
+    /// 类说明：汇率
+    /// </summary>
+    public class RateBusiness : BaseBusiness, IRateBusiness
+    {
+        /// <summary>
+        /// 删除汇率信息
+        /// </summary>
+        /// <param name="KeyValue">汇率编号</param>
+        public AjaxResult<bool> RemoveRate(long KeyValue)
+        {
+            // Any exception from the delete reaches the caller. Success is returned only when the
+            // delete completed.
+            try
+            {
+                BaseManagerHelper.Delete<base_rateEntity>(KeyValue);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+
+            return Success(true);
+        }
+
+        /// <summary>
+        /// 保存汇率信息
+        /// </summary>
+        /// <param name="rate">汇率信息</param>
+        public AjaxResult<CreateCommodityRateParam> SaveRate(base_rateEntity rate)
+        {
+            try
+            {
+                // Saving deletes any row with this rate_id and then inserts the entity, so a save
+                // works as an insert-or-replace keyed on rate_id.
+                BaseManagerHelper.Delete<base_rateEntity>(rate.rate_id);
+                BaseManagerHelper.AddEntity<base_rateEntity>(rate);
+                return Success(new CreateCommodityRateParam { rate = rate });
+            }
+            catch (Exception ex)
+            {
+                // Save failures come back as an error result. RemoveRate differs: its exceptions
+                // reach the caller.
+                return Error<CreateCommodityRateParam>(ex, null);
+            }
+
+        }
+    }
+}

@@ -1,0 +1,233 @@
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using OBTEDEX.PublicData.Enumeration;
+using OBTEDEX.Util;
+using OBTEDEX.Util.Extension;
+using OBTEDEX.WindowsPOS.Model;
+using ManagerHelper = OBTEDEX.Data.DbHelperFactory;
+using OBTEDEX.WindowsPOS.Model.ViewModel;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Interface;
+
+namespace OBTEDEX.WindowsPOS.LocalBussiness
+{
+    /// <summary>
+    /// Business logic for suppliers. Add and Edit also store one contact person, and return both
+    /// entities together.
+    /// </summary>
+    public class SupplierBusiness : BaseBusiness, ISupplierBusiness
+    {
+
+        /// <summary>
+        /// 删除供应商
+        /// </summary>
+        /// <param name="BaseSupplierID"></param>
+        /// <returns></returns>
+        public AjaxResult<bool> RemoveBaseSupplier(List<long> BaseSupplierID)
+        {
+            try
+            {
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplierID);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Success(true);
+        }
+
+        /// <summary>
+        /// 新增供应商
+        /// </summary>
+        /// <param name="BaseSupplier"></param>
+        /// <param name="SupplierLinkman"></param>
+        /// <returns></returns>
+        public AjaxResult<OpreateBaseSupplierParam> AddBaseSupplier(base_supplierEntity BaseSupplier, base_supplier_linkmanEntity SupplierLinkman)
+        {
+            // Unlike the contact-person methods, failures here come back as an error result
+            // through Error(ex, data) instead of being thrown.
+            try
+            {
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplier.supplier_cat_id);
+                BaseManagerHelper.AddEntity(BaseSupplier);
+                // The contact is replaced by linkman_id in the same way, after the supplier row.
+                // If this step fails, the supplier changes above are already written.
+                BaseManagerHelper.Delete<base_supplier_linkmanEntity>(SupplierLinkman.linkman_id);
+                BaseManagerHelper.AddEntity(SupplierLinkman);
+                return Success(new OpreateBaseSupplierParam { BaseSupplier = BaseSupplier, SupplierLinkman = SupplierLinkman });
+            }
+            catch (Exception ex)
+            {
+                return Error(ex, null as OpreateBaseSupplierParam);
+            }
+        }
+
+        /// <summary>
+        /// 修改供应商
+        /// </summary>
+        /// <param name="BaseSupplier"></param>
+        /// <param name="SupplierLinkman"></param>
+        /// <returns></returns>
+        public AjaxResult<OpreateBaseSupplierParam> EditBaseSupplier(base_supplierEntity BaseSupplier, base_supplier_linkmanEntity SupplierLinkman)
+        {
+            try
+            {
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplier.supplier_cat_id);
+                BaseManagerHelper.AddEntity(BaseSupplier);
+                BaseManagerHelper.Delete<base_supplier_linkmanEntity>(SupplierLinkman.linkman_id);
+                BaseManagerHelper.AddEntity(SupplierLinkman);
+                return Success(new OpreateBaseSupplierParam { BaseSupplier = BaseSupplier, SupplierLinkman = SupplierLinkman });
+            }
+            catch (Exception ex)
+            {
+                return Error(ex, null as OpreateBaseSupplierParam);
+            }
+        }
+
+        /// <summary>
+        /// 停用供应商
+        /// </summary>
+        /// <param name="BaseSupplierID"></param>
+        /// <returns></returns>
+        public AjaxResult<bool> StopBaseSupplier(List<long> BaseSupplierID)
+        {
+            try
+            {
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplierID);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Success(true);
+        }
+
+        /// <summary>
+        /// 启用供应商
+        /// </summary>
+        /// <param name="BaseSupplierID"></param>
+        /// <returns></returns>
+        public AjaxResult<bool> StartBaseSupplier(List<long> BaseSupplierID)
+        {
+            try
+            {
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplierID);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Success(true);
+        }
+
+        /// <summary>
+        /// 分页获取供应商
+        /// </summary>
+        /// <param name="pagination"></param>
+        /// <param name="queryJson"></param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<base_supplierEntity>> BaseSupplierPageList(Pagination pagination, string queryJson)
+        {
+            // This method has no try block, so a bad query or a database error reaches the caller
+            // as an exception.
+            PaginationResult<base_supplierEntity> expression = new PaginationResult<base_supplierEntity>();
+
+            var query = Json.ToJObject(queryJson);
+            // "1=1" is always true, so each optional filter below can simply append " and ..." no
+            // matter which others are present.
+            string whereSql = "1=1";
+            if (query != null)
+            {
+                if (query["orgId"] != null && query["orgId"].ToLong() > 0)
+                {
+                    whereSql += string.Format(" and org_id = {0}", query["orgId"].ToLong());
+                }
+                if (query["keyword"] != null && query["keyword"].ToString() != "")
+                {
+                    // Single quotes are doubled so that the keyword stays inside the SQL string
+                    // literal. For example, O'Neil becomes O''Neil. The % signs make it a
+                    // contains-match.
+                    whereSql += string.Format(" and supplier_name like '%{0}%'", query["keyword"].ToString().Replace("'", "''"));
+                }
+                if (query["tel"] != null && query["tel"].ToString() != "")
+                {
+                    whereSql += string.Format(" and supplier_tel like '%{0}%'", query["tel"].ToString().Replace("'", "''"));
+                }
+                if (query["supplier_cat_id"] != null && query["supplier_cat_id"].ToLong() > 0)
+                {
+                    whereSql += string.Format(" and supplier_cat_id ={0}", query["supplier_cat_id"].ToLong());
+                }
+            }
+            // Every matching row is loaded, and paging is then done in memory, so memory use grows
+            // with the size of the filtered result.
+            List<base_supplierEntity> BaseSupplierList = BaseManagerHelper.GetListWhere<base_supplierEntity>(whereSql);
+            // The total is counted before slicing, so records is the full match count rather than
+            // the page size.
+            pagination.records = BaseSupplierList.Count();
+            // page is 1-based. For example, page 3 with rows 20 skips 40 rows and takes the next
+            // 20. Page 0 gives a negative skip, which Skip treats as zero.
+            BaseSupplierList = BaseSupplierList.Skip(pagination.rows * (pagination.page - 1)).Take(pagination.rows).ToList();
+            expression = new PaginationResult<base_supplierEntity>
+            {
+                data = BaseSupplierList,
+                page = pagination.page,
+                rows = pagination.rows,
+                records = pagination.records
+            };
+            return Success(expression);
+        }
+
+        /// <summary>
+        /// 不分页列表
+        /// </summary>
+        /// <param name="queryJson"></param>
+        /// <returns></returns>
+        public AjaxResult<IEnumerable<base_supplierEntity>> BaseSupplierList(string queryJson)
+        {
+            try
+            {
+                var query = Json.ToJObject(queryJson);
+                // These are the same filters as the paged list, but the whole match set is
+                // returned.
+                string whereSql = "1=1";
+                if (query != null)
+                {
+                    if (query["orgId"] != null && query["orgId"].ToLong() > 0)
+                    {
+                        whereSql += string.Format(" and org_id = {0}", query["orgId"].ToLong());
+                    }
+                    if (query["keyword"] != null && query["keyword"].ToString() != "")
+                    {
+                        whereSql += string.Format(" and supplier_name like '%{0}%'", query["keyword"].ToString().Replace("'", "''"));
+                    }
+                    if (query["tel"] != null && query["tel"].ToString() != "")
+                    {
+                        whereSql += string.Format(" and supplier_tel like '%{0}%'", query["tel"].ToString().Replace("'", "''"));
+                    }
+                    if (query["supplier_cat_id"] != null && query["supplier_cat_id"].ToLong() > 0)
+                    {
+                        whereSql += string.Format(" and supplier_cat_id ={0}", query["supplier_cat_id"].ToLong());
+                    }
+                }
+                List<base_supplierEntity> BaseSupplierList = BaseManagerHelper.GetListWhere<base_supplierEntity>(whereSql);
+                return Success<IEnumerable<base_supplierEntity>>(BaseSupplierList);
+            }
+            catch (Exception ex)
+            {
+                return Error(ex, null as IEnumerable<base_supplierEntity>);
+            }
+        }
+
+        /// <summary>
+        /// 根据供应商联系人查询供应商
+        /// </summary>
+        /// <param name="queryJson"></param>
+        /// <returns></returns>
+        public AjaxResult<IEnumerable<SupplierInfoViewModel>> BaseSupplierInfo(string queryJson)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+using OBTEDEX.WindowsPOS.Interface;
+using OBTEDEX.WindowsPOS.Model; 
+
+namespace OBTEDEX.WindowsPOS.LocalBussiness
+{
+    public partial class UserBusiness : IUserBusiness 
+    {
+    }
+}
