@@ -53,7 +53,7 @@ namespace OBTEDEX.Updater
 
                 Logs.Logger.Instance.Info("更新成功");
 
-                if (!ProcessHelper.StartProcess($"{MainApplicationPath}\\{MainApplicationName}", MainApplicationProcessName,""))
+                if (!ProcessHelper.StartProcess(System.IO.Path.Combine(MainApplicationPath, MainApplicationName), MainApplicationProcessName,""))
                 {
                     if (MessageBox.Show("您好！启动主程序失败，请手动启动主程序，谢谢！", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
 
@@ -94,7 +94,7 @@ namespace OBTEDEX.Updater
                if (e.Error != null)
                {
 
-                   if (!ProcessHelper.StartProcess($"{MainApplicationPath}\\{MainApplicationName}", MainApplicationProcessName, ""))
+                   if (!ProcessHelper.StartProcess(System.IO.Path.Combine(MainApplicationPath, MainApplicationName), MainApplicationProcessName, ""))
                    {
                        if (MessageBox.Show("您好！启动主程序失败，请手动启动主程序，谢谢！", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
 
@@ -210,7 +210,7 @@ namespace OBTEDEX.Updater
                 else
                     Logs.Logger.Instance.Error(e.Message, e);
 
-                if (!ProcessHelper.StartProcess($"{MainApplicationPath}\\{MainApplicationName}", MainApplicationProcessName, ""))
+                if (!ProcessHelper.StartProcess(System.IO.Path.Combine(MainApplicationPath, MainApplicationName), MainApplicationProcessName, ""))
                 {
                     if (MessageBox.Show("您好！启动主程序失败，请手动启动主程序，谢谢！", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
                     {

@@ -34,7 +34,8 @@ namespace OBTEDEX.Updater.Com
                 var value = 0;
                 // Connected only when the API call succeeds and the flags it fills in are not 32.
                 // The initial 0 only matters if the call fails.
-                return InternetGetConnectedState(out value, 0) && (value != 32);
+                try { return InternetGetConnectedState(out value, 0) && (value != 32); }
+                catch (DllNotFoundException) { return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable(); }//非Windows无wininet
             }
         }
         #endregion
