@@ -12,9 +12,9 @@ namespace OBTEDEX.SqlLite
     public static class Datainitializate
     {
         /// <summary>
-        /// 数据库文件：默认放在程序目录下
+        /// 数据库文件：默认放在程序目录下（后台替身、测试可指向自己的文件）
         /// </summary>
-        public static string DataBaseFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OBTEDEX.db");
+        public static string DataBaseFile { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OBTEDEX.db");
 
         /// <summary>
         /// 获得数据库连接字符串
