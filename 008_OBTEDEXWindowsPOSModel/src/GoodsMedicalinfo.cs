@@ -10,7 +10,7 @@ namespace OBTEDEX.WindowsPOS.Model
     /*
      * 商品与有效成分的联系表
 	*/
-    [TableAttribute("GoodsMedicalinfo", true, true)]
+    [OBTEDEX.SqlLite.Attributes.TableAttribute("GoodsMedicalinfo", true, true)]
     public class GoodsMedicalinfo
     {
         #region 属性

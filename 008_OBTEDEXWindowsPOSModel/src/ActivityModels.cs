@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using OBTEDEX.Util.JsonConverters;
+
+namespace OBTEDEX.WindowsPOS.Model
+{
+    /// <summary>
+    /// 商品促销活动（活动主表、适用门店、活动商品）
+    /// </summary>
+    public class PrtGoodsActivityBaseModel
+    {
+        /// <summary>活动主表</summary>
+        public prt_goods_activityEntity GoodsActivityMain { get; set; }
+        /// <summary>适用门店</summary>
+        public List<prt_goods_activity_shopEntity> GoodsActivityShops { get; set; }
+        /// <summary>活动商品</summary>
+        public List<prt_goods_associated_activityEntity> ActivityGoods { get; set; }
+    }
+
+    /// <summary>
+    /// 单据赠送活动打印信息
+    /// </summary>
+    public class PrtActivityPrintModel
+    {
+        /// <summary>赠送储值</summary>
+        public decimal rechargeValue { get; set; }
+        /// <summary>赠送积分</summary>
+        public decimal integralValue { get; set; }
+        /// <summary>赠送商品</summary>
+        public List<RetailDetailEntity> retailGoodsDetailList { get; set; }
+    }
+
+    /// <summary>
+    /// 匹配到的营销活动（调用方未读取字段）
+    /// </summary>
+    public class PrtActivityModel
+    {
+
+    }
+
+    /// <summary>
+    /// 匹配到的商品促销活动（调用方未读取字段）
+    /// </summary>
+    public class MatchingGoodsActivity
+    {
+
+    }
+}

@@ -1,0 +1,243 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using OBTEDEX.Util.JsonConverters;
+
+namespace OBTEDEX.WindowsPOS.Model
+{
+    /// <summary>
+    /// 会员充值导出行
+    /// </summary>
+    public class MbRechargeView
+    {
+        /// <summary>充值单号</summary>
+        public string recharge_code { get; set; }
+        /// <summary>充值时间</summary>
+        [JsonConverter(typeof(LongConvert))] public long recharge_date { get; set; }
+        /// <summary>会员姓名</summary>
+        public string member_name { get; set; }
+        /// <summary>电话</summary>
+        public string member_tel { get; set; }
+        /// <summary>卡号</summary>
+        public string card_no { get; set; }
+        /// <summary>身份证号</summary>
+        public string identification { get; set; }
+        /// <summary>经手人</summary>
+        [JsonConverter(typeof(LongConvert))] public long? recharge_man { get; set; }
+        /// <summary>充值金额</summary>
+        public decimal recharge_amount { get; set; }
+        /// <summary>说明</summary>
+        public string recharge_explain { get; set; }
+    }
+
+    /// <summary>
+    /// 会员还款导出行
+    /// </summary>
+    public class MemberRepaymentView
+    {
+        /// <summary>单据编号</summary>
+        public string bill_code { get; set; }
+        /// <summary>单据时间</summary>
+        [JsonConverter(typeof(LongConvert))] public long bill_date { get; set; }
+        /// <summary>会员姓名</summary>
+        public string member_name { get; set; }
+        /// <summary>电话</summary>
+        public string member_tel { get; set; }
+        /// <summary>卡号</summary>
+        public string card_no { get; set; }
+        /// <summary>身份证号</summary>
+        public string identification { get; set; }
+        /// <summary>经手人</summary>
+        [JsonConverter(typeof(LongConvert))] public long salesman { get; set; }
+        /// <summary>还款金额</summary>
+        public decimal repayment_money { get; set; }
+        /// <summary>说明</summary>
+        public string explain { get; set; }
+    }
+
+    /// <summary>
+    /// 充值单详情表头
+    /// </summary>
+    public class RechargeViewModel
+    {
+        /// <summary>充值单ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long recharge_id { get; set; }
+        /// <summary>充值单号</summary>
+        public string recharge_code { get; set; }
+        /// <summary>会员姓名</summary>
+        public string member_name { get; set; }
+        /// <summary>电话</summary>
+        public string member_tel { get; set; }
+        /// <summary>卡号</summary>
+        public string card_no { get; set; }
+        /// <summary>充值金额</summary>
+        public decimal? recharge_amount { get; set; }
+        /// <summary>经手人</summary>
+        [JsonConverter(typeof(LongConvert))] public long? recharge_man { get; set; }
+        /// <summary>录单人</summary>
+        [JsonConverter(typeof(LongConvert))] public long? posted_man { get; set; }
+        /// <summary>红冲标记</summary>
+        public int? red { get; set; }
+        /// <summary>备注</summary>
+        public string comment { get; set; }
+    }
+
+    /// <summary>
+    /// 积分兑换单详情表头
+    /// </summary>
+    public class IntegralViewModel
+    {
+        /// <summary>兑换单号</summary>
+        public string integral_code { get; set; }
+        /// <summary>卡号</summary>
+        public string card_no { get; set; }
+        /// <summary>会员姓名</summary>
+        public string member_name { get; set; }
+        /// <summary>电话</summary>
+        public string member_tel { get; set; }
+        /// <summary>兑换积分</summary>
+        public decimal integral_amount { get; set; }
+        /// <summary>经手人</summary>
+        [JsonConverter(typeof(LongConvert))] public long? integral_man { get; set; }
+        /// <summary>录单人</summary>
+        [JsonConverter(typeof(LongConvert))] public long? posted_man { get; set; }
+        /// <summary>红冲标记</summary>
+        public int? red { get; set; }
+    }
+
+    /// <summary>
+    /// 积分兑换单详情明细
+    /// </summary>
+    public class IntegralDetailViewModel
+    {
+        /// <summary>商品名称</summary>
+        public string goods_name { get; set; }
+        /// <summary>规格</summary>
+        public string goods_spec { get; set; }
+        /// <summary>品牌</summary>
+        public string brand_name { get; set; }
+        /// <summary>单位</summary>
+        public string unit_name { get; set; }
+        /// <summary>兑换数量</summary>
+        public decimal exchange_qty { get; set; }
+        /// <summary>兑换积分</summary>
+        public decimal integral_amount { get; set; }
+        /// <summary>成本价</summary>
+        public decimal cost_price { get; set; }
+        /// <summary>成本金额</summary>
+        public decimal cost_amount { get; set; }
+    }
+
+    /// <summary>
+    /// 零售退货单详情明细
+    /// </summary>
+    public class RetailBackDetailViewModel
+    {
+        /// <summary>商品编码</summary>
+        public string goods_code { get; set; }
+        /// <summary>商品名称</summary>
+        public string goods_name { get; set; }
+        /// <summary>规格</summary>
+        public string goods_spec { get; set; }
+        /// <summary>品牌</summary>
+        public string brand_name { get; set; }
+        /// <summary>单位</summary>
+        public string unit_name { get; set; }
+        /// <summary>退货数量</summary>
+        public decimal back_qty { get; set; }
+        /// <summary>退货单价</summary>
+        public decimal back_price { get; set; }
+        /// <summary>折扣率</summary>
+        public decimal discount_rate { get; set; }
+        /// <summary>折后价</summary>
+        public decimal discount_price { get; set; }
+        /// <summary>退货金额</summary>
+        public decimal back_amount { get; set; }
+        /// <summary>折扣金额</summary>
+        public decimal discount_amount { get; set; }
+    }
+
+    /// <summary>
+    /// 零售退货单详情账户
+    /// </summary>
+    public class RetailBackAccountViewModel
+    {
+        /// <summary>退款金额</summary>
+        public decimal pay_amount { get; set; }
+    }
+
+    /// <summary>
+    /// 采购入库单详情表头（调用方未读取字段）
+    /// </summary>
+    public class ReceiptInViewModel
+    {
+
+    }
+
+    /// <summary>
+    /// 采购入库单详情明细（调用方未读取字段）
+    /// </summary>
+    public class ReceiptInDetailViewModel
+    {
+
+    }
+
+    /// <summary>
+    /// 采购退货单详情表头（调用方未读取字段）
+    /// </summary>
+    public class ReceiptBackViewModel
+    {
+
+    }
+
+    /// <summary>
+    /// 采购退货单详情明细（调用方未读取字段）
+    /// </summary>
+    public class ReceiptBackDetailViewModel
+    {
+
+    }
+
+    /// <summary>
+    /// 收银对账报表（调用方未读取字段）
+    /// </summary>
+    public class ReconciliationViewModel
+    {
+
+    }
+
+    /// <summary>
+    /// 会员欠款记录（调用方未读取字段）
+    /// </summary>
+    public class MemberOwingLog
+    {
+
+    }
+
+    /// <summary>
+    /// 会员还款单详情：表头与还款明细
+    /// </summary>
+    public class MemberRepaymentDetail
+    {
+        /// <summary>表头</summary>
+        public ViewModel.MemberRepaymentHead memberRepaymentHead { get; set; }
+        /// <summary>还款明细</summary>
+        public List<MemberRepaymentDetailRow> memberRepaymentDetail { get; set; }
+    }
+
+    /// <summary>
+    /// 会员还款单明细行（被还款的欠款单据）
+    /// </summary>
+    public class MemberRepaymentDetailRow
+    {
+        /// <summary>单据编号</summary>
+        public string bill_code { get; set; }
+        /// <summary>单据时间</summary>
+        [JsonConverter(typeof(LongConvert))] public long bill_date { get; set; }
+        /// <summary>单据金额</summary>
+        public decimal bill_money { get; set; }
+        /// <summary>本次还款</summary>
+        public decimal pay_money { get; set; }
+        /// <summary>剩余欠款</summary>
+        public decimal owing_money { get; set; }
+    }
+}
