@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.Model.FeedBack;
+using OBTEDEX.WindowsPOS.Model.GMP;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Model.PrintModel;
+using OBTEDEX.WindowsPOS.Model.RecyclingManage;
+using OBTEDEX.WindowsPOS.Model.ViewModel;
+
+namespace OBTEDEX.WindowsPOS.Interface
+{
+    /// <summary>
+    /// 门店表业务交互对象
+    /// </summary>
+    public interface IOrganizationBusiness
+    {
+        AjaxResult<SysOrgDescModel> CreateOrUpdateOrgDescData(SysOrgDescModel orgDesc);
+        AjaxResult<SysOrgDescModel> GetOrgDescData();
+        AjaxResult<OrganizationEntity> OrganizationInfoGet();
+        AjaxResult<bool> UpdateOrganization(OrganizationEntity entity);
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.Model.FeedBack;
+using OBTEDEX.WindowsPOS.Model.GMP;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Model.PrintModel;
+using OBTEDEX.WindowsPOS.Model.RecyclingManage;
+using OBTEDEX.WindowsPOS.Model.ViewModel;
+
+namespace OBTEDEX.WindowsPOS.Interface
+{
+    /// <summary>
+    /// 欠款登记
+    /// </summary>
+    public interface IOwingInfoBusiness
+    {
+        AjaxResult<decimal> BillOwingGet(long BillID);
+        AjaxResult<PaginationResult<MemberOwingLog>> GetMemberOwingLog(Pagination pagination, long memberId, DateTime startTime, DateTime endTime);
+    }
+}
