@@ -19,13 +19,6 @@ namespace OBTEDEX.Equipment.CipherKeyboard.MHKB
         /// <returns>验证成功，返回true,验证失败，返回false</returns>
         public bool PasswordVerification(string passWord, int timeOut, string securityType)
         {
-            if (!string.IsNullOrEmpty(securityType))
-            {
-                if (securityType == "md5")
-                {
-                    passWord = Md5Helper.MD5(passWord, 32);
-                }
-            }
             if (string.IsNullOrEmpty(passWord))
                 return true;
             else
@@ -43,6 +36,9 @@ namespace OBTEDEX.Equipment.CipherKeyboard.MHKB
                             StringBuilder Password = new StringBuilder();
                             CipherKeyboardNative.kb_getpin(Password, 15);      //15秒超时
                             strKeyInput = Password.ToString();
+                            //被校验密码已按加密方式保存（会员密码为MD5），输入的密码按同样方式加密后比较
+                            if (securityType == "md5")
+                                strKeyInput = Md5Helper.MD5(strKeyInput, 32);
                             CipherKeyboardNative.kb_close_port();
                             CipherKeyboardNative.kb_closepad();
                             if (strKeyInput != passWord)  //密码错误

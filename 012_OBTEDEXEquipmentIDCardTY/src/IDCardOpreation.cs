@@ -42,12 +42,12 @@ namespace OBTEDEX.Equipment.IDCard.TY
 
                           // The photo is decoded from the file next to the executable, and the
                           // decoded image is read back from another file in the same folder.
-                          string strfile = m_strPath + "\\\\xp.wlt";
+                          string strfile = System.IO.Path.Combine(m_strPath, "xp.wlt");
                           if (1 == TYApi.GetBmpPhoto(strfile))
                           {
                               try
                               {
-                                  strfile = m_strPath + "\\\\zp.bmp";
+                                  strfile = System.IO.Path.Combine(m_strPath, "zp.bmp");
 
                                   // 加载指定的图片文件
                                   System.Drawing.Image originalImage = System.Drawing.Image.FromFile(strfile);
@@ -73,7 +73,7 @@ namespace OBTEDEX.Equipment.IDCard.TY
                                   fs.Close();
 
 
-                                  strfile = m_strPath + "\\\\wz.txt";
+                                  strfile = System.IO.Path.Combine(m_strPath, "wz.txt");
                                   fs = new System.IO.FileStream(strfile, System.IO.FileMode.Open);
 
                                   //   使用StreamReader类来读取文件 

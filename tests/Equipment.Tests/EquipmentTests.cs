@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using OBTEDEX.Equipment.Factory;
+using OBTEDEX.Equipment.Factory.CipherKeyboard;
+using OBTEDEX.Equipment.IIDCard;
+using OBTEDEX.Util;
+using Xunit;
+
+namespace Equipment.Tests
+{
+    /// <summary>
+    /// 通过设备工厂调用各读卡器和密码键盘（厂商 DLL 由 stubs/devices 的替身库代替），参数与客户端的调用相同。
+    /// 卡片以文件形式“放”在 OBTEDEX_DEVICE_DIR 目录中。
+    /// </summary>
+    public class EquipmentTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "obtedex-devices-" + Guid.NewGuid().ToString("N"));
+
+        public EquipmentTests()
+        {
+            Directory.CreateDirectory(_dir);
+            Environment.SetEnvironmentVariable("OBTEDEX_DEVICE_DIR", _dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        [Theory]
+        [InlineData("LKRF")]
+        [InlineData("KRKTID")]
+        public void RFCard_CardNumberWrittenIsReadBack(string readerName)
+        {
+            RFCard.RFCardTypeName = readerName;
+            File.WriteAllText(Path.Combine(_dir, "rfcard.txt"), ""); // 空白卡
+            string errMsg = string.Empty;
+            // FrmMemberAdd.WriteCard
+            Assert.True(RFCard.RFCardOpreation.WriteCardManual("8800012345", ref errMsg, 4, 2), errMsg);
+            // MemberSearch 读卡
+            string cardNo = string.Empty, cardSn = string.Empty;
+            Assert.True(RFCard.RFCardOpreation.ReadCardManual(ref cardNo, ref cardSn, 4, 2, false, true), cardSn);
+            Assert.Equal("8800012345", cardNo);
+
+            File.Delete(Path.Combine(_dir, "rfcard.txt"));
+            Assert.False(RFCard.RFCardOpreation.ReadCardManual(ref cardNo, ref cardSn, 4, 2, false, true));
+        }
+
+        [Theory]
+        [InlineData(IDCardType.KR)]
+        [InlineData(IDCardType.KRKTID)]
+        [InlineData(IDCardType.TY)]
+        [InlineData(IDCardType.KRLT)]
+        public void IDCard_ReadsPlacedCard(IDCardType type)
+        {
+            File.WriteAllLines(Path.Combine(_dir, "idcard.txt"), new[] { "name=张三丰", "sex=1", "nation=01", "birth=19800214",
+                "address=湖北省十堰市丹江口市武当山特区1号", "id=420381198002140011", "issuer=丹江口市公安局", "start=20150301", "end=20350301" });
+            IIDCardOpreation opreation = IDCard.Instance.GetIIDCardOpreation(type);
+            IDCardInfo info = opreation.ReadIDCard();
+            Assert.Equal("张三丰", info.Name.Trim());
+            Assert.Equal("420381198002140011", info.IDC);
+            Assert.Equal(new DateTime(1980, 2, 14), info.Birth);
+
+            File.Delete(Path.Combine(_dir, "idcard.txt"));
+            Assert.Null(opreation.ReadIDCard());
+        }
+
+        [Fact]
+        public void CipherKeyboard_PasswordVerification()
+        {
+            // 会员密码按 MD5 保存（FrmMemberAdd），FrmAccount 以 "md5" 校验
+            string memberPassword = Md5Helper.MD5("135790", 32);
+            File.WriteAllText(Path.Combine(_dir, "pin.txt"), "135790");
+            Assert.True(CipherKeyboardOpreation.PasswordVerification(memberPassword, 15, "md5"));
+            File.WriteAllText(Path.Combine(_dir, "pin.txt"), "135791");
+            Assert.False(CipherKeyboardOpreation.PasswordVerification(memberPassword, 15, "md5"));
+        }
+    }
+}
