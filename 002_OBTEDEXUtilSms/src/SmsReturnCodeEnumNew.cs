@@ -13,6 +13,11 @@ namespace OBTEDEX.Util.Sms
         [Description("多个手机号请求发送成功")]
         SubmitSuccessful = 0,
         /// <summary>
+        /// 发送成功（与 SubmitSuccessful 同码）
+        /// </summary>
+        [Description("发送成功")]
+        Successful = 0,
+        /// <summary>
         /// 限制IP段
         /// </summary>
         [Description("IP限制")]
