@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using OBTEDEX.WindowsPOS.BaseControls.Controls;
+using OBTEDEX.WindowsPOS.BaseControls.Forms;
+using Xunit;
+
+namespace BaseControls.Tests
+{
+    public class BaseControlsTests
+    {
+        private class TestForm : BaseForm { }
+
+        [Fact]
+        public void Waiting_RunsWorkOffUiThread_CrossThreadCallsAndQuestionComeBackToIt()
+        {
+            using (TestForm form = new TestForm())
+            {
+                form.Show();
+                int ui = Thread.CurrentThread.ManagedThreadId, worker = 0, cross = 0, box = 0;
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult answer = DialogResult.None;
+                // 用户在询问框中点“确定”
+                TXMessageBoxExtensions.ShowMessageBox = (owner, text, caption, b, icon) =>
+                {
+                    box = Thread.CurrentThread.ManagedThreadId;
+                    buttons = b;
+                    return DialogResult.OK;
+                };
+                form.Waiting(() =>
+                {
+                    worker = Thread.CurrentThread.ManagedThreadId;
+                    form.CrossThreadCalls(form, () => cross = Thread.CurrentThread.ManagedThreadId);
+                    answer = form.Question("是否继续？");
+                });
+                Assert.NotEqual(ui, worker);
+                Assert.Equal(ui, cross);
+                Assert.Equal(ui, box);
+                Assert.Equal(MessageBoxButtons.OKCancel, buttons);
+                Assert.Equal(DialogResult.OK, answer);
+            }
+        }
+
+        [Fact]
+        public void TXPager_NextRaisesOnPagingWithNextPage_StopsAtLastPage()
+        {
+            using (Form form = new Form())
+            {
+                TXPager pager = new TXPager { PageSize = 20, Total = 45 };
+                form.Controls.Add(pager);
+                form.Show();
+                List<int> pages = new List<int>();
+                pager.OnPaging += (s, e) => pages.Add(pager.PageIndex);
+                Button next = pager.Controls[0].Controls.OfType<Button>().Single(T => T.Text == "下一页");
+                next.PerformClick();
+                next.PerformClick();
+                next.PerformClick();
+                Assert.Equal(new[] { 2, 3 }, pages);
+                pager.OnSearchClick(null, null);
+                Assert.Equal(1, pager.PageIndex);
+            }
+        }
+
+        [Fact]
+        public void TXTreeComboBox_CheckedValuesFollowCheckedNodesOfBoundTree()
+        {
+            TXTreeComboBox cmb = new TXTreeComboBox { CheckBox = true, IsOnlyLeafNodeCheck = true };
+            cmb.BindingDataSource(new List<TreeComboBoxSourceModel<string>>
+            {
+                new TreeComboBoxSourceModel<string> { DisplayMember = "农药", ValueMember = 1, MultiLevelDataSourceMember = new List<TreeComboBoxSourceModel<string>>
+                {
+                    new TreeComboBoxSourceModel<string> { DisplayMember = "杀虫剂", ValueMember = 11 },
+                    new TreeComboBoxSourceModel<string> { DisplayMember = "除草剂", ValueMember = 12 }
+                } },
+                new TreeComboBoxSourceModel<string> { DisplayMember = "化肥", ValueMember = 2 }
+            });
+            cmb.SelectedValue = "1";
+            cmb.SelectedNode.Checked = true;
+            Assert.Equal(new[] { "11", "12" }, cmb.CheckedValues);
+            cmb.CheckedNodes[0].Checked = false;
+            Assert.Equal(new[] { "12" }, cmb.CheckedValues);
+            Assert.Equal("除草剂", cmb.Text);
+        }
+    }
+}
