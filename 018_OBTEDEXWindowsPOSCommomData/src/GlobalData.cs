@@ -173,6 +173,11 @@ namespace OBTEDEX.WindowsPOS.CommomData
 
         public static string ClientVersionName { get; set; }
 
+        /// <summary>
+        /// 新品推荐默认地址（服务未返回地址时使用，与旧版主界面相同）
+        /// </summary>
+        public static string NewRecommandUrl = "http://portal.example/app/index.php?i=19&c=entry&m=ewei_shopv2&do=mobile&r=diypage&id=54";
+
         private static bool _IsActivityGoodsPrompt = false;
 
         public static bool IsActivityGoodsPrompt
