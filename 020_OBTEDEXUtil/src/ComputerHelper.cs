@@ -9,23 +9,6 @@ using System.Net.Sockets;
 namespace OBTEDEX.Util
 {
     /// <summary>
-    /// POS 机硬件信息
-    /// </summary>
-    public class HardwareInformationEntity
-    {
-        public string ComputerName { get; set; }
-        public string DiskID { get; set; }
-        public string CpuID { get; set; }
-        public string IpAddress { get; set; }
-        public string LoginUserName { get; set; }
-        public string MacAddress { get; set; }
-        public string OSVersionName { get; set; }
-        public string SystemType { get; set; }
-        public string TotalPhysicalMemory { get; set; }
-        public string ClientVersionName { get; set; }
-    }
-
-    /// <summary>
     /// 计算机信息（第一次调用时读取）
     /// </summary>
     public class ComputerHelper
