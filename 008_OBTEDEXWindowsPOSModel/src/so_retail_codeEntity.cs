@@ -10,6 +10,7 @@ namespace OBTEDEX.WindowsPOS.Model
     /// <summary>
     /// 扫码单据商品关联
     /// </summary>
+    [OBTEDEX.SqlLite.Attributes.Table("so_retail_code", true, false)]
     public class so_retail_codeEntity : BaseEntity
     {
         /// <summary>
