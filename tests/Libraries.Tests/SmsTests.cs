@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using OBTEDEX.Cache.Redis;
+using OBTEDEX.Util.Sms;
+using Xunit;
+
+namespace OBTEDEX.Libraries.Tests
+{
+    public class SmsModel
+    {
+        public string SmsContent { get; set; }
+        public string SerialNumber { get; set; }
+        public string Tel { get; set; }
+    }
+
+    public class SmsGroupModel
+    {
+        public string SmsContent { get; set; }
+        public string SmsTel { get; set; }
+        public string SmsExtend { get; set; }
+        public string SmsSerialNumber { get; set; }
+        public string SignedName { get; set; }
+    }
+
+    public class SmsTests
+    {
+        const int Port = 18731;
+
+        [Fact]
+        public async Task GroupSmsToTwoNumbers_IsRecordedByGatewayAndListedInRedis()
+        {
+            string records = Path.GetTempFileName();
+            using (new StandIn("SmsGateway.exe", Port, "obtedex sms-pwd \"" + records + "\""))
+            {
+                var sms = SmsFactory.CreateSmsSending();
+                sms.SendSmsType = SendSmsTypeEnum.GroupSms;
+                string serial = Guid.NewGuid().ToString("N");
+                var model = new SmsModel { SerialNumber = serial, Tel = "13800000001,13900000002",
+                    SmsContent = "绿野农资," + Convert.ToBase64String(Encoding.UTF8.GetBytes("春耕化肥到货，满100减10")) };
+
+                Assert.True(await sms.ImmediateSendAsyn(model));
+
+                var sent = File.ReadAllLines(records).Select(JObject.Parse).ToList();
+                Assert.Equal(new[] { "13800000001", "13900000002" }, sent.Select(p => (string)p["mobile"]));
+                Assert.All(sent, p => Assert.Equal("【绿野农资】春耕化肥到货，满100减10 退订回T", (string)p["content"]));
+                var saved = RedisCache.Database.ListRange((string)sent[1]["msgId"] + "13900000002");
+                Assert.Equal(new[] { serial, "new" }, saved.Select(p => (string)p));
+            }
+        }
+
+        [Fact]
+        public void GroupSmsWithWrongPassword_IsRefused()
+        {
+            string records = Path.GetTempFileName();
+            using (new StandIn("SmsGateway.exe", Port, "obtedex other-pwd \"" + records + "\""))
+            {
+                var sms = SmsFactory.CreateSmsSending();
+                sms.SendSmsType = SendSmsTypeEnum.GroupSms;
+                string error = null;
+                sms.OnSmsSendSmsByGroupsErrorOccurred += (s, e) => error = e.Exception.Message;
+
+                bool ok = sms.SendSmsByGroups(new List<SmsGroupModel> {
+                    new SmsGroupModel { SmsContent = "新品上架", SmsTel = "13800000001", SmsExtend = "", SmsSerialNumber = "1", SignedName = "绿野农资" } });
+
+                Assert.False(ok);
+                Assert.Equal("用户密码错误", error);
+                Assert.Empty(File.ReadAllLines(records));
+            }
+        }
+    }
+}
