@@ -67,11 +67,11 @@ namespace OBTEDEX.WindowsPOS.Bussiness
         /// </summary>
         /// <param name="brand">分类实体</param>
         /// <returns>返回是否保存成功</returns>
-        public AjaxResult<ParameterModel.CreateCommodityBrandParam> SaveBrand(base_brandEntity brand)
+        public AjaxResult<Model.ParameterModel.CreateCommodityBrandParam> SaveBrand(base_brandEntity brand)
         {
             // Only a remote success is mirrored locally. Any other result type is returned as it
             // is.
-            AjaxResult<ParameterModel.CreateCommodityBrandParam> result = WebBussiness.Instance.BrandBusiness.SaveBrand(brand);
+            AjaxResult<Model.ParameterModel.CreateCommodityBrandParam> result = WebBussiness.Instance.BrandBusiness.SaveBrand(brand);
             if (result.type == ResultType.success)
             {
                 // The saved brand comes from the server's response rather than the argument, so

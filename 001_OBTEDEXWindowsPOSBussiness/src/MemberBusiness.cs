@@ -321,6 +321,16 @@ namespace OBTEDEX.WindowsPOS.Bussiness
         }
 
         /// <summary>
+        /// 根据会员ID查询会员
+        /// </summary>
+        /// <param name="memberID"></param>
+        /// <returns></returns>
+        public AjaxResult<SearchMemberParameter> SearchMemberByMemberID(long memberID)
+        {
+            return LocalBussiness.Instance.MemberBusiness.SearchMemberByMemberID(memberID);
+        }
+
+        /// <summary>
         /// 根据充值单号查询账单明细
         /// </summary>
         /// <param name="PrimaryKey"></param>

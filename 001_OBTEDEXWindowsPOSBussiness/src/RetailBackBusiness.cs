@@ -59,7 +59,7 @@ namespace OBTEDEX.WindowsPOS.Bussiness
         }
 
 
-        public AjaxResult<ParameterModel.SaRetailBackBillGetParam> SaRetailBackBillGet(long SoRetailBackID)
+        public AjaxResult<Model.ParameterModel.SaRetailBackBillGetParam> SaRetailBackBillGet(long SoRetailBackID)
         {
             // Read online only.
             return WebBussiness.Instance.RetailBackBusiness.SaRetailBackBillGet(SoRetailBackID);

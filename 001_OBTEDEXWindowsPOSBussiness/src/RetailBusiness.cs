@@ -39,13 +39,13 @@ namespace OBTEDEX.WindowsPOS.Bussiness
         /// 保存零售单
         /// </summary>
         /// <returns></returns>
-        public AjaxResult<ParameterModel.SaveBillCheckParam> SaveRetailBillCheck(RetailEntity retail, List<RetailDetailEntity> listRetailDetail, List<RetailAccountEntity> listRetailAccount, List<MKTGoodsDetailEntity> listGoodsMKTDetail, List<so_retail_codeEntity> listRetailQrCode, decimal owingMoney, OfflineUploadInfoEntity offlineUploadInfo, RetailCustomerEntity retailCustomerInfo, List<prt_goods_activity_executeEntity> goodsExecute)
+        public AjaxResult<Model.ParameterModel.SaveBillCheckParam> SaveRetailBillCheck(RetailEntity retail, List<RetailDetailEntity> listRetailDetail, List<RetailAccountEntity> listRetailAccount, List<MKTGoodsDetailEntity> listGoodsMKTDetail, List<so_retail_codeEntity> listRetailQrCode, decimal owingMoney, OfflineUploadInfoEntity offlineUploadInfo, RetailCustomerEntity retailCustomerInfo, List<prt_goods_activity_executeEntity> goodsExecute)
         {
             try
             {
                 // Only an exception moves the save to the local path. A non-success result from
                 // the service is returned as online, without a local save.
-                AjaxResult<ParameterModel.SaveBillCheckParam> result = WebBussiness.Instance.RetailBusiness.SaveRetailBillCheck(retail, listRetailDetail, listRetailAccount, listGoodsMKTDetail, listRetailQrCode, owingMoney, offlineUploadInfo, retailCustomerInfo, goodsExecute);
+                AjaxResult<Model.ParameterModel.SaveBillCheckParam> result = WebBussiness.Instance.RetailBusiness.SaveRetailBillCheck(retail, listRetailDetail, listRetailAccount, listGoodsMKTDetail, listRetailQrCode, owingMoney, offlineUploadInfo, retailCustomerInfo, goodsExecute);
                 if (result.type == ResultType.success)
                 {
 
@@ -62,7 +62,7 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                 // are saved locally, including the marketing and QR-code lists.
                 try
                 {
-                    AjaxResult<ParameterModel.SaveBillCheckParam> result = LocalBussiness.Instance.RetailBusiness.SaveRetailBillCheck(retail, listRetailDetail, listRetailAccount, listGoodsMKTDetail, listRetailQrCode, owingMoney, offlineUploadInfo, retailCustomerInfo, goodsExecute);
+                    AjaxResult<Model.ParameterModel.SaveBillCheckParam> result = LocalBussiness.Instance.RetailBusiness.SaveRetailBillCheck(retail, listRetailDetail, listRetailAccount, listGoodsMKTDetail, listRetailQrCode, owingMoney, offlineUploadInfo, retailCustomerInfo, goodsExecute);
                     result.IsOffLine = true;
                     return result;
                 }
@@ -70,7 +70,7 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                 {
                     // If the local save also fails, only its message is returned and IsOffLine
                     // keeps its default.
-                    return new AjaxResult<ParameterModel.SaveBillCheckParam> { type = ResultType.error, message = ex.Message };
+                    return new AjaxResult<Model.ParameterModel.SaveBillCheckParam> { type = ResultType.error, message = ex.Message };
                 }
             }
         }
@@ -81,7 +81,7 @@ namespace OBTEDEX.WindowsPOS.Bussiness
         /// <param name="SoRetailID"></param>
         /// <param name="onLine"></param>
         /// <returns></returns>
-        public AjaxResult<ParameterModel.RetailBillDataGetParam> RetailBillDataGet(long SoRetailID, bool onLine)
+        public AjaxResult<Model.ParameterModel.RetailBillDataGetParam> RetailBillDataGet(long SoRetailID, bool onLine)
         {
             // The caller decides the source. An offline bill exists only in the local store, so it
             // must be read with onLine false.

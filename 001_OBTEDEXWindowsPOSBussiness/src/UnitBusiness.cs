@@ -1,6 +1,5 @@
 using OBTEDEX.WindowsPOS.Interface;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.Data.SqliteSugar;
 using OBTEDEX.Data;
 using OBTEDEX.Util;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;

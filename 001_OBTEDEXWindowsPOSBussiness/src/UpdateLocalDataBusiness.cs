@@ -8,8 +8,8 @@ using OBTEDEX.Util.Extension;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.Util;
 using OBTEDEX.Data;
-using OBTEDEX.Data.SqliteSugar;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Model.RecyclingManage;
 
 namespace OBTEDEX.WindowsPOS.Bussiness
 {
@@ -155,5 +155,62 @@ namespace OBTEDEX.WindowsPOS.Bussiness
         {
             return LocalBussiness.Instance.UpdateLocalDataBusiness.SaveOfflineUploadInfo(offlineUploadInfo);
         }
+
+        #region 本地数据保存(转本地数据层)
+
+        public AjaxResult<bool> ReceiptInRed(IEnumerable<po_in_receipt_detailEntity> detail)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.ReceiptInRed(detail);
+        }
+
+        public AjaxResult<bool> ReceilpBackRed(IEnumerable<po_back_receipt_detailEntity> backDetail)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.ReceilpBackRed(backDetail);
+        }
+
+        public AjaxResult<int> SaveRecyclingInCheck(long orgId, long userId, RecyclingInEntity recyclingIn, List<RecyclingInDetailEntity> listRecyclingDetail,
+            List<RecyclingInAccoutEntity> listRecyclingAccount, decimal owingMoney, RetailCustomerEntity retailCustomerInfo)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRecyclingInCheck(orgId, userId, recyclingIn, listRecyclingDetail, listRecyclingAccount, owingMoney, retailCustomerInfo);
+        }
+
+        public AjaxResult<SavaRetailBackBillCheckParam> SavaRetailBackBillCheck(RetailBackEntity retailBack, List<RetailBackDetailEntity> listRetailBackDetail,
+            List<RetailBackAccountEntity> listRetailBackAccount, decimal repayment, RetailCustomerEntity retailCustomerInfo)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.SavaRetailBackBillCheck(retailBack, listRetailBackDetail, listRetailBackAccount, repayment, retailCustomerInfo);
+        }
+
+        public AjaxResult<RechargeBillDataGetParam> SaveMemberRecharge(mb_rechargeEntity rechargeEntity, List<mb_recharge_accountEntity> listAccountData, OfflineUploadInfoEntity offlineUploadInfo)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.SaveMemberRecharge(rechargeEntity, listAccountData, offlineUploadInfo);
+        }
+
+        public AjaxResult<bool> SaveReceilpBackBillCheck(po_back_receiptEntity backEntity, List<po_back_receipt_detailEntity> backDetail, List<po_back_receipt_accountEntity> accountList, decimal onCredit, string token)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.SaveReceilpBackBillCheck(backEntity, backDetail, accountList, onCredit, token);
+        }
+
+        public AjaxResult<SaveBillCheckParam> SaveRetailBillCheck(RetailEntity retail, List<RetailDetailEntity> listRetailDetail, List<RetailAccountEntity> listRetailAccount, decimal owingMoney,
+            OfflineUploadInfoEntity offlineUploadInfo, RetailCustomerEntity retailCustomerInfo, List<prt_goods_activity_executeEntity> goodsExecute)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRetailBillCheck(retail, listRetailDetail, listRetailAccount, owingMoney, offlineUploadInfo, retailCustomerInfo, goodsExecute);
+        }
+
+        public AjaxResult<bool> DeductionMemberCardOwingValue(long memberId, decimal repayment)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.DeductionMemberCardOwingValue(memberId, repayment);
+        }
+
+        public AjaxResult<SavePoPayReceiptParam> SaveRecepitPayBillCheck(po_pay_receiptEntity payReceipt, po_pay_receipt_accountEntity payReceiptAccount, decimal payMoney, OfflineUploadInfoEntity offlineUploadInfo)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRecepitPayBillCheck(payReceipt, payReceiptAccount, payMoney, offlineUploadInfo);
+        }
+
+        public AjaxResult<bool> AddOtherBack(po_back_otherEntity backEntity, List<po_back_other_detailEntity> backDetail)
+        {
+            return LocalBussiness.Instance.UpdateLocalDataBusiness.AddOtherBack(backEntity, backDetail);
+        }
+
+        #endregion
     }
 }

@@ -195,5 +195,42 @@ namespace OBTEDEX.WindowsPOS.WebBussiness
             // check in this method.
             return RequestTool.Instance.Post<AjaxResult<bool>>(System.Reflection.MethodBase.GetCurrentMethod(), memberId, newPassword);
         }
+
+        /// <summary>
+        /// 搜索会员
+        /// </summary>
+        /// <param name="queryJson">查询条件</param>
+        public AjaxResult<IEnumerable<SearchMemberParameter>> SearchMember(string queryJson)
+        {
+            return RequestTool.Instance.Post<AjaxResult<IEnumerable<SearchMemberParameter>>>(System.Reflection.MethodBase.GetCurrentMethod(), queryJson);
+        }
+
+        /// <summary>
+        /// 根据关键字分页搜索会员信息
+        /// </summary>
+        /// <param name="pagination">分页信息</param>
+        /// <param name="keyWord">关键字(会员名称或电话)</param>
+        public AjaxResult<PaginationResult<SearchMemberParameter>> SearchPageMemberByKeywords(Pagination pagination, string keyWord)
+        {
+            return RequestTool.Instance.Post<AjaxResult<PaginationResult<SearchMemberParameter>>>(System.Reflection.MethodBase.GetCurrentMethod(), pagination, keyWord);
+        }
+
+        /// <summary>
+        /// 根据会员卡号(或身份证号)搜索会员信息
+        /// </summary>
+        /// <param name="cardCode">会员卡号</param>
+        public AjaxResult<SearchMemberParameter> SearchMemberByCardCode(string cardCode)
+        {
+            return RequestTool.Instance.Post<AjaxResult<SearchMemberParameter>>(System.Reflection.MethodBase.GetCurrentMethod(), cardCode);
+        }
+
+        /// <summary>
+        /// 根据会员ID搜索会员信息
+        /// </summary>
+        /// <param name="memberID">会员ID</param>
+        public AjaxResult<SearchMemberParameter> SearchMemberByMemberID(long memberID)
+        {
+            return RequestTool.Instance.Post<AjaxResult<SearchMemberParameter>>(System.Reflection.MethodBase.GetCurrentMethod(), memberID);
+        }
     }
 }

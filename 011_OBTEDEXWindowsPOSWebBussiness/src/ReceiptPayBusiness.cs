@@ -1,7 +1,6 @@
 using System.Reflection;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
-using OBTEDEX.WindowsPOS.CommomData.DataManage.Interface;
 using OBTEDEX.WindowsPOS.Interface;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;

@@ -54,7 +54,8 @@ namespace OBTEDEX.WindowsPOS.WebBussiness {
         /// <returns></returns>
         public async Task<AjaxResult<bool>> ConsumptionAyns(mb_member_infoEntity memberInfo, long shopId, long smsTypeId, string shopName, decimal consumptionMoney, decimal accountBalance, string consumptionDate) {
             // The awaited result is returned as it comes, with no check of its success flag here.
-            var retrunCode = await RequestTool.Instance.PostAyns<AjaxResult<bool>>(System.Reflection.MethodBase.GetCurrentMethod(), memberInfo, shopId, smsTypeId, shopName, consumptionMoney, accountBalance, consumptionDate);
+            var method = this.GetType().GetMethod("ConsumptionAyns");
+            var retrunCode = await RequestTool.Instance.PostAyns<AjaxResult<bool>>(method, memberInfo, shopId, smsTypeId, shopName, consumptionMoney, accountBalance, consumptionDate);
             return retrunCode;
 
         }

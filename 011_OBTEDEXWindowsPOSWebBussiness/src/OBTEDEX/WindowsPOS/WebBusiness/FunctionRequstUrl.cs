@@ -248,6 +248,11 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         public const string GetBaseToxicityList = "base_toxicity_grade/ListToxicityGradeGet";
 
         /// <summary>
+        /// 获取商品毒性列表(与获取基础商品毒性同一接口)
+        /// </summary>
+        public const string GetToxicityGradeList = "base_toxicity_grade/ListToxicityGradeGet";
+
+        /// <summary>
         /// 商品毒性分页列表
         /// </summary>
         public const string ToxicityGradePageList = "base_toxicity_grade/ToxicityGradePageList";
@@ -271,6 +276,11 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// 获取基础商品
         /// </summary>
         public const string GetGoodsList = "Goods/GoodsListGet";
+
+        /// <summary>
+        /// 获取全部商品
+        /// </summary>
+        public const string GetAllGoods = "Goods/AllGoodsGet";
 
         /// <summary>
         /// 分页获取基础商品
@@ -447,6 +457,26 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// </summary>
         public const string PageListMember = "Member/PageList";
 
+        /// <summary>
+        /// 搜索会员
+        /// </summary>
+        public const string SearchMember = "Member/SearchMember";
+
+        /// <summary>
+        /// 根据关键字分页搜索会员
+        /// </summary>
+        public const string SearchPageMemberByKeywords = "Member/SearchPageMemberByKeywords";
+
+        /// <summary>
+        /// 根据会员卡号搜索会员
+        /// </summary>
+        public const string SearchMemberByCardCode = "Member/SearchMemberByCardCode";
+
+        /// <summary>
+        /// 根据会员ID搜索会员
+        /// </summary>
+        public const string SearchMemberByMemberID = "Member/SearchMemberByMemberID";
+
         #endregion
 
 
@@ -538,6 +568,11 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// </summary>
         public const string GetMemberOwingLog = "OwingInfo/MemberOwingLogGet";
 
+        /// <summary>
+        /// 根据单据获取单据欠款
+        /// </summary>
+        public const string BillOwingGet = "OwingInfo/BillOwingGet";
+
         #endregion
 
         #region 会员积分修改
@@ -578,6 +613,11 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// </summary>
         public const string DoRecycle = "RecycleRecord/DoRecycle";
 
+        /// <summary>
+        ///  获取回收券金额
+        /// </summary>
+        public const string GetRecycleAmount = "RecycleRecord/RecycleAmountGet";
+
         #endregion
         
         /// <summary>
@@ -590,6 +630,16 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// 消费记录
         /// </summary>
         public const string GetConsumeRecordData = "ReportRecord/ConsumeRecordDataGet";
+
+        /// <summary>
+        /// 充值记录
+        /// </summary>
+        public const string GetRechargeRecordData = "ReportRecord/RechargeRecordDataGet";
+
+        /// <summary>
+        /// 零售记录
+        /// </summary>
+        public const string GetRetailRecordData = "ReportRecord/RetailRecordDataGet";
 
         /// <summary>
         /// 采购记录（采购、退款）
@@ -813,6 +863,11 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// 新增收款单
         /// </summary>
         public const string AddReceipt = "ReceiptManage/AddReceipt";
+
+        /// <summary>
+        /// 新增收款单(无结算账户)
+        /// </summary>
+        public const string AddReceiptOther = "ReceiptManage/AddReceiptOther";
         #endregion
 
         #region 供应商余额列表
@@ -973,6 +1028,16 @@ namespace OBTEDEX.WindowsPOS.WebBusiness
         /// 编辑供应商联系人
         /// </summary>
         public const string EditBaseSupplierLinkman = "base_supplier_linkman/EditBaseSupplierLinkman";
+
+        /// <summary>
+        /// 停用供应商联系人
+        /// </summary>
+        public const string StopBaseSupplierLinkman = "base_supplier_linkman/StopBaseSupplierLinkman";
+
+        /// <summary>
+        /// 启用供应商联系人
+        /// </summary>
+        public const string StartBaseSupplierLinkman = "base_supplier_linkman/StartBaseSupplierLinkman";
 
         #endregion
 
