@@ -1,12 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using OBTEDEX.Data;
 using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.SqlLite;
+using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.Util.Log;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.WindowsPOS.Model.ModelEnum;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 
 namespace OBTEDEX.WindowsPOS.LocalBussiness
@@ -45,6 +47,57 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             {
                 throw new Exception("数据库不存在！");
             }
+        }
+
+        /// <summary>
+        /// 查询条件：queryJson中的orgId、keyword（在给定列中模糊匹配），其余条件由调用方追加
+        /// </summary>
+        /// <param name="queryJson">查询条件</param>
+        /// <param name="keywordColumns">关键字匹配的列</param>
+        /// <returns>SQL where部分</returns>
+        protected string QueryWhere(string queryJson, params string[] keywordColumns)
+        {
+            string whereSql = "1=1";
+            var query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
+            if (query != null)
+            {
+                if (query["orgId"] != null && query["orgId"].ToLong() > 0)
+                {
+                    whereSql += string.Format(" and org_id = {0}", query["orgId"].ToLong());
+                }
+                if (query["keyword"] != null && query["keyword"].ToString() != "" && keywordColumns.Length > 0)
+                {
+                    string keyword = query["keyword"].ToString().Replace("'", "''");
+                    whereSql += " and (" + string.Join(" or ", keywordColumns.Select(c => string.Format("{0} like '%{1}%'", c, keyword))) + ")";
+                }
+            }
+            return whereSql;
+        }
+
+        /// <summary>
+        /// 分页查询：取出全部满足条件的行，按pagination.sidx/sord排序后截取当前页
+        /// </summary>
+        /// <param name="pagination">分页参数（页码从1开始）</param>
+        /// <param name="sqlWhere">SQL where部分</param>
+        /// <returns>分页结果</returns>
+        protected AjaxResult<PaginationResult<T>> PageList<T>(Pagination pagination, string sqlWhere) where T : class
+        {
+            List<T> list = BaseManagerHelper.GetListWhere<T>(sqlWhere);
+            PropertyInfo sortProperty = string.IsNullOrEmpty(pagination.sidx) ? null : typeof(T).GetProperty(pagination.sidx);
+            if (sortProperty != null)
+            {
+                list = ("desc".Equals(pagination.sord, StringComparison.OrdinalIgnoreCase)
+                    ? list.OrderByDescending(item => sortProperty.GetValue(item, null))
+                    : list.OrderBy(item => sortProperty.GetValue(item, null))).ToList();
+            }
+            pagination.records = list.Count;
+            return Success(new PaginationResult<T>
+            {
+                data = list.Skip(pagination.rows * (pagination.page - 1)).Take(pagination.rows).ToList(),
+                page = pagination.page,
+                rows = pagination.rows,
+                records = pagination.records
+            });
         }
 
         /// <summary>

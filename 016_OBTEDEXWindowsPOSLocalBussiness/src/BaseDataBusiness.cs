@@ -26,7 +26,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // The filter string goes to the helper unchanged, so its syntax is set there; the
                 // result is wrapped without a null check.
                 var list = BaseManagerHelper.GetListWhere<BaseAccountEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<BaseAccountEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -46,7 +46,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<base_brandEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<base_brandEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -64,7 +64,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<base_toxicity_gradeEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<base_toxicity_gradeEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -82,7 +82,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<base_rateEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<base_rateEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -116,7 +116,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     // at their defaults for this added entry.
                     list.Add(new EmployeeModel { emp_id = GlobalData.LoginMessage.EmployeeID, emp_name = GlobalData.LoginMessage.UserName });
                 }
-                return Success(list);
+                return Success<IEnumerable<EmployeeModel>>(list);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<UserNameModel>(string.Empty);
-                return Success(list);
+                return Success<IEnumerable<UserNameModel>>(list);
             }
             catch (Exception ex)
             {
@@ -158,7 +158,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // says. OrderBy is stable, so rows with equal show_index keep their stored order;
                 // for example, indexes 2, 1, 2 come out as 1, 2, 2.
                 lis = lis.Where(t => t.is_deleted == 0).OrderBy((a) => a.show_index).ToList();
-                return Success(lis);
+                return Success<IEnumerable<sys_goods_categoryEntity>>(lis);
             }
             catch (Exception ex)
             {
@@ -176,7 +176,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<GoodsEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<GoodsEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -194,7 +194,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<GoodsMultiUnitsEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -212,7 +212,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<sys_unitEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<sys_unitEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -230,7 +230,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<mb_cardEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<mb_cardEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -248,7 +248,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<mb_member_infoEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<mb_member_infoEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -266,7 +266,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<mb_member_level_infoEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<mb_member_level_infoEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -284,7 +284,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<ShopGoodsPriceEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<ShopGoodsPriceEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -302,7 +302,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<StockQtyEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<StockQtyEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -323,7 +323,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // instead of rethrowing, so callers of the area list must check the result rather
                 // than catch.
                 var list = BaseManagerHelper.GetListWhere<OBTEDEXAreaEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<OBTEDEXAreaEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -343,7 +343,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // This reads the same entity type with the same call as GetBaseToxicityList, so
                 // both return the same rows for the same filter.
                 var list = BaseManagerHelper.GetListWhere<base_toxicity_gradeEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<base_toxicity_gradeEntity>>(list);
             }
             catch (Exception ex)
             { throw; }
@@ -358,7 +358,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<GoodsImageEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<GoodsImageEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -375,7 +375,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<GoodsQrCodeEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -393,7 +393,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // This matches GetGoodsList: same entity, same filter pass-through and same
                 // result.
                 var list = BaseManagerHelper.GetListWhere<GoodsEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<GoodsEntity>>(list);
             }
             catch (Exception ex)
             {
@@ -411,12 +411,143 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 var list = BaseManagerHelper.GetListWhere<SysGoodsCodeEntity>(queryJson);
-                return Success(list);
+                return Success<IEnumerable<SysGoodsCodeEntity>>(list);
             }
             catch (Exception ex)
             {
                 throw;
             }
+        }
+        /// <summary>
+        /// 获取地区列表（全部）
+        /// </summary>
+        /// <returns></returns>
+        public AjaxResult<IEnumerable<OBTEDEXAreaEntity>> GetAreaList()
+        {
+            return GetAreaList(string.Empty);
+        }
+
+        /// <summary>
+        /// 对比基础数据更新时间：返回创建或修改时间晚于LastUpdateTime的各类基础数据ID（键为实体类名）
+        /// </summary>
+        /// <param name="ShopID">门店ID（门店商品价格）</param>
+        /// <param name="StockID">仓库ID（库存）</param>
+        /// <param name="LastUpdateTime">上次更新时间</param>
+        /// <returns></returns>
+        public AjaxResult<Dictionary<string, List<long>>> ContrastBaseDataTime(long ShopID, long StockID, long LastUpdateTime)
+        {
+            try
+            {
+                var result = new Dictionary<string, List<long>>();
+                ContrastTime<BaseAccountEntity>(result, "accout_id", LastUpdateTime, string.Empty);
+                ContrastTime<base_brandEntity>(result, "brand_id", LastUpdateTime, string.Empty);
+                ContrastTime<sys_unitEntity>(result, "unit_id", LastUpdateTime, string.Empty);
+                ContrastTime<sys_goods_categoryEntity>(result, "goods_category_id", LastUpdateTime, string.Empty);
+                ContrastTime<base_rateEntity>(result, "rate_id", LastUpdateTime, string.Empty);
+                ContrastTime<GoodsEntity>(result, "goods_id", LastUpdateTime, string.Empty);
+                ContrastTime<GoodsMultiUnitsEntity>(result, "multi_units_id", LastUpdateTime, string.Empty);
+                ContrastTime<StockQtyEntity>(result, "stock_qty_id", LastUpdateTime, " and stock_id=" + StockID);
+                ContrastTime<ShopGoodsPriceEntity>(result, "shop_goods_price_id", LastUpdateTime, " and shop_id=" + ShopID);
+                ContrastTime<mb_cardEntity>(result, "card_id", LastUpdateTime, string.Empty);
+                ContrastTime<mb_member_level_infoEntity>(result, "member_level_id", LastUpdateTime, string.Empty);
+                ContrastTime<mb_member_infoEntity>(result, "member_id", LastUpdateTime, string.Empty);
+                return Success(result);
+            }
+            catch (Exception ex)
+            {
+                return Error<Dictionary<string, List<long>>>(ex, null);
+            }
+        }
+
+        /// <summary>
+        /// 取出某类基础数据中创建或修改时间晚于lastUpdateTime的ID
+        /// </summary>
+        private void ContrastTime<T>(Dictionary<string, List<long>> result, string keyField, long lastUpdateTime, string where) where T : class
+        {
+            var key = typeof(T).GetProperty(keyField);
+            result[typeof(T).Name] = BaseManagerHelper.GetListWhere<T>(string.Format("(ifnull(created_time,0)>{0} or ifnull(modified_time,0)>{0}){1}", lastUpdateTime, where))
+                .Select(item => Convert.ToInt64(key.GetValue(item, null))).ToList();
+        }
+
+        /// <summary>
+        /// 获取当前登录门店（本地保存的登录信息）
+        /// </summary>
+        /// <returns></returns>
+        public AjaxResult<ShopEntity> OrgShopGet()
+        {
+            var login = GlobalData.LoginMessage;
+            if (login == null)
+            {
+                return Error<ShopEntity>("未登录", 0, null);
+            }
+            return Success(new ShopEntity
+            {
+                shop_id = login.ShopID,
+                shop_code = login.ShopCode,
+                shop_name = login.ShopName,
+                stock_id = login.StockID,
+                org_id = login.OrganizationID,
+                cash_id = login.cash_id,
+                bank_id = login.bank_id,
+                member_pay_id = login.member_pay_id,
+                shop_linkMan = login.shop_linkMan,
+                shop_telphone = login.shop_telphone,
+                shop_address = login.shop_address,
+                province = login.province,
+                city = login.city,
+                district = login.district,
+                bounty_value = login.bounty_value,
+            });
+        }
+
+        /// <summary>
+        /// 修改当前门店信息（更新本地保存的登录信息）
+        /// </summary>
+        /// <param name="CmShop"></param>
+        /// <returns></returns>
+        public AjaxResult<bool> EditUserShop(ShopEntity CmShop)
+        {
+            try
+            {
+                var login = GlobalData.LoginMessage;
+                if (login == null || login.ShopID != CmShop.shop_id)
+                {
+                    return Error("不是当前登录门店", 0, false);
+                }
+                login.ShopName = CmShop.shop_name;
+                login.shop_linkMan = CmShop.shop_linkMan;
+                login.shop_telphone = CmShop.shop_telphone;
+                login.shop_address = CmShop.shop_address;
+                login.province = CmShop.province;
+                login.city = CmShop.city;
+                login.district = CmShop.district;
+                Json.SaveJsonObject<LoginReturnModel>(login);
+                return Success(true);
+            }
+            catch (Exception ex)
+            {
+                return Error(ex, false);
+            }
+        }
+
+        /// <summary>
+        /// 获取零售客户列表：本地不保存零售客户资料
+        /// </summary>
+        /// <param name="queryJson"></param>
+        /// <returns></returns>
+        public AjaxResult<IEnumerable<RetailCustomerEntity>> GetCmRetailCustomerList(string queryJson)
+        {
+            return Error<IEnumerable<RetailCustomerEntity>>("本地没有零售客户资料，请联网查询", 0, null);
+        }
+
+        /// <summary>
+        /// 获取商品促销活动列表：本地不保存促销活动
+        /// </summary>
+        /// <param name="listIds"></param>
+        /// <returns></returns>
+        public AjaxResult<List<PrtGoodsActivityBaseModel>> GetGoodsActivityList(List<long> listIds)
+        {
+            return Error<List<PrtGoodsActivityBaseModel>>("本地没有商品促销活动，请联网查询", 0, null);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using OBTEDEX.WindowsPOS.Interface;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
-using OBTEDEX.WindowsPOS.Model.ReturnModel;
 
 namespace OBTEDEX.WindowsPOS.LocalBussiness
 {
@@ -52,6 +51,17 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 return Error<CreateCommodityBrandParam>(ex, null);
             }
 
+        }
+
+        /// <summary>
+        /// 分页获取品牌
+        /// </summary>
+        /// <param name="pagination">分页参数</param>
+        /// <param name="queryJson">查询条件（orgId、keyword）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<base_brandEntity>> BrandPageList(Pagination pagination, string queryJson)
+        {
+            return PageList<base_brandEntity>(pagination, QueryWhere(queryJson, "brand_name", "brand_code"));
         }
     }
 }

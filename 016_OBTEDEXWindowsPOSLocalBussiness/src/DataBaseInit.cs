@@ -21,6 +21,36 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 return _ConnectionString;
             }
         }
+
+        /// <summary>
+        /// 本地数据层用到的枚举（单据类型与上传、变动记录一致）
+        /// </summary>
+        public static class CommomEnumeration
+        {
+            /// <summary>
+            /// 会员资金变动记录单据类型
+            /// </summary>
+            public enum MemberValueChangeBillType
+            {
+                会员充值 = (int)OBTEDEX.PublicData.Enumeration.BillType.会员充值
+            }
+
+            /// <summary>
+            /// 离线单据上传单据类型（上传时按BillType识别）
+            /// </summary>
+            public enum OfflineUploadInfoBillType
+            {
+                会员充值 = (int)OBTEDEX.PublicData.Enumeration.BillType.会员充值
+            }
+
+            /// <summary>
+            /// 会员卡类型（0:无卡会员；1:IC卡）
+            /// </summary>
+            public enum MemberCardType
+            {
+                IC卡 = 1
+            }
+        }
     }
 
     /// <summary>

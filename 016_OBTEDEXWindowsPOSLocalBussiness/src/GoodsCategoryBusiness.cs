@@ -71,5 +71,16 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 return Error<CreateCommodityCategoryParam>(ex, null);
             }
         }
+
+        /// <summary>
+        /// 分页获取商品类型（不含已删除）
+        /// </summary>
+        /// <param name="pagination">分页参数</param>
+        /// <param name="queryJson">查询条件（orgId、keyword）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<sys_goods_categoryEntity>> GoodsCategoryPageList(Pagination pagination, string queryJson)
+        {
+            return PageList<sys_goods_categoryEntity>(pagination, QueryWhere(queryJson, "goods_category_name", "goods_category_code") + " and ifnull(is_deleted,0)=0");
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             {
                 BaseManagerHelper.Delete<mb_member_infoEntity>(entity_info.member_id);
                 BaseManagerHelper.AddEntity<mb_member_infoEntity>(entity_info);
-                BaseManagerHelper.Delete<mb_cardEntity>(entity_card.member_id);
+                BaseManagerHelper.Delete<mb_cardEntity>(entity_card.card_id);
                 BaseManagerHelper.AddEntity<mb_cardEntity>(entity_card);
 
                 return base.Success(new MemberInfoReturnParam()
@@ -62,7 +62,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 {
                     for (int i = 0; i < entityCard.Count; i++)
                     {
-                        BaseManagerHelper.Delete<mb_cardEntity>(entityCard[i].member_id);
+                        BaseManagerHelper.Delete<mb_cardEntity>(entityCard[i].card_id);
                         BaseManagerHelper.AddEntity<mb_cardEntity>(entityCard[i]);
                     }
                 }
@@ -593,6 +593,161 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             catch (Exception ex)
             {
                 return Error(ex, false);
+            }
+        }
+        /// <summary>
+        /// 编辑会员
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public AjaxResult<bool> EditMember(mb_member_infoEntity entity)
+        {
+            try
+            {
+                BaseManagerHelper.Delete<mb_member_infoEntity>(entity.member_id);
+                BaseManagerHelper.AddEntity<mb_member_infoEntity>(entity);
+                return Success(true);
+            }
+            catch (Exception ex)
+            {
+                return Error(ex, false);
+            }
+        }
+
+        /// <summary>
+        /// 启用会员（状态0为启用）
+        /// </summary>
+        /// <param name="org_id"></param>
+        /// <param name="primaryKey"></param>
+        /// <returns></returns>
+        public AjaxResult<bool> EnableMember(long org_id, long primaryKey)
+        {
+            return ChangeMemberStatus(org_id, primaryKey, 0);
+        }
+
+        /// <summary>
+        /// 导入会员模板（随客户端安装的本地模板文件）
+        /// </summary>
+        /// <returns>模板文件路径</returns>
+        public string GetTemplateFile()
+        {
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateFile", "ImportMemberTemplate.xlsx");
+        }
+
+        /// <summary>
+        /// 会员充值红冲：生成红冲单（recharge_red=1），并从会员卡扣回充值金额
+        /// </summary>
+        /// <param name="PrimaryKey">原充值单ID</param>
+        /// <returns></returns>
+        public AjaxResult<Model.ParameterModel.RechargeBillDataGetParam> MemberRechargeRed(long PrimaryKey)
+        {
+            try
+            {
+                var original = BaseManagerHelper.GetEntity<mb_rechargeEntity>(PrimaryKey);
+                if (original == null || original.recharge_red == 1)
+                {
+                    throw new Exception("充值单不存在或为红冲单！");
+                }
+                if (BaseManagerHelper.GetListWhere<mb_rechargeEntity>("recharge_red_original=" + PrimaryKey).Count > 0)
+                {
+                    throw new Exception("该充值单已红冲！");
+                }
+                var cardEntity = BaseManagerHelper.GetListWhere<mb_cardEntity>("member_id=" + original.member_id).FirstOrDefault();
+                if (cardEntity == null || cardEntity.remaining_value < original.recharge_amount)
+                {
+                    throw new Exception("会员卡不存在或余额不足，不能红冲！");
+                }
+                long now = GlobalData.SystemDataNow.ToTimestamp();
+                var accounts = BaseManagerHelper.GetListWhere<mb_recharge_accountEntity>("recharge_id=" + PrimaryKey);
+                var red = BaseManagerHelper.GetEntity<mb_rechargeEntity>(PrimaryKey);
+                using (TransactionScope scope = new TransactionScope())
+                {
+                    red.recharge_id = IdWorker.Instance.CreateID();
+                    red.recharge_code = IdWorker.Instance.CreateID() + "";
+                    red.recharge_date = now;
+                    red.posting_time = now;
+                    red.posted_man = GlobalData.LoginMessage.UserID;
+                    red.recharge_red = 1;
+                    red.recharge_red_original = PrimaryKey;
+                    BaseManagerHelper.AddEntity<mb_rechargeEntity>(red);
+                    foreach (var item in accounts)
+                    {
+                        item.recharge_account_id = IdWorker.Instance.CreateID();
+                        item.recharge_id = red.recharge_id;
+                        item.created_time = now;
+                        BaseManagerHelper.AddEntity<mb_recharge_accountEntity>(item);
+                    }
+
+                    cardEntity.recharge_value -= original.recharge_amount;
+                    cardEntity.recharge_value_sum -= original.recharge_amount;
+                    cardEntity.remaining_value -= original.recharge_amount;
+                    cardEntity.modifier = GlobalData.LoginMessage.UserID;
+                    cardEntity.modified_time = now;
+                    BaseManagerHelper.Delete<mb_cardEntity>(cardEntity.card_id);
+                    BaseManagerHelper.AddEntity<mb_cardEntity>(cardEntity);
+                    scope.Complete();
+                }
+                return base.Success(new Model.ParameterModel.RechargeBillDataGetParam()
+                {
+                    rechargeEntity = red,
+                    listAccountData = accounts,
+                });
+            }
+            catch (Exception ex)
+            {
+                return Error<Model.ParameterModel.RechargeBillDataGetParam>(ex, GetType(), null);
+            }
+        }
+
+        /// <summary>
+        /// 会员分页列表（会员信息与会员卡合并）
+        /// </summary>
+        /// <param name="pagination"></param>
+        /// <param name="queryJson">查询条件（orgId、keyword）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<MemberInfoModel>> PageListMember(Pagination pagination, string queryJson)
+        {
+            try
+            {
+                var memberPage = PageList<mb_member_infoEntity>(pagination, QueryWhere(queryJson, "member_name", "member_tel", "identification")).resultdata;
+                var list = new List<MemberInfoModel>();
+                foreach (var item in memberPage.data)
+                {
+                    var model = Json.ToObject<MemberInfoModel>(Json.ToJson(item));
+                    model.created_date = item.created_time;
+                    model.modified_date = item.modified_time;
+                    var card = BaseManagerHelper.GetListWhere<mb_cardEntity>(" member_id=" + item.member_id).FirstOrDefault();
+                    if (card != null)
+                    {
+                        model.card_id = card.card_id;
+                        model.card_no = card.card_no;
+                        model.granter = card.granter;
+                        model.grant_date = card.grant_date;
+                        model.remaining_value = card.remaining_value;
+                        model.recharge_value = card.recharge_value;
+                        model.recharge_value_sum = card.recharge_value_sum;
+                        model.give_value = card.give_value;
+                        model.give_value_sum = card.give_value_sum;
+                        model.integral_value = card.integral_value;
+                        model.integral_value_sum = card.integral_value_sum;
+                        model.owing_value = card.owing_value;
+                        model.owing_value_sum = card.owing_value_sum;
+                        model.bounty_value = card.bounty_value;
+                        model.ConsumptionAmount = card.consumption_value_sum;
+                    }
+                    list.Add(model);
+                }
+                return Success(new PaginationResult<MemberInfoModel>
+                {
+                    data = list,
+                    page = memberPage.page,
+                    rows = memberPage.rows,
+                    records = memberPage.records
+                });
+            }
+            catch (Exception ex)
+            {
+                return Error<PaginationResult<MemberInfoModel>>(ex, GetType(), null);
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Interface;
-using OBTEDEX.WindowsPOS.LocalBussiness.MethodFactory;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 

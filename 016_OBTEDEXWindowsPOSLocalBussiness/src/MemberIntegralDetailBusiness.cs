@@ -1,7 +1,6 @@
 using System;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Interface;
-using OBTEDEX.WindowsPOS.LocalBussiness.MethodFactory;
 using OBTEDEX.WindowsPOS.Model;
 
 namespace OBTEDEX.WindowsPOS.LocalBussiness

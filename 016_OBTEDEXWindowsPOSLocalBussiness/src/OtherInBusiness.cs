@@ -100,7 +100,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
            catch (Exception ex)
            {
                // Errors are returned as a result, not thrown, so the caller must check it.
-               return Error<OtherInReturnParam>(ex, GetType());
+               return Error<OtherInReturnParam>(ex, GetType(), null);
            }
        }
        #endregion

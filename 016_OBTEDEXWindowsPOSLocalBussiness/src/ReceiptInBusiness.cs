@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using OBTEDEX.Data;
-using OBTEDEX.SqlLite.Factory;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Interface;
-using OBTEDEX.WindowsPOS.LocalBussiness.MethodFactory;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
-using System.Data.SQLite;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.PublicData.Enumeration;
 

@@ -10,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 using OBTEDEX.PublicData.Enumeration;
-using OBTEDEX.PublicData.TcpNetworkCommandData;
 using System.Data;
 using System.Transactions;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Interface;
-using OBTEDEX.WindowsPOS.LocalBussiness.MethodFactory;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 

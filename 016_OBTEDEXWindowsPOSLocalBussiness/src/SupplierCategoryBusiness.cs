@@ -99,5 +99,16 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 throw;
             }
         }
+
+        /// <summary>
+        /// 分页获取供应商分组（不含已删除）
+        /// </summary>
+        /// <param name="pagination">分页参数</param>
+        /// <param name="queryJson">查询条件（orgId、keyword）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<base_supplier_categoryEntity>> SupplierCategoryPageList(Pagination pagination, string queryJson)
+        {
+            return PageList<base_supplier_categoryEntity>(pagination, QueryWhere(queryJson, "supplier_cat_name", "supplier_cat_code") + " and ifnull(is_deleted,0)=0");
+        }
     }
 }

@@ -149,5 +149,22 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 throw;
             }
         }
+
+        /// <summary>
+        /// 分页获取供应商联系人
+        /// </summary>
+        /// <param name="pagination">分页参数</param>
+        /// <param name="queryJson">查询条件（orgId、keyword、supplier_id）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<base_supplier_linkmanEntity>> BaseSupplierLinkmanPageList(Pagination pagination, string queryJson)
+        {
+            string whereSql = QueryWhere(queryJson, "linkman_name", "linkman_tel");
+            var query = Json.ToJObject(queryJson);
+            if (query != null && query["supplier_id"] != null && query["supplier_id"].ToLong() > 0)
+            {
+                whereSql += string.Format(" and supplier_id = {0}", query["supplier_id"].ToLong());
+            }
+            return PageList<base_supplier_linkmanEntity>(pagination, whereSql);
+        }
     }
 }

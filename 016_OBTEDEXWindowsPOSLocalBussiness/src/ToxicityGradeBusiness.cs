@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 using OBTEDEX.PublicData.Enumeration;
-using OBTEDEX.PublicData.TcpNetworkCommandData;
 
 namespace OBTEDEX.WindowsPOS.LocalBussiness
 {
@@ -60,6 +59,17 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // No type is passed here, unlike the other Error calls.
                 return Error<CreateCommodityToxicityGradeParam>(ex, null);
             }
+        }
+
+        /// <summary>
+        /// 分页获取毒性等级
+        /// </summary>
+        /// <param name="pagination">分页参数</param>
+        /// <param name="queryJson">查询条件（orgId、keyword）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<base_toxicity_gradeEntity>> ToxicityGradePageList(Pagination pagination, string queryJson)
+        {
+            return PageList<base_toxicity_gradeEntity>(pagination, QueryWhere(queryJson, "toxicity_grade_name"));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using OBTEDEX.WindowsPOS.Interface;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.WindowsPOS.Model.ReturnModel;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 
 namespace OBTEDEX.WindowsPOS.LocalBussiness
@@ -52,6 +51,17 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // reach the caller.
                 return Error<CreateCommodityUnitParam>(ex, null);
             }
+        }
+
+        /// <summary>
+        /// 分页获取单位
+        /// </summary>
+        /// <param name="pagination">分页参数</param>
+        /// <param name="queryJson">查询条件（orgId、keyword）</param>
+        /// <returns></returns>
+        public AjaxResult<PaginationResult<sys_unitEntity>> UnitPageList(Pagination pagination, string queryJson)
+        {
+            return PageList<sys_unitEntity>(pagination, QueryWhere(queryJson, "unit_name"));
         }
     }
 }

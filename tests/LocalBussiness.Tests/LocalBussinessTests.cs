@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using OBTEDEX.PublicData.Enumeration;
+using OBTEDEX.SqlLite;
+using OBTEDEX.WindowsPOS.Bussiness;
+using OBTEDEX.WindowsPOS.CommomData;
+using OBTEDEX.WindowsPOS.Model;
+using Xunit;
+
+namespace LocalData.Tests
+{
+    /// <summary>
+    /// 本地(016)往返：经001的LocalBussiness.Instance（按名称反射加载）读写临时SQLite文件
+    /// </summary>
+    public class LocalBussinessTests : IDisposable
+    {
+        private static LocalBussiness Local { get { return LocalBussiness.Instance; } }
+
+        public LocalBussinessTests()
+        {
+            Datainitializate.DataBaseFile = Path.Combine(Path.GetTempPath(), "obtedex-local-" + Guid.NewGuid().ToString("N") + ".db");
+            GlobalData.LoginMessage = new LoginReturnModel { UserID = 7, OrganizationID = 100, ShopID = 200, StockID = 300 };
+            Assert.True(Local.DataBaseInit.CreateDataBase());
+        }
+
+        public void Dispose()
+        {
+            File.Delete(Datainitializate.DataBaseFile);
+        }
+
+        [Fact]
+        public void Facade_properties_load_local_classes_by_name()
+        {
+            Assert.Equal("OBTEDEX.WindowsPOS.LocalBussiness.BrandBusiness", Local.BrandBusiness.GetType().FullName);
+            Assert.Equal("OBTEDEX.WindowsPOS.LocalBussiness.UpdateLocalDataBusiness", Local.UpdateLocalDataBusiness.GetType().FullName);
+        }
+
+        [Fact]
+        public void Brand_saved_is_found_in_page_list_then_removed()
+        {
+            Local.BrandBusiness.SaveBrand(new base_brandEntity { brand_id = 1, org_id = 100, brand_name = "丰收牌" });
+            Local.BrandBusiness.SaveBrand(new base_brandEntity { brand_id = 2, org_id = 100, brand_name = "绿野" });
+            var page = Local.BrandBusiness.BrandPageList(new Pagination { page = 1, rows = 10 }, "{\"keyword\":\"丰收\"}").resultdata;
+            Assert.Equal(1, page.records);
+            Assert.Equal(1, page.data.Single().brand_id);
+
+            Local.BrandBusiness.RemoveBrand(1);
+            Assert.Equal(0, Local.BrandBusiness.BrandPageList(new Pagination { page = 1, rows = 10 }, "{\"keyword\":\"丰收\"}").resultdata.records);
+        }
+
+        private void AddGoodsAndMember()
+        {
+            var db = OBTEDEX.Data.DbHelperFactory.GetBaseManager();
+            db.AddEntity(new GoodsEntity { goods_id = 11, org_id = 100, goods_code = "G11", goods_name = "除草剂", base_unit_id = 1, status = 1 });
+            db.AddEntity(new StockQtyEntity { stock_qty_id = 21, goods_id = 11, org_id = 100, stock_id = 300, int_qty = 10 });
+            db.AddEntity(new mb_member_infoEntity { member_id = 31, org_id = 100, member_name = "张三", status = 0 });
+            db.AddEntity(new mb_cardEntity { card_id = 41, member_id = 31, card_no = "C41", remaining_value = 50, recharge_value = 50 });
+        }
+
+        [Fact]
+        public void Retail_bill_with_details_is_saved_and_read_back()
+        {
+            AddGoodsAndMember();
+            var retail = new RetailEntity { org_id = 100, shop_id = 200, stock_id = 300, member_id = 31, discount_rate = 100 };
+            var details = new List<RetailDetailEntity>
+            {
+                new RetailDetailEntity { retail_detail_id = 51, goods_id = 11, unit_id = 1, qty = 3, sale_price = 20, cost_price = 12, discount_rate = 100 },
+            };
+            var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = 1, pay_method = 1, pay_amount = 40 }, new RetailAccountEntity { account_id = 2, pay_method = 0, pay_amount = 20 } };
+
+            var saved = Local.RetailBusiness.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, null, null);
+            Assert.True(saved.type == ResultType.success, saved.message);
+
+            var read = Local.RetailBusiness.RetailBillDataGet(saved.resultdata.retail.retail_id, false);
+            Assert.True(read.type == ResultType.success, read.message);
+            var bill = read.resultdata;
+            Assert.Equal(60, bill.retail.paid_in);
+            Assert.Equal(3, bill.listRetailDetail.Single().qty);
+            Assert.Equal(60, bill.listRetailAccount.Sum(T => T.pay_amount));
+            // 库存扣减，储值卡扣款
+            Assert.Equal(7, Local.BaseDataBusiness.GetStockQtyList("goods_id=11").resultdata.Single().int_qty);
+            Assert.Equal(10, Local.MemberBusiness.SearchMemberByMemberID(31).resultdata.MemeberCardInfo.remaining_value);
+        }
+
+        [Fact]
+        public void Retail_over_stock_is_refused_and_stock_kept()
+        {
+            AddGoodsAndMember();
+            var details = new List<RetailDetailEntity> { new RetailDetailEntity { retail_detail_id = 52, goods_id = 11, unit_id = 1, qty = 20, sale_price = 1, discount_rate = 100 } };
+            var saved = Local.RetailBusiness.SaveRetailBillCheck(new RetailEntity { org_id = 100, shop_id = 200, stock_id = 300, discount_rate = 100 }, details, null, null, null, 0, null, null, null);
+            Assert.Equal(ResultType.error, saved.type);
+            Assert.Equal((int)ReturnCode.qtyNotEnouth, saved.code);
+            Assert.Equal(10, Local.BaseDataBusiness.GetStockQtyList("goods_id=11").resultdata.Single().int_qty);
+        }
+
+        private decimal CardBalance()
+        {
+            return Local.MemberBusiness.SearchMemberByMemberID(31).resultdata.MemeberCardInfo.remaining_value;
+        }
+
+        [Fact]
+        public void Member_recharge_raises_balance_and_red_takes_it_back_once()
+        {
+            AddGoodsAndMember();
+            var recharge = new mb_rechargeEntity { member_id = 31, recharge_org_id = 100, user_shop_id = 200, recharge_amount = 30 };
+            var accounts = new List<mb_recharge_accountEntity> { new mb_recharge_accountEntity { account_id = 1, pay_amount = 30 } };
+            var saved = Local.MemberBusiness.MemberRecharge(recharge, accounts, null);
+            Assert.True(saved.type == ResultType.success, saved.message);
+            Assert.Equal(80, CardBalance());
+            long rechargeId = saved.resultdata.rechargeEntity.recharge_id;
+            // 离线单据按BillType.会员充值登记，上传时才能识别
+            Assert.Equal((int)BillType.会员充值, Local.UpdateLocalDataBusiness.SearchOfflineUploadInfo("offline_bill_id=" + rechargeId).resultdata.Single().bill_type);
+
+            Assert.Equal(ResultType.success, Local.MemberBusiness.MemberRechargeRed(rechargeId).type);
+            Assert.Equal(50, CardBalance());
+            Assert.NotEqual(ResultType.success, Local.MemberBusiness.MemberRechargeRed(rechargeId).type);
+            Assert.Equal(50, CardBalance());
+        }
+    }
+}
