@@ -12,16 +12,12 @@ using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.PublicData.Enumeration;
-using OBTEDEX.WindowsPOS.Client.Chain;
 using OBTEDEX.WindowsPOS.Client.BaseData;
-using OBTEDEX.ERP.PlatformApi.Operation;
 using OBTEDEX.ERP.PlatformApi;
 using OBTEDEX.Equipment.Factory;
 using System.Drawing.Printing;
 using ThoughtWorks.QRCode.Codec;
-using OBTEDEX.WindowsPOS.Client.AddCommonData;
 using System.Runtime.Remoting.Contexts;
-using OBTEDEX.ERP.PlatformApi.Params;
 
 
 namespace OBTEDEX.WindowsPOS.Client.Goods
@@ -228,8 +224,8 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                     // come back.
                     AjaxResult<SearchGoodsReturnParam> shopGoodsInfo = GoodsBusiness.Instance.ShopGoodsGet
                                                                         (
-                                                                            shop_id: GlobalData.LoginMessage.ShopID,
-                                                                            goods_id: _goodsOpreation.goods_id
+                                                                            ShopID: GlobalData.LoginMessage.ShopID,
+                                                                            GoodsID: _goodsOpreation.goods_id
                                                                         );
                     if (shopGoodsInfo == null || shopGoodsInfo.type != ResultType.Succeed)
                     {

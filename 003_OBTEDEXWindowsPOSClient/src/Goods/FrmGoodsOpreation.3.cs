@@ -17,8 +17,6 @@ using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.WindowsPOS.Model.ERPModels;
-using OBTEDEX.WindowsPOS.Resources;
 
 namespace OBTEDEX.WindowsPOS.Client.Goods
 {

@@ -11,7 +11,6 @@ using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.Common;
-using OBTEDEX.WindowsPOS.Client.Common.Attribute;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.Util.Log;

@@ -8,7 +8,6 @@ using OBTEDEX.WindowsPOS.Model;
 using System.Drawing;
 using ThoughtWorks.QRCode.Codec;
 using OBTEDEX.WindowsPOS.Bussiness;
-using ThoughtWorks.QRCode.Codec.Util;
 using OBTEDEX.Util;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.Client.BaseData;
@@ -16,6 +15,7 @@ using OBTEDEX.Util.Extension;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.ERP.PlatformApi.Model;
+using OBTEDEX.PublicData.Enumeration;
 
 namespace OBTEDEX.WindowsPOS.Client.Goods
 {

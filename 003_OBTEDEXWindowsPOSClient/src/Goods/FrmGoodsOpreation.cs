@@ -12,6 +12,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 	using OBTEDEX.WindowsPOS.Client.BaseData;
 	using OBTEDEX.WindowsPOS.Client.Common;
 	using OBTEDEX.WindowsPOS.Model;
+	using Panel = System.Windows.Forms.Panel;
 
 	public partial class FrmGoodsOpreation : BaseForm, ILoadFormFunction, ICloseFormFunction
 	{
@@ -180,6 +181,9 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 
 		private List<long> _ListPesticideGoodsCategoryTree = new List<long>();
 		private System.ComponentModel.IContainer components = null;
+
+		// dgvMulUnit 的列：单位名称、换算关系
+		private enum CustColumns { UnitName = 0, UnitConversion = 1 }
 
 		private FrmGoodsOpreation()
         {

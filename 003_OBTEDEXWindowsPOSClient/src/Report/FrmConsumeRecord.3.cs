@@ -9,7 +9,6 @@ using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
-using OBTEDEX.WindowsPOS.Util;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.WindowsPOS.Client.PrintCenter;

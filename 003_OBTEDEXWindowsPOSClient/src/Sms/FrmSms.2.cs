@@ -18,7 +18,6 @@ using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.Util.Log;
 using OBTEDEX.Util.Sms;
-using OBTEDEX.Util.Sms.Entities;
 using OBTEDEX.Util.Sms.Expand;
 
 namespace OBTEDEX.WindowsPOS.Client.Sms

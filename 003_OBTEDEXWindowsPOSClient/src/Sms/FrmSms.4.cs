@@ -1,8 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
-using OBTEDEX.Util.Extension.EnumExtension;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.Util.Sms;
@@ -10,8 +10,6 @@ using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Interface;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client.Common;
-using OBTEDEX.WindowsPOS.Client.General;
-using OBTEDEX.WindowsPOS.Client.ENT;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 
 
@@ -163,6 +161,30 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
         private void dt_TimeBuy_From_ValueChanged(object sender, EventArgs e)
         {
             dt_TimeBuy_To.MinDate = dt_TimeBuy_From.Value;
+        }
+
+        /// <summary>
+        /// 接收人群（短信记录的 membertype）
+        /// </summary>
+        private enum ReciveTypeEnum { [Description("全部会员")] AllMember = 0, [Description("指定会员")] SpecifiedMember = 1 }
+
+        /// <summary>
+        /// 群发方式（群发记录的 type_id）
+        /// </summary>
+        private enum SendTypeEnum { [Description("立即发送")] Immediately = 0, [Description("定时发送")] OnTime = 1 }
+
+        /// <summary>
+        /// 短信购买状态（购买记录的 state）
+        /// </summary>
+        private enum BuyEnum { [Description("初始化")] Init = 1, [Description("充值完成")] Finished = 2, [Description("充值失败")] Failed = 3 }
+
+        /// <summary>
+        /// 通知短信类型：取值同 SendSmsTypeEnum（通知记录的 type_id）
+        /// </summary>
+        private enum SMSTemplateEnum
+        {
+            BUYCARD = (int)SendSmsTypeEnum.OpenCard, RECHARGE = (int)SendSmsTypeEnum.Recharge, CONSUME = (int)SendSmsTypeEnum.Consumption,
+            RETURNS = (int)SendSmsTypeEnum.RetrunGoods, REMIND = (int)SendSmsTypeEnum.Dunning, SCOREUPDATE = (int)SendSmsTypeEnum.Exchange
         }
 
         /// <summary>
