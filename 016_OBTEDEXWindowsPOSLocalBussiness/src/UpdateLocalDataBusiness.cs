@@ -310,7 +310,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 // A normal bill adds the recharge amount to the current, cumulative and remaining
                 // balances. Any other red flag subtracts the same amount from all three. If the
                 // member has no card, the dereference throws and an error result is returned.
-                if (rechargeEntity.recharge_red == (int)RedBillStyle.NotRedBill) {
+                if (rechargeEntity.recharge_red == (int)RedFlag.Normal) {
                     membercard.recharge_value += rechargeEntity.recharge_amount;
                     membercard.recharge_value_sum += rechargeEntity.recharge_amount;
                     membercard.remaining_value += rechargeEntity.recharge_amount;

@@ -66,6 +66,14 @@ namespace OBTEDEX.PublicData.Enumeration
     }
 
     /// <summary>
+    /// 单据红冲标记
+    /// </summary>
+    public enum RedFlag
+    {
+        [Description("正常")] Normal = 0
+    }
+
+    /// <summary>
     /// 本地业务返回码
     /// </summary>
     public enum ReturnCode

@@ -13,6 +13,9 @@ namespace OBTEDEX.Libraries.Tests
     {
         readonly Process process;
 
+        // 先在测试线程读一次配置，再启动会并发读取配置的短信/网络代码（Mono 下并发首次读取不可靠）
+        static StandIn() { Util.Config.GetValue("CacheType"); }
+
         public StandIn(string exe, int port, string args)
         {
             process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + port + " " + args) { UseShellExecute = false });
