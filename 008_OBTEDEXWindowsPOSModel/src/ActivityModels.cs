@@ -28,6 +28,12 @@ namespace OBTEDEX.WindowsPOS.Model
         public decimal integralValue { get; set; }
         /// <summary>赠送商品</summary>
         public List<RetailDetailEntity> retailGoodsDetailList { get; set; }
+
+        /// <summary>是否有赠送（储值、积分或商品）</summary>
+        public bool Any()
+        {
+            return rechargeValue > 0 || integralValue > 0 || (retailGoodsDetailList != null && retailGoodsDetailList.Count > 0);
+        }
     }
 
     /// <summary>

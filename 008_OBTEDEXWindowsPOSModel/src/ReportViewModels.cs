@@ -97,7 +97,7 @@ namespace OBTEDEX.WindowsPOS.Model
         /// <summary>兑换积分</summary>
         public decimal integral_amount { get; set; }
         /// <summary>经手人</summary>
-        [JsonConverter(typeof(LongConvert))] public long? integral_man { get; set; }
+        [JsonConverter(typeof(LongConvert))] public long integral_man { get; set; }
         /// <summary>录单人</summary>
         [JsonConverter(typeof(LongConvert))] public long? posted_man { get; set; }
         /// <summary>红冲标记</summary>
@@ -151,7 +151,7 @@ namespace OBTEDEX.WindowsPOS.Model
         /// <summary>折后价</summary>
         public decimal discount_price { get; set; }
         /// <summary>退货金额</summary>
-        public decimal back_amount { get; set; }
+        public decimal? back_amount { get; set; }
         /// <summary>折扣金额</summary>
         public decimal discount_amount { get; set; }
     }

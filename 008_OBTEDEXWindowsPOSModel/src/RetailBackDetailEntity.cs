@@ -18,6 +18,8 @@ namespace OBTEDEX.WindowsPOS.Model
         public decimal back_qty { get; set; }
         /// <summary>成本价</summary>
         public decimal cost_price { get; set; }
+        /// <summary>成本金额</summary>
+        public decimal cost_amount { get; set; }
         /// <summary>折扣率</summary>
         public decimal discount_rate { get; set; }
         /// <summary>折后价</summary>
