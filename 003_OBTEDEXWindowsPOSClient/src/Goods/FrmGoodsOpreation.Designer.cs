@@ -286,6 +286,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             this.treeCMBGoodsCategory.Size = new System.Drawing.Size(220, 28);
             this.treeCMBGoodsCategory.TabIndex = 10;
             this.treeCMBGoodsCategory.SelectedValueChanged += new System.EventHandler(this.treeCMBGoodsCategory_SelectedValueChanged);
+            this.treeCMBGoodsCategory.MismatchText += new System.Action<string>(this.treeCMBGoodsCategory_MismatchText);
             this.treeCMBGoodsCategory.TextChanged += new System.EventHandler(this.treeCMBGoodsCategory_TextChanged);
             // 
             // label7
@@ -301,6 +302,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             // 
             this.cmbGoodsBrand.Location = new System.Drawing.Point(465, 73);
             this.cmbGoodsBrand.Name = "cmbGoodsBrand";
+            this.cmbGoodsBrand.MismatchText += new System.Action<string>(this.cmbGoodsBrand_MismatchText);
             this.cmbGoodsBrand.Size = new System.Drawing.Size(220, 28);
             this.cmbGoodsBrand.TabIndex = 12;
             this.cmbGoodsBrand.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

@@ -41,6 +41,14 @@ namespace OBTEDEX.WindowsPOS.BaseControls.Controls
     /// <summary>普通下拉框</summary>
     public class TXComboBox : ComboBox
     {
+        /// <summary>离开时输入的文字没有匹配到任何项</summary>
+        public event Action<string> MismatchText;
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            if (MismatchText != null && Text.Trim() != "" && FindStringExact(Text) < 0) MismatchText(Text.Trim());
+        }
     }
 
     /// <summary>
@@ -96,6 +104,15 @@ namespace OBTEDEX.WindowsPOS.BaseControls.Controls
         public bool ShowFullPathText { get; set; }
         /// <summary>树的最大层数，0 为不限</summary>
         public int TreeMaxDegree { get; set; }
+        /// <summary>离开时输入的文字没有匹配到任何节点</summary>
+        public event Action<string> MismatchText;
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            string text = Text.Trim();
+            if (MismatchText != null && text != "" && !AllNodes(_tree.Nodes).Any(T => T.Text == text || T.FullPath == text)) MismatchText(text);
+        }
 
         /// <summary>已勾选的节点（随勾选变化）</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
