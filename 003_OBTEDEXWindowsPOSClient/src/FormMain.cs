@@ -33,6 +33,7 @@ using OBTEDEX.WindowsPOS.Client.Update;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.PrintModel;
+using OBTEDEX.PublicData.Enumeration;
 
 namespace OBTEDEX.WindowsPOS.Client
 {
@@ -90,6 +91,7 @@ namespace OBTEDEX.WindowsPOS.Client
         private List<so_retail_codeEntity> _retailQrCode = new List<so_retail_codeEntity>();
         private Dictionary<long, PrtGoodsActivityGiveModel> _listGoodsActivityGive = new Dictionary<long, PrtGoodsActivityGiveModel>();
         private string NewRecommendUrl = string.Empty;
+        private string StoreRankUrl = string.Empty;
         private List<RetailOrder> _ListRetailOrder = new List<RetailOrder>();
         private List<prt_goods_activity_executeEntity> _GoodsExecute = new List<prt_goods_activity_executeEntity>();
         private Dictionary<long, decimal> _GoodsStockCache = new Dictionary<long, decimal>();
@@ -729,7 +731,7 @@ namespace OBTEDEX.WindowsPOS.Client
                 base_serviceEntity storeRankData = storeRankResult.resultdata;
                 if (storeRankData != null && storeRankData.service_enable == (int)ServiceEnableEnum.开启)
                 {
-                    NewRecommendUrl = (string.IsNullOrEmpty(storeRankData.service_url) == true ? "http://portal.example/app/index.php?i=19&c=entry&m=ewei_shopv2&do=mobile&r=diypage&id=54" : storeRankData.service_url);
+                    StoreRankUrl = (string.IsNullOrEmpty(storeRankData.service_url) == true ? "http://portal.example/app/index.php?i=19&c=entry&m=ewei_shopv2&do=mobile&r=diypage&id=54" : storeRankData.service_url);
                 }
                 else
                 {
@@ -987,7 +989,7 @@ namespace OBTEDEX.WindowsPOS.Client
                 FrmMemberSearch frmSearch = new FrmMemberSearch();
                 if (frmSearch.ShowDialog(this) == DialogResult.OK)
                 {
-                    FrmMemberRecharge fMemberRecharge = new FrmMemberRecharge(frmSearch.MemberInfo);//会员充值
+                    FrmMemberRecharge fMemberRecharge = new FrmMemberRecharge(frmSearch.MemberInfo, 0, false);//会员充值
                     if (fMemberRecharge.ShowDialog(this) == DialogResult.OK)
                     {
                         SystemNoticeEvent.NoticeMemberChange(frmSearch.MemberInfo.member_id);
@@ -998,7 +1000,7 @@ namespace OBTEDEX.WindowsPOS.Client
             }
             else
             {
-                FrmMemberRecharge fMemberRecharge = new FrmMemberRecharge(_MemberInfo);//会员充值
+                FrmMemberRecharge fMemberRecharge = new FrmMemberRecharge(_MemberInfo, 0, false);//会员充值
                 if (fMemberRecharge.ShowDialog(this) == DialogResult.OK)
                 {
                     _MemberCardInfo = null;
@@ -1099,6 +1101,24 @@ namespace OBTEDEX.WindowsPOS.Client
                 if (Net.IsNetworkOnline())
                 {
                     UpdateBusiness.Instance.SendMessageToProcess(NewRecommendUrl, "2", "");
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFactory.GetLogger(this.GetType()).Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// 门店排行
+        /// </summary>
+        public void StoreRank()
+        {
+            try
+            {
+                if (Net.IsNetworkOnline())
+                {
+                    UpdateBusiness.Instance.SendMessageToProcess(StoreRankUrl, "2", "");
                 }
             }
             catch (Exception ex)

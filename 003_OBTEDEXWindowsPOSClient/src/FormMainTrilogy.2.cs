@@ -249,7 +249,7 @@ namespace OBTEDEX.WindowsPOS.Client
             if (!toolBarHeadMenu.Items[0].Visible)
                 return;
 
-            FrmMemberAdd frm = new FrmMemberAdd();
+            FrmMemberAdd frm = new FrmMemberAdd(null);
             ShowForm(frm);
         }
         /// <summary>
@@ -265,7 +265,7 @@ namespace OBTEDEX.WindowsPOS.Client
             // returns OK. If the user cancels, nothing else happens.
             if (memberSearch.ShowDialog(this) == DialogResult.OK)
             {
-                FrmMemberRecharge frmMemberRecharge = new FrmMemberRecharge(memberSearch.MemberInfo);
+                FrmMemberRecharge frmMemberRecharge = new FrmMemberRecharge(memberSearch.MemberInfo, 0, false);
                 ShowForm(frmMemberRecharge);
             }
         }

@@ -11,22 +11,13 @@ using OBTEDEX.WindowsPOS.BaseControls.Enums;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client.Common;
-using OBTEDEX.WindowsPOS.Client.Util;
 using OBTEDEX.WindowsPOS.CommomData;
-using OBTEDEX.WindowsPOS.Interface.Menu;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.WindowsPOS.Model.Menu;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
-using OBTEDEX.WindowsPOS.Model.Model;
-using OBTEDEX.WindowsPOS.Client.Model;
-using OBTEDEX.WindowsPOS.Model.CardInfo;
 using OBTEDEX.Util.Log;
 using BaseForm = OBTEDEX.WindowsPOS.BaseControls.Forms.BaseForm;
-using OBTEDEX.WindowsPOS.Client.NextStageControl;
-using OBTEDEX.WindowsPOS.Model.MemberInfo;
 using OBTEDEX.Util;
-using OBTEDEX.WindowsPOS.Client.Form.RollBackForm;
-using OBTEDEX.WindowsPOS.Bussiness.Logic.ShoppingCart;
+using Panel = System.Windows.Forms.Panel;
 
 namespace OBTEDEX.WindowsPOS.Client
 {

@@ -10,15 +10,10 @@ using System.Configuration.Install;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.Util;
-using OBTEDEX.Util.Encrypt;
 using OBTEDEX.Equipment.ICipherKeyboard;
 using OBTEDEX.Equipment.IIDCard;
-using OBTEDEX.Model.AppInfo.AppQr;
-using OBTEDEX.PublicService;
-using OBTEDEX.Equipment;
 using OBTEDEX.Equipment.Factory;
 using OBTEDEX.Equipment.IRFCard;
-using OBTEDEX.Util.Zxing;
 
 namespace OBTEDEX.WindowsPOS.Client
 {

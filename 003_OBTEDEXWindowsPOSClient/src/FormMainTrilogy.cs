@@ -17,7 +17,6 @@ using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.Client.OfflineUpload;
-using OBTEDEX.WindowsPOS.Client.Code;
 using OBTEDEX.WindowsPOS.Client.Sale;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Interface;
@@ -131,7 +130,6 @@ namespace OBTEDEX.WindowsPOS.Client
         private ToolStripMenuItem MenuItemGoodsList;
         private ToolStripMenuItem MenuItemBrandAdd;
         private ToolStripMenuItem MenuItemBrandList;
-        private Label Synchronization;
         private UIContextMenuStrip MenuStripMemberManage;
         private ToolStripMenuItem MenuItemMemberAdd;
         private ToolStripMenuItem MenuItemMemberRecharge;
@@ -235,7 +233,6 @@ namespace OBTEDEX.WindowsPOS.Client
 
         private bool IsClick = false;
 
-        private System.ComponentModel.IContainer components = null;
 
         public FormMainTrilogy()
         {
@@ -536,11 +533,11 @@ namespace OBTEDEX.WindowsPOS.Client
         /// </summary>
         private void ShowDateTime()
         {
-            // Runs on a background thread for the life of the form, marshalling the ack delegate
+            // Runs on a background thread for the life of the form, marshalling RefreshCurrentDateTime
             // to the UI thread once a second.
             while (true)
             {
-                base.CrossThreadCalls(this, ack);
+                base.CrossThreadCalls(this, RefreshCurrentDateTime);
                 Thread.Sleep(System.TimeSpan.FromSeconds(1));
             }
         }

@@ -14,7 +14,6 @@ using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.Equipment.Factory;
 using OBTEDEX.Equipment.IIDCard;
 using OBTEDEX.WindowsPOS.Bussiness;
-using OBTEDEX.PublicData.CommomData;
 using OBTEDEX.WindowsPOS.Client.PrintCenter;
 using OBTEDEX.WindowsPOS.Client.Member;
 using OBTEDEX.WindowsPOS.Client.OfflineUpload;
@@ -23,6 +22,8 @@ using OBTEDEX.Util;
 using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.Util.Log;
 using System.Threading;
+using ParameterModel = OBTEDEX.WindowsPOS.Model.ParameterModel;
+using GMP = OBTEDEX.WindowsPOS.Model.GMP;
 
 namespace OBTEDEX.WindowsPOS.Client
 {

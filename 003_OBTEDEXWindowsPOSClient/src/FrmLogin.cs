@@ -279,6 +279,7 @@ namespace OBTEDEX.WindowsPOS.Client
                                     //参数模型
                                     Thread.Sleep(2000);
                                     string domainName = AppDomain.CurrentDomain.SetupInformation.ApplicationName;
+                                    if (string.IsNullOrEmpty(domainName)) domainName = Path.GetFileName(Assembly.GetEntryAssembly().Location);
                                     string appPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                                     string processName = Process.GetCurrentProcess().ProcessName;
                                     UpdateParamModel model = new UpdateParamModel
@@ -287,8 +288,7 @@ namespace OBTEDEX.WindowsPOS.Client
                                         MainApplicationPath = appPath,
                                         MainApplicationProcessName = processName,
                                         MainApplicationVerValue = verInt,
-                                        UpdateExeFileName = Path.GetFullPath("..") + "\\" +
-                                            ConfigurationManager.AppSettings["UpdateExeFile"]
+                                        UpdateExeFileName = Path.Combine(Path.GetFullPath(".."), ConfigurationManager.AppSettings["UpdateExeFile"])
                                     };
                                     try
                                     {
@@ -372,8 +372,9 @@ namespace OBTEDEX.WindowsPOS.Client
             try
             {
                 string domainName = AppDomain.CurrentDomain.SetupInformation.ApplicationName;
+                if (string.IsNullOrEmpty(domainName)) domainName = Path.GetFileName(Assembly.GetEntryAssembly().Location);
                 string processName = Process.GetCurrentProcess().ProcessName;
-                string updateFilePath = Path.GetFullPath("..\\") + "update";
+                string updateFilePath = Path.Combine(Path.GetFullPath(".."), "update");
                 bool isError = false;
                 List<string> UpdateFiles = Client.Update.Helper.UpdateFiles;
                 if (Directory.Exists(updateFilePath))
@@ -399,7 +400,7 @@ namespace OBTEDEX.WindowsPOS.Client
                     Warning("自动升级文件受到损坏，正在在线修复！");
                     string[] str = new string[]{
                             domainName,
-                            Path.GetFullPath("..\\") + "update",
+                            updateFilePath,
                             processName,
                             "1"
                         };

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using OBTEDEX.WindowsPOS.BaseControls;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
-using OBTEDEX.WindowsPOS.Bussiness.MemberManager;
 using OBTEDEX.Equipment.Factory;
+using OBTEDEX.WindowsPOS.Client.BaseData;
 
 namespace OBTEDEX.WindowsPOS.Client
 {
@@ -122,7 +122,7 @@ namespace OBTEDEX.WindowsPOS.Client
         /// </summary>
         private void InitializeComponent()
         {
-            this.memberSearchBox = new OBTEDEX.WindowsPOS.Client.MemberSearch();
+            this.memberSearchBox = new OBTEDEX.WindowsPOS.Client.BaseData.MemberSearch();
             this.SuspendLayout();
             // 
             // memberSearchBox
@@ -134,7 +134,7 @@ namespace OBTEDEX.WindowsPOS.Client
             this.memberSearchBox.Size = new System.Drawing.Size(330, 30);
             this.memberSearchBox.TabIndex = 0;
             this.memberSearchBox.Value = null;
-            this.memberSearchBox.SearchMemberEvent += new OBTEDEX.WindowsPOS.Client.MemberSearch.DelSearchMember(this.memberSearchBox_SearchMemberEvent);
+            this.memberSearchBox.SearchMemberEvent += new OBTEDEX.WindowsPOS.Client.BaseData.MemberSearch.DelSearchMember(this.memberSearchBox_SearchMemberEvent);
             // 
             // FrmMemberSearch
             // 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Model;
+using ParameterModel = OBTEDEX.WindowsPOS.Model.ParameterModel;
 
 namespace OBTEDEX.WindowsPOS.Client
 {

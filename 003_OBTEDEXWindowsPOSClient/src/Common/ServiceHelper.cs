@@ -62,7 +62,8 @@ namespace OBTEDEX.WindowsPOS.Client.Common
             // UI, and so the thread does not keep the process alive at exit.
             System.Threading.Thread th = new System.Threading.Thread(() =>
             {
-                CheckService();
+                try { CheckService(); }
+                catch (Exception ex) { LogFactory.GetLogger(GetType()).Error(ex); }
             });
             th.IsBackground = true;
             th.Start();

@@ -1,4 +1,4 @@
-namespace OBTEDEX.WindowsPOS.Client.Controls
+namespace OBTEDEX.WindowsPOS.Client.BaseData
 {
     partial class MemberSearch
     {

@@ -9,12 +9,12 @@ using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.Equipment.IIDCard;
 using OBTEDEX.Util.Log;
 using OBTEDEX.WindowsPOS.BaseControls;
-using OBTEDEX.Equipment.Factory.RFCard;
+using static OBTEDEX.Equipment.Factory.RFCard;
 using System.Drawing;
 using System.ComponentModel;
 using OBTEDEX.WindowsPOS.Client.Member;
 
-namespace OBTEDEX.WindowsPOS.Client.Controls
+namespace OBTEDEX.WindowsPOS.Client.BaseData
 {
     public partial class MemberSearch : OBTEDEX.Client.Base.UserControlBase
     {

@@ -1672,7 +1672,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
         {
             // The template is read from TemplateFile under the application folder. When it is
             // absent, the user is told it is damaged and nothing is copied.
-            string sourceFilePath = AppDomain.CurrentDomain.BaseDirectory + "TemplateFile\\GoodsImportTemplate.xls";
+            string sourceFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateFile", "GoodsImportTemplate.xls");
             if (System.IO.File.Exists(sourceFilePath))
             {
                 string targetFilePath = string.Format("{0}商品导入({1})", CommomData.GlobalData.LoginMessage.ShopName, CommomData.GlobalData.SystemDataNow.ToString("yyyy年MM月dd日HH点mm分ss秒"));

@@ -6,6 +6,7 @@ using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.Util;
+using Panel = System.Windows.Forms.Panel;
 
 namespace OBTEDEX.WindowsPOS.Client.Member
 {

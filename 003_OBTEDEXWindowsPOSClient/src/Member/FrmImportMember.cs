@@ -111,7 +111,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         {
             // The template ships in the TemplateFile folder under the application's base
             // directory.
-            string sourceFilePath = AppDomain.CurrentDomain.BaseDirectory + "TemplateFile\\ImportMemberTemplate.xlsx";
+            string sourceFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateFile", "ImportMemberTemplate.xlsx");
             if (File.Exists(sourceFilePath))
             {
                 // The default name combines the shop name with a timestamp down to the second, so

@@ -9,9 +9,8 @@ using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Bussiness;
 using System.Linq;
 using System.Threading;
-using OBTEDEX.Equipment.Factory.RFCard;
+using static OBTEDEX.Equipment.Factory.RFCard;
 using OBTEDEX.WindowsPOS.Client.OfflineUpload;
-using OBTEDEX.WindowsPOS.Enum;
 using OBTEDEX.WindowsPOS.Model.ViewModel;
 using OBTEDEX.Equipment.Factory;
 using OBTEDEX.Equipment.IIDCard;
@@ -25,7 +24,6 @@ using OBTEDEX.Util.Sms;
 using Newtonsoft.Json;
 using System.Drawing;
 using OBTEDEX.PublicData.Enumeration;
-using OBTEDEX.WindowsPOS.Bussiness.PlatformApi;
 using OBTEDEX.WindowsPOS.CommomData;
 
 namespace OBTEDEX.WindowsPOS.Client.Member

@@ -9,7 +9,6 @@ using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.BaseControls;
-using OBTEDEX.WindowsPOS.ModelCommon;
 using System.Resources;
 using System.Collections;
 using OBTEDEX.WindowsPOS.Client.BaseData;

@@ -138,7 +138,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         {
             // The template is read from TemplateFile under the application's base folder. When it
             // is missing, the message is shown and nothing is copied.
-            string excampath = AppDomain.CurrentDomain.BaseDirectory + "TemplateFile\\会员导入模板.xlsx";
+            string excampath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateFile", "会员导入模板.xlsx");
             if (File.Exists(excampath))
             {
                 // The suggested name is the shop name, 会员导入 and the current system time down to

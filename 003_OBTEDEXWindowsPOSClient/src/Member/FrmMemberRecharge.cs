@@ -10,7 +10,6 @@ using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.PrintCenter;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ViewModel;
-using OBTEDEX.WindowsPOS.Model.ViewModel.ActivityInfoVM;
 using OBTEDEX.WindowsPOS.BaseControls;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.CommomData;

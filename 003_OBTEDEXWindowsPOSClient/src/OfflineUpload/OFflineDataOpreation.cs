@@ -6,6 +6,7 @@ using OBTEDEX.Util.Log;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.Util.Extension;
 
 namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
 {
@@ -99,22 +100,22 @@ namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
                 foreach (var info in resultData.resultdata.OrderBy(T => T.offline_bill_time))
                 {
                     i++;
-                    SystemNoticeEvent.Notice(string.Format("开始上传本地离线{0}单据{1}【{2}/{3}】……", info.bill_type.GetDescription(), info.offline_bill_code, i, count));
+                    SystemNoticeEvent.Notice(string.Format("开始上传本地离线{0}单据{1}【{2}/{3}】……", info.bill_type.GetDescription<BillType>(), info.offline_bill_code, i, count));
                     try
                     {
                         var result = UpdateLocalDataBusiness.Instance.UploadOfflineBill(info.bill_type, info.offline_bill_id);
                         if (result.type == ResultType.Success)
                         {
-                            SystemNoticeEvent.Notice(string.Format("上传本地离线{0}单据{1}成功！", info.bill_type.GetDescription(), info.offline_bill_code));
+                            SystemNoticeEvent.Notice(string.Format("上传本地离线{0}单据{1}成功！", info.bill_type.GetDescription<BillType>(), info.offline_bill_code));
                         }
                         else
                         {
-                            SystemNoticeEvent.Notice(string.Format("上传本地离线{0}单据{1}失败！", info.bill_type.GetDescription(), info.offline_bill_code));
+                            SystemNoticeEvent.Notice(string.Format("上传本地离线{0}单据{1}失败！", info.bill_type.GetDescription<BillType>(), info.offline_bill_code));
                         }
                     }
                     catch (System.Exception error)
                     {
-                        SystemNoticeEvent.Notice(string.Format("上传本地离线{0}单据{1}失败！", info.bill_type.GetDescription(), info.offline_bill_code));
+                        SystemNoticeEvent.Notice(string.Format("上传本地离线{0}单据{1}失败！", info.bill_type.GetDescription<BillType>(), info.offline_bill_code));
                         LogHelper.Error(error);
                     }
                 }

@@ -114,7 +114,7 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
                     CompanyLogoFileName = "ttqLoge.bmp",
                     CompanyName = "示例农资",
                     IsPrintPropagandaLogo = true,
-                    PropagandaLogoPath = AppDomain.CurrentDomain.BaseDirectory + "Resources\\ToGrowMoreEasy.png",
+                    PropagandaLogoPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "ToGrowMoreEasy.png"),
                     PropagandaLogoFileName = "ToGrowMoreEasy.png",
                     IsPrintPropagandaText = false,
                     PropagandaText = ""
@@ -145,7 +145,7 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
                     CompanyLogoFileName = "ttqLoge.bmp",
                     CompanyName = "示例农资",
                     IsPrintPropagandaLogo = true,
-                    PropagandaLogoPath = AppDomain.CurrentDomain.BaseDirectory + "Resources\\ToGrowMoreEasy.png",
+                    PropagandaLogoPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "ToGrowMoreEasy.png"),
                     PropagandaLogoFileName = "ToGrowMoreEasy.png",
                     IsPrintPropagandaText = false,
                     PropagandaText = ""

@@ -1,6 +1,7 @@
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using System.Windows.Forms;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
+using Panel = System.Windows.Forms.Panel;
 namespace OBTEDEX.WindowsPOS.Client.Report
 {
     partial class FrmCustomerSaleRecod

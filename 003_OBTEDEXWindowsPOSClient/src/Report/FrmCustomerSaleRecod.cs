@@ -12,11 +12,10 @@ using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.Client.Common;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.Common;
-using static OBTEDEX.WindowsPOS.Client.BaseData.DataGridViewExtend;
+using static OBTEDEX.WindowsPOS.Client.DataGridViewExtend;
 
 namespace OBTEDEX.WindowsPOS.Client.Report
 {
@@ -48,7 +47,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
 
             #endregion 事件注册
 
-            if (!CommomData.IsOldVersion)
+            if (!Common.CommomData.IsOldVersion)
             {
                 this.Text = "客户销售统计";
             }
@@ -63,7 +62,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         {
             // Column and button permissions are applied only in the old version. In the new
             // version every control keeps its designer visibility.
-            if (!CommomData.IsOldVersion) return;
+            if (!Common.CommomData.IsOldVersion) return;
             //设置权限
             var ctrs = new object[]{gdv_memberGridView.Columns["MemberDiscountPreAmount"],
                     gdv_memberGridView.Columns["MemberDiscountAfterAmount"],
@@ -86,7 +85,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 // previous form is shown and the key still reaches the base handler, because
                 // processed stays false.
                 case System.Windows.Forms.Keys.Escape: //退出当前页面
-                    if (CommomData.IsOldVersion)
+                    if (Common.CommomData.IsOldVersion)
                     {
                         Close(); processed = true;
                     }

@@ -7,12 +7,7 @@ using OBTEDEX.Util;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
-using OBTEDEX.WindowsPOS.Bussiness.LocalData;
 using OBTEDEX.WindowsPOS.CommomData;
-using OBTEDEX.WindowsPOS.CommomData.Conts;
-using OBTEDEX.WindowsPOS.CommomData.FileIOHelp;
-using OBTEDEX.WindowsPOS.CommomData.LogHelp;
-using OBTEDEX.WindowsPOS.CommomData.WinFormHelp;
 using OBTEDEX.WindowsPOS.Model;
 
 namespace OBTEDEX.WindowsPOS.Client.Report

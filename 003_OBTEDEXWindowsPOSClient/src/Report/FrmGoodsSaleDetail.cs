@@ -15,7 +15,6 @@ using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
-using OBTEDEX.WindowsPOS.Model.EnumType;
 using Resources = OBTEDEX.WindowsPOS.Client.Properties.Resources;
 
 namespace OBTEDEX.WindowsPOS.Client.Report

@@ -11,7 +11,7 @@ using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.Util;
-using OBTEDEX.Equipment.Factory.RFCard;
+using static OBTEDEX.Equipment.Factory.RFCard;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.Util.GoodsSpec;
 using OBTEDEX.WindowsPOS.Client.BaseData;
@@ -630,7 +630,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 string encryptCode = string.Empty;//卡密文  
                 // Reads the card serial and ciphertext with the reader settings given here. A
                 // false result means no card was detected.
-                bool result = Equipment.Factory.RFCard.RFCardOpreation.ReadCardManual(ref serial, ref encryptCode, 4, DataLength.Sixteen, false, true);
+                bool result = Equipment.Factory.RFCard.RFCardOpreation.ReadCardManual(ref serial, ref encryptCode, 4, 2, false, true);
                 if (result == true)
                 {
                     memberSearch1.SearchText = serial;

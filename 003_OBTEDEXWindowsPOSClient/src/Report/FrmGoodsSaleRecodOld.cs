@@ -293,7 +293,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             {
                 string queryJson2 = "";
                 // A service message is shown and the grid keeps its previous rows.
-                if (!goodsList.message.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(goodsList.message))
                 {
                     Warning(goodsList.message);
                     return;
@@ -1379,7 +1379,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 string queryJson2 = string.Empty;
                 // Any service message, a missing list or an empty list ends the export with a
                 // short notice and no file.
-                if (!(goodsList.message.IsNullOrEmpty() && goodsList != null && goodsList.resultdata != null) || goodsList.resultdata.Count() == 0)
+                if (!(string.IsNullOrEmpty(goodsList.message) && goodsList != null && goodsList.resultdata != null) || goodsList.resultdata.Count() == 0)
                 {
                     CrossThreadCalls(this, () =>
                     {

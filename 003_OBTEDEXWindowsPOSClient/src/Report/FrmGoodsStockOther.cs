@@ -12,7 +12,6 @@ using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.Util;
-using OBTEDEX.WindowsPOS.Client.UserControls;
 using System.Threading;
 using System.Collections;
 

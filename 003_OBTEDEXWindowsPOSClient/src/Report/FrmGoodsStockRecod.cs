@@ -715,9 +715,9 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 var searchText = txtKeyWords.Text;
                 // Enter searches only when the text is a QR code URL. The first code found is
                 // used, and a URL without codes searches with the current filters.
-                if (searchText.IsQRCodeURL())
+                if (ValidateUtil.IsQRCodeURL(searchText))
                 {
-                    var qrCodes = searchText.GetQRCodeInURL();
+                    var qrCodes = ValidateUtil.GetQRCodeInURL(searchText);
                     Pagination pagina = CreateSearchPage(pageGoodsStock.PageIndex, pageGoodsStock.PageSize, string.Empty, string.Empty);
                     if (qrCodes.Count > 0)
                     {
@@ -736,9 +736,9 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             var searchText = txtKeyWords.Text;
             // This runs on every key press and checks the text as it was before the pressed key is
             // added. Once the box holds a QR code URL, each further key press searches again.
-            if (searchText.IsQRCodeURL())
+            if (ValidateUtil.IsQRCodeURL(searchText))
             {
-                var qrCodes = searchText.GetQRCodeInURL();
+                var qrCodes = ValidateUtil.GetQRCodeInURL(searchText);
                 Pagination pagina = CreateSearchPage(pageGoodsStock.PageIndex, pageGoodsStock.PageSize, string.Empty, string.Empty);
                 if (qrCodes.Count > 0)
                     if (qrCodes.Count > 0)

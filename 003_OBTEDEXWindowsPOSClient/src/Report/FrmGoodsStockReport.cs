@@ -15,6 +15,7 @@ using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.PublicData.Enumeration;
+using Panel = System.Windows.Forms.Panel;
 
 namespace OBTEDEX.WindowsPOS.Client.Report
 {

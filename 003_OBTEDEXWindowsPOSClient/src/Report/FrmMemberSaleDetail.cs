@@ -17,7 +17,6 @@ using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.BaseControls.Helper;
-using OBTEDEX.WindowsPOS.Client.BillDocForm;
 using OBTEDEX.WindowsPOS.BaseControls.Controls.ColumnConfig;
 
 namespace OBTEDEX.WindowsPOS.Client.Report

@@ -3,28 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.Util;
-using OBTEDEX.WindowsPOS.Client.Client.Retail;
-using OBTEDEX.ERP.PlatformApi.Service;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 using OBTEDEX.WindowsPOS.BaseControls.Utils;
 using COMM = OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.PublicData.Enumeration;
-using OBTEDEX.WindowsPOS.Client.Common.RptPrint;
-using OBTEDEX.WindowsPOS.Client.Utils;
 using OBTEDEX.Util.Sms;
 using OBTEDEX.WindowsPOS.BaseControls.Expands;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
-using OBTEDEX.WindowsPOS.Exceptions;
-using OBTEDEX.WindowsPOS.Client.Common.ExButton;
-using OBTEDEX.WindowsPOS.Client.Common.ExControl;
-using OBTEDEX.WindowsPOS.Bussiness.Helper;
 
 namespace OBTEDEX.WindowsPOS.Client.Report
 {

@@ -16,7 +16,6 @@ using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
 using OBTEDEX.WindowsPOS.Model.ViewModel;
 using OBTEDEX.PublicData.Enumeration;
-using OBTEDEX.WindowsPOS.Client.Print;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.Util.Offices;

@@ -9,11 +9,10 @@ using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.Util;
 using OBTEDEX.WindowsPOS.Bussiness;
-using OBTEDEX.WindowsPOS.Bussiness.ResponseModel;
-using OBTEDEX.WindowsPOS.Bussiness.RequestModel;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.PublicData.Enumeration;
+using Panel = System.Windows.Forms.Panel;
 
 
 namespace OBTEDEX.WindowsPOS.Client.Report

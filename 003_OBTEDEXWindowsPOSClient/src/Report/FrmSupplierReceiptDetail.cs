@@ -14,8 +14,6 @@ using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.WindowsPOS.Bussiness;
-using OBTEDEX.WindowsPOS.Bussiness.ResponseModel;
-using OBTEDEX.WindowsPOS.Bussiness.RequestModel;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.PublicData.Enumeration;

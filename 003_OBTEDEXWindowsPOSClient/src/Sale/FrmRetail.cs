@@ -20,6 +20,7 @@ using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.GMP;
 using OBTEDEX.WindowsPOS.Model.ViewModel;
 using OBTEDEX.Util.Extension;
+using Panel = System.Windows.Forms.Panel;
 
 namespace OBTEDEX.WindowsPOS.Client.Sale
 {
