@@ -1,0 +1,281 @@
+// 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中 016 本地层没有的接口：
+// 登录与改密、服务器时间、升级检查、广告与服务、组织信息、消费/充值/零售报表、单据明细与赊欠、短信账户与签名。
+// 每个回答都由替身库或数据文件中的数据算出。
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using OBTEDEX.PublicData.Enumeration;
+using OBTEDEX.Util;
+using OBTEDEX.Util.Extension;
+using OBTEDEX.WindowsPOS.CommomData;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.Model.ParameterModel;
+
+namespace OBTEDEX.Stubs.PosApiServer
+{
+    public static class Handlers
+    {
+        public static readonly Dictionary<string, Func<JObject, object>> Table = new Dictionary<string, Func<JObject, object>>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "User/Login", Login },
+            { "User/ModifyPassword", ModifyPassword },
+            { "User/UserEntityName", b => Ok(Store.Organization(Login().OrganizationID).org_name) },
+            { "ShopInit/ShopSettingGet", ShopSetting },
+            { "Test/DateTimeNow", b => Ok(DateTime.Now) },
+            { "UpdateInfo/CheckUpdateInfo", CheckUpdate },
+            { "Advert/AdvertInfoGet", b => Ok(JsonConvert.SerializeObject(OrgData()["adverts"] ?? new JArray())) },
+            { "Advert/DownUpdateUrlInfo", b => Ok((string)Store.DataFile["download_url"] ?? string.Empty) },
+            { "Advert/DownBrowserUrl", b => Ok((string)Store.DataFile["browser_url"] ?? string.Empty) },
+            { "Advert/AdvertMoreServic", AdvertMoreServic },
+            { "base_organization/OrganizationInfoGet", b => Ok(Store.Organization(Login().OrganizationID)) },
+            { "base_organization/UpdateOrganization", UpdateOrganization },
+            { "ReportRecord/ConsumeRecordDataGet", ConsumeRecordData },
+            { "ReportRecord/RechargeRecordDataGet", RechargeRecordData },
+            { "ReportRecord/RetailRecordDataGet", RetailRecordData },
+            { "ReportRecord/TradeDataGet", TodayTradeData },
+            { "RetailBack/SavaRetailBackBillCheck", SaveRetailBack },
+            { "RetailBack/SaRetailBackBillGet", GetRetailBack },
+            { "RetailDetail/SoRetailDetailListGet", b => Ok<IEnumerable<RetailDetailEntity>>(Store.Db.GetListWhere<RetailDetailEntity>(Where((string)b["queryJson"], "bill_id"))) },
+            { "OwingInfo/BillOwingGet", b => Ok(Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + (long)b["BillID"]).Sum(o => o.owing_money ?? 0)) },
+            { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
+            { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=" + (long)b["shopId"]).FirstOrDefault()) },
+        };
+
+        static AjaxResult<T> Ok<T>(T data)
+        {
+            return new AjaxResult<T> { type = ResultType.success, code = (int)ResultType.success, message = string.Empty, resultdata = data };
+        }
+
+        static AjaxResult<T> Fail<T>(string message)
+        {
+            return new AjaxResult<T> { type = ResultType.error, code = (int)ResultType.error, message = message };
+        }
+
+        /// <summary>请求者的登录信息（由 Store.SetContext 按请求体设置）</summary>
+        static LoginReturnModel Login()
+        {
+            if (GlobalData.LoginMessage == null) throw new Exception("未登录");
+            return GlobalData.LoginMessage;
+        }
+
+        /// <summary>数据文件中请求者所属组织的一节</summary>
+        static JObject OrgData()
+        {
+            long orgId = Login().OrganizationID;
+            return Store.DataFile["organizations"].Cast<JObject>().First(o => (long)o["org_id"] == orgId);
+        }
+
+        /// <summary>queryJson 中给出的列按等值过滤（值为数字或字符串）</summary>
+        static string Where(string queryJson, params string[] columns)
+        {
+            string where = "1=1";
+            JObject query = string.IsNullOrEmpty(queryJson) ? new JObject() : JObject.Parse(queryJson);
+            foreach (string c in columns)
+                if (query[c] != null) where += string.Format(" and {0}='{1}'", c, ((string)query[c]).Replace("'", "''"));
+            return where;
+        }
+
+        static object Login(JObject body)
+        {
+            string orgCode = (string)body["orgCode"], userCode = (string)body["userCode"], passWord = (string)body["passWord"] ?? "";
+            var org = Store.Db.GetListWhere<StubOrganization>(string.Format("org_code='{0}'", (orgCode ?? "").Replace("'", "''"))).FirstOrDefault();
+            if (org == null) return Fail<LoginReturnModel>("组织不存在");
+            var user = Store.Db.GetListWhere<StubOperator>(string.Format("org_id={0} and user_code='{1}'", org.org_id, (userCode ?? "").Replace("'", "''"))).FirstOrDefault();
+            if (user == null || !string.Equals(user.password_md5, Md5Helper.MD5(passWord, 32), StringComparison.OrdinalIgnoreCase))
+                return Fail<LoginReturnModel>("用户名或密码错误");
+            if (Store.Shop(user.shop_id) == null) return Fail<LoginReturnModel>("操作员未绑定门店");
+            return Ok(Store.LoginModel(user));
+        }
+
+        static object ModifyPassword(JObject body)
+        {
+            var user = Store.Db.GetEntity<StubOperator>((long)body["modify_user_id"]);
+            if (user == null || !string.Equals(user.password_md5, Md5Helper.MD5((string)body["old_login_password"], 32), StringComparison.OrdinalIgnoreCase))
+                return Fail<bool>("原密码错误");
+            user.password_md5 = Md5Helper.MD5((string)body["login_password"], 32);
+            Store.Db.Delete<StubOperator>(user.user_id);
+            Store.Db.AddEntity(user);
+            return Ok(true);
+        }
+
+        /// <summary>门店设置（OSS 等）：数据文件中组织的 shop_setting，按客户端的约定 DES 加密</summary>
+        static object ShopSetting(JObject body)
+        {
+            JToken setting = OrgData()["shop_setting"];
+            if (setting == null) return Fail<string>("门店未设置");
+            return Ok(DESEncrypt.Encrypt(setting.ToString(Formatting.None)));
+        }
+
+        /// <summary>与 stubs/UpdateServer 相同：比较 update.json 中的版本与客户端版本，且升级包存在</summary>
+        static object CheckUpdate(JObject body)
+        {
+            string folder = Path.GetFullPath(Path.Combine("stubs", "UpdateServer", "package"));
+            string file = Path.Combine(folder, "update.json");
+            if (!File.Exists(file)) return Ok(false);
+            var info = JObject.Parse(File.ReadAllText(file));
+            int newest = int.Parse(string.Format("{0}{1}{2}", (int)info["update_major"], (int)info["update_minor"], (int)info["update_build"]));
+            int customVersion = (int?)body["customVersion"] ?? 0;
+            return Ok(newest > customVersion && File.Exists(Path.Combine(folder, (string)info["update_file"] ?? "")));
+        }
+
+        static object AdvertMoreServic(JObject body)
+        {
+            int type = (int?)body["servicType"] ?? 0;
+            var service = (OrgData()["services"] ?? new JArray()).Select(s => s.ToObject<base_serviceEntity>())
+                .FirstOrDefault(s => s.service_type == type && s.service_enable == 1);
+            return service == null ? Fail<base_serviceEntity>("没有该服务") : Ok(service);
+        }
+
+        static object UpdateOrganization(JObject body)
+        {
+            var entity = body["entity"].ToObject<OrganizationEntity>();
+            var row = Store.Db.GetEntity<StubOrganization>(Login().OrganizationID);
+            entity.org_id = row.org_id;
+            entity.org_code = row.org_code;
+            row.data = JsonConvert.SerializeObject(entity);
+            Store.Db.Delete<StubOrganization>(row.org_id);
+            Store.Db.AddEntity(row);
+            return Ok(true);
+        }
+
+        /// <summary>零售退货：016 同名方法更新会员卡与库存，成功后替身保存整张退货单</summary>
+        static object SaveRetailBack(JObject body)
+        {
+            var result = (AjaxResult<SavaRetailBackBillCheckParam>)Routes.InvokeLocal(Routes.Find("RetailBack/SavaRetailBackBillCheck", body), body);
+            if (result.type == ResultType.success)
+            {
+                var back = result.resultdata.retailBack;
+                if (back.retail_back_id == 0) back.retail_back_id = IdWorker.Instance.CreateID();
+                if (string.IsNullOrEmpty(back.code)) back.code = back.retail_back_id.ToString();
+                if (back.bill_date == 0) back.bill_date = DateTime.Now.ToTimestamp();
+                Store.Db.AddEntity(new StubRetailBack { retail_back_id = back.retail_back_id, org_id = back.org_id, shop_id = back.shop_id, bill_date = back.bill_date, data = JsonConvert.SerializeObject(result.resultdata) });
+            }
+            return result;
+        }
+
+        static object GetRetailBack(JObject body)
+        {
+            var row = Store.Db.GetEntity<StubRetailBack>((long)body["SoRetailBackID"]);
+            return row == null ? Fail<SaRetailBackBillGetParam>("退货单不存在") : Ok(JsonConvert.DeserializeObject<SaRetailBackBillGetParam>(row.data));
+        }
+
+        static IEnumerable<RetailBackEntity> RetailBacks(string where)
+        {
+            return Store.Db.GetListWhere<StubRetailBack>(where).Select(r => JsonConvert.DeserializeObject<SaRetailBackBillGetParam>(r.data).retailBack);
+        }
+
+        #region 报表
+
+        static string Name(long memberId, out string tel, out string cardNo)
+        {
+            var member = memberId > 0 ? Store.Db.GetEntity<mb_member_infoEntity>(memberId) : null;
+            var card = memberId > 0 ? Store.Db.GetListWhere<mb_cardEntity>("member_id=" + memberId).FirstOrDefault() : null;
+            tel = member == null ? null : member.member_tel;
+            cardNo = card == null ? null : card.card_no;
+            return member == null ? null : member.member_name;
+        }
+
+        /// <summary>消费记录：该门店时间段内的零售、零售退货、充值单，按单据类型、会员、单号过滤，按日期倒序分页</summary>
+        static object ConsumeRecordData(JObject body)
+        {
+            var search = body["searchModel"].ToObject<ConsumeSearchModel>();
+            var page = body["pagination"].ToObject<Pagination>();
+            string range = string.Format(" between {0} and {1}", search.date_start, search.date_end <= 0 ? long.MaxValue : search.date_end);
+            var rows = new List<ConsumeRecordDetail>();
+            foreach (var r in Store.Db.GetListWhere<RetailEntity>(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
+                rows.Add(new ConsumeRecordDetail { bill_id = r.retail_id, bill_code = r.bill_code, bill_date = r.bill_date, amount = r.paid_in, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售, red = r.red.ToString(), operatorID = r.salesman, explain = r.explain });
+            foreach (var r in RetailBacks(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
+                rows.Add(new ConsumeRecordDetail { bill_id = r.retail_back_id, bill_code = r.code, bill_date = r.bill_date, amount = r.real_pay, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售退货, red = "0", operatorID = r.salesman, explain = r.explain });
+            foreach (var r in Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date{2}", search.org_id, search.user_shop_id, range)))
+                rows.Add(new ConsumeRecordDetail { bill_id = r.recharge_id, bill_code = r.recharge_code, bill_date = r.recharge_date, amount = r.recharge_amount, member_id = r.member_id, bill_type = r.recharge_red == 1 ? 998 : (int)BillType.充值, red = (r.recharge_red ?? 0).ToString(), operatorID = r.posted_man, explain = r.recharge_explain });
+            var types = (search.billTypes ?? "").Split(',').Where(t => t != "").Select(int.Parse).ToList();
+            rows = rows.Where(r => search.bill_type != 0 ? r.bill_type == search.bill_type : types.Count == 0 || types.Contains(r.bill_type))
+                       .Where(r => search.member_id <= 0 || r.member_id == search.member_id)
+                       .Where(r => search.is_member != 1 || r.member_id > 0)
+                       .Where(r => string.IsNullOrEmpty(search.bill_code) || (r.bill_code ?? "").Contains(search.bill_code))
+                       .OrderByDescending(r => r.bill_date).ToList();
+            foreach (var r in rows)
+            {
+                string tel, cardNo;
+                r.member_name = Name(r.member_id, out tel, out cardNo);
+            }
+            var total = new ConsumeRecordTotal
+            {
+                RecordCount = rows.Count,
+                recharge_num = rows.Count(r => r.bill_type == (int)BillType.充值),
+                recharge_sum = rows.Where(r => r.bill_type == (int)BillType.充值).Sum(r => r.amount ?? 0),
+                retail_num = rows.Count(r => r.bill_type == (int)BillType.零售),
+                retail_sum = rows.Where(r => r.bill_type == (int)BillType.零售).Sum(r => r.amount ?? 0),
+                retailBack_num = rows.Count(r => r.bill_type == (int)BillType.零售退货),
+                retailBack_sum = rows.Where(r => r.bill_type == (int)BillType.零售退货).Sum(r => r.amount ?? 0),
+            };
+            int size = page.rows > 0 ? page.rows : rows.Count;
+            return Ok(new ConsumeRecordViewModel { consumeRecordTotal = total, consumeRecordDetailList = rows.Skip(size * Math.Max(0, page.page - 1)).Take(size).ToList() });
+        }
+
+        static object RechargeRecordData(JObject body)
+        {
+            var search = body["searchModel"].ToObject<ConsumeSearchModel>();
+            var page = body["pagination"].ToObject<Pagination>();
+            var list = Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date between {2} and {3}", search.org_id, search.user_shop_id, search.date_start, search.date_end <= 0 ? long.MaxValue : search.date_end))
+                .Where(r => search.member_id <= 0 || r.member_id == search.member_id).OrderByDescending(r => r.recharge_date)
+                .Select(r =>
+                {
+                    string tel, cardNo;
+                    string name = Name(r.member_id, out tel, out cardNo);
+                    return new RechargeViewModel { recharge_id = r.recharge_id, recharge_code = r.recharge_code, member_name = name, member_tel = tel, card_no = cardNo, recharge_amount = r.recharge_amount, recharge_man = r.recharge_man, posted_man = r.posted_man, red = r.recharge_red, comment = r.recharge_explain };
+                }).ToList();
+            return Ok(Paged(list, page));
+        }
+
+        static object RetailRecordData(JObject body)
+        {
+            var search = body["searchModel"].ToObject<ConsumeSearchModel>();
+            var page = body["pagination"].ToObject<Pagination>();
+            var list = Store.Db.GetListWhere<RetailEntity>(string.Format("org_id={0} and shop_id={1} and bill_date between {2} and {3}", search.org_id, search.user_shop_id, search.date_start, search.date_end <= 0 ? long.MaxValue : search.date_end))
+                .Where(r => search.member_id <= 0 || r.member_id == search.member_id).OrderByDescending(r => r.bill_date)
+                .Select(r =>
+                {
+                    string tel, cardNo;
+                    string name = Name(r.member_id, out tel, out cardNo);
+                    var accounts = Store.Db.GetListWhere<RetailAccountEntity>("bill_id=" + r.retail_id);
+                    var owing = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + r.retail_id).Sum(o => o.owing_money ?? 0);
+                    return new RetailViewModel
+                    {
+                        retail_id = r.retail_id, retail_code = r.bill_code, retail_date = r.bill_date, retail_salesman = r.salesman, retail_currency = r.currency,
+                        retail_receivable = r.receivable, retail_cash = accounts.Where(a => a.pay_method != 1).Sum(a => a.pay_amount), retail_memberValue = accounts.Where(a => a.pay_method == 1).Sum(a => a.pay_amount),
+                        retail_erase = r.erase, retail_zase = r.zase, retail_real = r.real, state_id = r.state_id, member_id = r.member_id, member_name = name, member_tel = tel, card_no = cardNo,
+                        retail_discount = r.discount, retail_org_id = r.org_id, posted_man = r.creater, red = r.red, owing = owing, comment = r.explain, bounty = r.bounty
+                    };
+                }).ToList();
+            return Ok(Paged(list, page));
+        }
+
+        static PaginationResult<T> Paged<T>(List<T> list, Pagination page)
+        {
+            int size = page.rows > 0 ? page.rows : list.Count;
+            return new PaginationResult<T> { data = list.Skip(size * Math.Max(0, page.page - 1)).Take(size).ToList(), page = page.page, rows = page.rows, records = list.Count };
+        }
+
+        /// <summary>今日交易：今天新会员数、充值、销售、赊欠</summary>
+        static object TodayTradeData(JObject body)
+        {
+            long shopId = (long)body["shopID"];
+            long start = DateTime.Today.ToTimestamp(), end = DateTime.Today.AddDays(1).ToTimestamp();
+            var retails = Store.Db.GetListWhere<RetailEntity>(string.Format("shop_id={0} and bill_date>={1} and bill_date<{2}", shopId, start, end));
+            return Ok(new TradeDataViewModel
+            {
+                NewMemberNum = Store.Db.GetListWhere<mb_member_infoEntity>(string.Format("user_shop_id={0} and created_time>={1} and created_time<{2}", shopId, start, end)).Count,
+                RechargeTotal = Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("user_shop_id={0} and recharge_date>={1} and recharge_date<{2}", shopId, start, end)).Sum(r => r.recharge_amount),
+                SaleTotal = retails.Sum(r => r.paid_in),
+                OwingTotal = Store.Db.GetListWhere<OwingInfoEntity>(string.Format("shop_id={0} and owing_date>={1} and owing_date<{2}", shopId, start, end)).Sum(o => o.owing_money ?? 0),
+                bounty_value = retails.Sum(r => r.bounty),
+            });
+        }
+
+        #endregion
+    }
+}

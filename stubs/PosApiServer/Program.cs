@@ -1,0 +1,101 @@
+// 替身：门店后台服务器（OBTEDEX 的门店后台，客户端设置 OBTEDEXApiUrl 所指，无法获得）。
+// 回答 011 线上业务提交的每个地址（011 FunctionRequstUrl）：JSON POST，请求体为 011 方法的形参名与值，
+// 另有 org_id/user_id/shop_id、ClientData、appkey/timestamp/signature；回答为 AjaxResult<T> 的 JSON。
+// 数据存在替身自己的 SQLite 库里：016 本地层有同名方法的在该库上调用它（Routes），其余由 Handlers 计算。
+// 用法：mono bin/PosApiServer.exe [端口，默认 8080] [--test]，只监听 127.0.0.1。
+// 数据文件为程序目录下 PosApiServer/operators.json；库为同目录 PosApiServer.db（--test 时为临时目录中的新库）。
+// 只有 --test 启动时才提供 POST /test/paid {"orgCode"} 把该组织的门店标为已付费，供测试登录。
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using OBTEDEX.WindowsPOS.Model;
+using OBTEDEX.WindowsPOS.WebBusiness;
+
+namespace OBTEDEX.Stubs.PosApiServer
+{
+    class Program
+    {
+        static bool test;
+
+        static void Main(string[] args)
+        {
+            int port = args.Length > 0 && args[0] != "--test" ? int.Parse(args[0]) : 8080;
+            test = args.Contains("--test");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosApiServer");
+            string db = test ? Path.Combine(Path.GetTempPath(), "PosApiServer-" + Guid.NewGuid().ToString("N") + ".db") : Path.Combine(folder, "PosApiServer.db");
+            Store.Init(Path.Combine(folder, "operators.json"), db);
+            // 016 有几处自己再调线上业务（001 -> 011）：替身里指向无人监听的端口，立即失败，不会回到自己
+            RequestTool.Instance.SetServerPath("http://127.0.0.1:1/");
+            Routes.Build();
+
+            var listener = new HttpListener();
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            listener.Start();
+            Console.WriteLine("PosApiServer listening on 127.0.0.1:{0}, database {1}", port, db);
+            // 016 通过全局登录信息取组织、门店、操作员，所以请求逐个处理
+            while (true)
+            {
+                var ctx = listener.GetContext();
+                try { Handle(ctx); }
+                catch (Exception ex) { Console.WriteLine(ex); ctx.Response.StatusCode = 500; }
+                try { ctx.Response.Close(); } catch { }
+            }
+        }
+
+        static void Handle(HttpListenerContext ctx)
+        {
+            string path = ctx.Request.Url.AbsolutePath.Trim('/');
+            JObject body;
+            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+            {
+                string text = reader.ReadToEnd();
+                body = string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
+            }
+            if (path.Equals("test/paid", StringComparison.OrdinalIgnoreCase))
+            {
+                if (!test) { ctx.Response.StatusCode = 404; return; }
+                var org = Store.Db.GetListWhere<StubOrganization>(string.Format("org_code='{0}'", ((string)body["orgCode"] ?? "").Replace("'", "''"))).FirstOrDefault();
+                if (org == null) { ctx.Response.StatusCode = 404; return; }
+                foreach (var shop in Store.Db.GetListWhere<StubShop>("org_id=" + org.org_id)) Store.PaidShops.Add(shop.shop_id);
+                Write(ctx, new { paid = true });
+                return;
+            }
+            Store.SetContext(body);
+            Func<JObject, object> handler;
+            Route route;
+            object result;
+            try
+            {
+                if (Handlers.Table.TryGetValue(path, out handler))
+                    result = handler(body);
+                else if ((route = Routes.Find(path, body)) == null)
+                {
+                    ctx.Response.StatusCode = 404;
+                    return;
+                }
+                else if (route.Local != null)
+                    result = Routes.InvokeLocal(route, body);
+                else
+                    result = new AjaxResult<object> { type = ResultType.error, code = (int)ResultType.error, message = "服务器替身不提供接口：" + path };
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("{0}: {1}", path, ex);
+                result = new AjaxResult<object> { type = ResultType.error, code = (int)ResultType.error, message = ex.Message };
+            }
+            Write(ctx, result);
+        }
+
+        static void Write(HttpListenerContext ctx, object data)
+        {
+            var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(data));
+            ctx.Response.ContentType = "application/json; charset=utf-8";
+            ctx.Response.ContentLength64 = bytes.Length;
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+        }
+    }
+}

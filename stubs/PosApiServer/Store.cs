@@ -1,0 +1,184 @@
+// 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）的数据部分。
+// 组织、门店、操作员取自本目录的 operators.json，首次启动时写入替身自己的 SQLite 库
+// （stub_* 表，另为门店建现金/银行/会员储值账户与用户名表），之后登录、改密都按库里的数据。
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using OBTEDEX.Data;
+using OBTEDEX.SqlLite;
+using OBTEDEX.SqlLite.Attributes;
+using OBTEDEX.WindowsPOS.CommomData;
+using OBTEDEX.WindowsPOS.Model;
+
+namespace OBTEDEX.Stubs.PosApiServer
+{
+    /// <summary>组织（data 为 OrganizationEntity 的 JSON）</summary>
+    [Table("stub_organization", true, false)]
+    public class StubOrganization
+    {
+        [PrimaryKey] public long org_id { get; set; }
+        public string org_code { get; set; }
+        public string data { get; set; }
+    }
+
+    /// <summary>门店（data 为 ShopEntity 的 JSON）</summary>
+    [Table("stub_shop", true, false)]
+    public class StubShop
+    {
+        [PrimaryKey] public long shop_id { get; set; }
+        public long org_id { get; set; }
+        public string data { get; set; }
+    }
+
+    /// <summary>操作员（密码存 MD5）</summary>
+    [Table("stub_operator", true, false)]
+    public class StubOperator
+    {
+        [PrimaryKey] public long user_id { get; set; }
+        public long org_id { get; set; }
+        public long shop_id { get; set; }
+        public string user_code { get; set; }
+        public string full_name { get; set; }
+        public string password_md5 { get; set; }
+        public string permissions { get; set; }
+    }
+
+    /// <summary>零售退货单（016 只更新会员卡与库存、不存退货单，服务器在此保存整单 JSON）</summary>
+    [Table("stub_retail_back", true, false)]
+    public class StubRetailBack
+    {
+        [PrimaryKey] public long retail_back_id { get; set; }
+        public long org_id { get; set; }
+        public long shop_id { get; set; }
+        public long bill_date { get; set; }
+        public string data { get; set; }
+    }
+
+    public static class Store
+    {
+        public static JObject DataFile;
+        /// <summary>测试标为已付费的门店（只在 --test 启动时可设）</summary>
+        public static readonly HashSet<long> PaidShops = new HashSet<long>();
+
+        public static IBaseManager Db { get { return DbHelperFactory.GetBaseManager(); } }
+
+        public static void Init(string dataFile, string dataBaseFile)
+        {
+            DataFile = JObject.Parse(File.ReadAllText(dataFile));
+            Datainitializate.DataBaseFile = dataBaseFile;
+            Datainitializate.CreateTable(Assembly.Load("OBTEDEX.WindowsPOS.Model"));
+            Datainitializate.CreateTable(typeof(Store).Assembly);
+            if (Db.GetListWhere<StubOrganization>("1=1").Count == 0) Seed();
+        }
+
+        /// <summary>首次启动：按数据文件建组织、门店、操作员、门店账户和用户名</summary>
+        static void Seed()
+        {
+            foreach (JObject org in DataFile["organizations"])
+            {
+                var orgEntity = org.ToObject<OrganizationEntity>();
+                orgEntity.status = 1;
+                Db.AddEntity(new StubOrganization { org_id = orgEntity.org_id, org_code = orgEntity.org_code, data = JsonConvert.SerializeObject(orgEntity) });
+                foreach (JObject shop in org["shops"])
+                {
+                    var shopEntity = shop.ToObject<ShopEntity>();
+                    shopEntity.org_id = orgEntity.org_id;
+                    shopEntity.status = 1;
+                    Db.AddEntity(new StubShop { shop_id = shopEntity.shop_id, org_id = orgEntity.org_id, data = JsonConvert.SerializeObject(shopEntity) });
+                    AddAccount(shopEntity.cash_id, "现金", orgEntity.org_id, 0, 1, 0);
+                    AddAccount(shopEntity.bank_id, "银行", orgEntity.org_id, 1, 0, 0);
+                    AddAccount(shopEntity.member_pay_id, "会员储值", orgEntity.org_id, 0, 0, 1);
+                }
+                foreach (JObject op in org["operators"])
+                {
+                    var user = op.ToObject<StubOperator>();
+                    user.org_id = orgEntity.org_id;
+                    user.permissions = string.Join(",", (op["permissions"] ?? new JArray()).Select(p => (string)p));
+                    Db.AddEntity(user);
+                    Db.AddEntity(new UserNameModel { user_id = user.user_id, login_account = user.user_code, full_name = user.full_name, nickname = user.full_name, status = 0, is_deleted = 0 });
+                }
+            }
+        }
+
+        static void AddAccount(long id, string name, long orgId, int isBank, int isCash, int isMemberPay)
+        {
+            if (id <= 0 || Db.GetEntity<BaseAccountEntity>(id) != null) return;
+            Db.AddEntity(new BaseAccountEntity { accout_id = id, accout_name = name, org_id = orgId, is_bank = isBank, is_cash = isCash, is_member_pay = isMemberPay });
+        }
+
+        public static OrganizationEntity Organization(long orgId)
+        {
+            var row = Db.GetEntity<StubOrganization>(orgId);
+            return row == null ? null : JsonConvert.DeserializeObject<OrganizationEntity>(row.data);
+        }
+
+        public static ShopEntity Shop(long shopId)
+        {
+            var row = Db.GetEntity<StubShop>(shopId);
+            return row == null ? null : JsonConvert.DeserializeObject<ShopEntity>(row.data);
+        }
+
+        /// <summary>
+        /// 登录信息：门店付费状态由计费方决定，替身一律答过期（到期时间为昨天），
+        /// 只有测试经 /test/paid 标记过的门店才答未过期
+        /// </summary>
+        public static LoginReturnModel LoginModel(StubOperator user)
+        {
+            var org = Organization(user.org_id);
+            var shop = Shop(user.shop_id);
+            bool paid = PaidShops.Contains(user.shop_id);
+            DateTime expires = paid ? DateTime.Now.AddDays(365) : DateTime.Today.AddDays(-1);
+            return new LoginReturnModel
+            {
+                token = Guid.NewGuid().ToString("N"),
+                UserID = user.user_id,
+                UserCode = user.user_code,
+                UserName = user.full_name,
+                OrganizationID = org.org_id,
+                OrganizationCode = org.org_code,
+                OrganizationName = org.org_name,
+                expires_time = (long)(expires.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds,
+                IsOverdue = !paid,
+                RemainingHours = Math.Max(0, (expires - DateTime.Now).TotalHours),
+                StockID = shop.stock_id,
+                ShopID = shop.shop_id,
+                ShopCode = shop.shop_code,
+                ShopName = shop.shop_name,
+                cash_id = shop.cash_id,
+                bank_id = shop.bank_id,
+                member_pay_id = shop.member_pay_id,
+                shop_telphone = shop.shop_telphone,
+                shop_address = shop.shop_address,
+                province = shop.province,
+                city = shop.city,
+                district = shop.district,
+                shop_linkMan = shop.shop_linkMan,
+                bounty_value = shop.bounty_value,
+                Permissions = string.IsNullOrEmpty(user.permissions) ? new List<string>() : user.permissions.Split(',').ToList()
+            };
+        }
+
+        /// <summary>
+        /// 每个请求按其 org_id/user_id/shop_id 设置本地层（016）所用的登录信息
+        /// </summary>
+        public static void SetContext(JObject body)
+        {
+            GlobalData.LoginMessage = null;
+            long userId = body.Value<long?>("user_id") ?? 0;
+            var user = userId > 0 ? Db.GetEntity<StubOperator>(userId) : null;
+            if (user == null) return;
+            var login = LoginModel(user);
+            long shopId = body.Value<long?>("shop_id") ?? 0;
+            if (shopId > 0 && shopId != user.shop_id && Shop(shopId) != null)
+            {
+                var shop = Shop(shopId);
+                login.ShopID = shop.shop_id; login.ShopCode = shop.shop_code; login.ShopName = shop.shop_name; login.StockID = shop.stock_id;
+            }
+            GlobalData.LoginMessage = login;
+        }
+    }
+}
