@@ -16,6 +16,12 @@ namespace OBTEDEX.WindowsPOS.Interface
     /// </summary>
     public interface IFeedBackBussiness
     {
+        RequestReturnModel<List<GetLaybyStoreIDResponse>> GetLawbyStoreID(GetLawbyStoreID param);
 
+        RequestReturnModel<List<FeedBackListResponse>> GetFeedBackTypeList();
+
+        RequestReturnModel<string> AddFeedBack(AddFeedBackRequest param);
+
+        RequestReturnModel<GetDetailResponse> GetDetailbyID(GetDetailsByIDRequest param);
     }
 }
