@@ -132,8 +132,6 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             // 
             this.operate.HeaderText = "操作";
             this.operate.ReadOnly = true;
-            this.operate.Text = "明细";
-            this.operate.UseColumnTextForLinkValue = true;
             this.operate.Name = "operate";
             // 
             // dgvProductList
@@ -307,8 +305,6 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             // 
             this.SupplierReceiptOperate.HeaderText = "操作";
             this.SupplierReceiptOperate.ReadOnly = true;
-            this.SupplierReceiptOperate.Text = "明细";
-            this.SupplierReceiptOperate.UseColumnTextForLinkValue = true;
             this.SupplierReceiptOperate.Name = "SupplierReceiptOperate";
             // 
             // gdv_supplierGridView

@@ -22,6 +22,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         public FrmGoodsReceiptRecod()
         {
             InitializeComponent();
+            operate.UseColumnTextForLinkValue = SupplierReceiptOperate.UseColumnTextForLinkValue = true;
+            operate.Text = SupplierReceiptOperate.Text = "明细";
             this.Load += FrmGoodsReceiptRecod_Load;
             this.FormClosed += (s, e) => PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
         }
