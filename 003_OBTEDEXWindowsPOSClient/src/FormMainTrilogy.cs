@@ -640,8 +640,8 @@ namespace OBTEDEX.WindowsPOS.Client
             #region 新品推荐
 
             // The new-product entry stays only when the service answers without error and the
-            // service is enabled. Otherwise its toolbar item is removed, and that removal throws
-            // if no "NewRecomd" item is present.
+            // service is enabled. Otherwise its item in the 更多服务 menu is hidden (this window's
+            // toolbar has no "NewRecomd" item).
             AjaxResult<base_serviceEntity> result = AdvertBusiness.Instance.AdvertMoreServic((int)EnumActionType.NewRecommend);
             if (result.type != ResultType.Error)
             {
@@ -652,11 +652,11 @@ namespace OBTEDEX.WindowsPOS.Client
                     NewRecommendUrl = string.IsNullOrEmpty(item.service_url) ? GlobalData.NewRecommandUrl : item.service_url;
                 }
                 else
-                    toolBarHeadMenu.Items.Remove(toolBarHeadMenu.Items.First(p => p.ItemTag.Equals("NewRecomd")));
+                    新品推荐ToolStripMenuItem.Visible = false;
             }
             else
             {
-                toolBarHeadMenu.Items.Remove(toolBarHeadMenu.Items.First(p => p.ItemTag.Equals("NewRecomd")));
+                新品推荐ToolStripMenuItem.Visible = false;
             }
 
 
