@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using OBTEDEX.Util.JsonConverters;
@@ -174,11 +175,24 @@ namespace OBTEDEX.WindowsPOS.Model
     }
 
     /// <summary>
-    /// 采购入库单详情明细（调用方未读取字段）
+    /// 采购入库单详情明细
     /// </summary>
     public class ReceiptInDetailViewModel
     {
-
+        /// <summary>商品名称</summary>
+        public string goods_name { get; set; }
+        /// <summary>规格</summary>
+        public string goods_spec { get; set; }
+        /// <summary>单位</summary>
+        public string unit_name { get; set; }
+        /// <summary>数量</summary>
+        public decimal qty { get; set; }
+        /// <summary>单价</summary>
+        public decimal unit_price { get; set; }
+        /// <summary>折后价</summary>
+        public decimal discount_price { get; set; }
+        /// <summary>金额</summary>
+        public decimal amount { get; set; }
     }
 
     /// <summary>
@@ -190,19 +204,49 @@ namespace OBTEDEX.WindowsPOS.Model
     }
 
     /// <summary>
-    /// 采购退货单详情明细（调用方未读取字段）
+    /// 采购退货单详情明细
     /// </summary>
     public class ReceiptBackDetailViewModel
     {
-
+        /// <summary>商品名称</summary>
+        public string goods_name { get; set; }
+        /// <summary>规格</summary>
+        public string goods_spec { get; set; }
+        /// <summary>单位</summary>
+        public string unit_name { get; set; }
+        /// <summary>数量</summary>
+        public decimal qty { get; set; }
+        /// <summary>单价</summary>
+        public decimal unit_price { get; set; }
+        /// <summary>折后价</summary>
+        public decimal discount_price { get; set; }
+        /// <summary>金额</summary>
+        public decimal amount { get; set; }
     }
 
     /// <summary>
-    /// 收银对账报表（调用方未读取字段）
+    /// 收银对账报表：各行以 Description 为名称显示
     /// </summary>
     public class ReconciliationViewModel
     {
-
+        [Description("零售单数")]
+        public int retail_num { get; set; }
+        [Description("零售金额")]
+        public decimal retail_sum { get; set; }
+        [Description("退货单数")]
+        public int retailBack_num { get; set; }
+        [Description("退货金额")]
+        public decimal retailBack_sum { get; set; }
+        [Description("充值金额")]
+        public decimal recharge_sum { get; set; }
+        [Description("还款金额")]
+        public decimal repayment_sum { get; set; }
+        [Description("现金收款")]
+        public decimal cash_sum { get; set; }
+        [Description("储值卡支付")]
+        public decimal member_pay_sum { get; set; }
+        [Description("赊欠金额")]
+        public decimal owing_sum { get; set; }
     }
 
     /// <summary>
