@@ -16,7 +16,7 @@ using OBTEDEX.WindowsPOS.Model.ParameterModel;
 
 namespace OBTEDEX.Stubs.PosApiServer
 {
-    public static class Handlers
+    public static partial class Handlers
     {
         public static readonly Dictionary<string, Func<JObject, object>> Table = new Dictionary<string, Func<JObject, object>>(StringComparer.OrdinalIgnoreCase)
         {
@@ -32,7 +32,6 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "Advert/AdvertMoreServic", AdvertMoreServic },
             { "base_organization/OrganizationInfoGet", b => Ok(Store.Organization(Login().OrganizationID)) },
             { "base_organization/UpdateOrganization", UpdateOrganization },
-            { "ReportRecord/ConsumeRecordDataGet", ConsumeRecordData },
             { "ReportRecord/RechargeRecordDataGet", RechargeRecordData },
             { "ReportRecord/RetailRecordDataGet", RetailRecordData },
             { "ReportRecord/TradeDataGet", TodayTradeData },
@@ -176,44 +175,6 @@ namespace OBTEDEX.Stubs.PosApiServer
             tel = member == null ? null : member.member_tel;
             cardNo = card == null ? null : card.card_no;
             return member == null ? null : member.member_name;
-        }
-
-        /// <summary>消费记录：该门店时间段内的零售、零售退货、充值单，按单据类型、会员、单号过滤，按日期倒序分页</summary>
-        static object ConsumeRecordData(JObject body)
-        {
-            var search = body["searchModel"].ToObject<ConsumeSearchModel>();
-            var page = body["pagination"].ToObject<Pagination>();
-            string range = string.Format(" between {0} and {1}", search.date_start, search.date_end <= 0 ? long.MaxValue : search.date_end);
-            var rows = new List<ConsumeRecordDetail>();
-            foreach (var r in Store.Db.GetListWhere<RetailEntity>(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
-                rows.Add(new ConsumeRecordDetail { bill_id = r.retail_id, bill_code = r.bill_code, bill_date = r.bill_date, amount = r.paid_in, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售, red = r.red.ToString(), operatorID = r.salesman, explain = r.explain });
-            foreach (var r in RetailBacks(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
-                rows.Add(new ConsumeRecordDetail { bill_id = r.retail_back_id, bill_code = r.code, bill_date = r.bill_date, amount = r.real_pay, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售退货, red = "0", operatorID = r.salesman, explain = r.explain });
-            foreach (var r in Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date{2}", search.org_id, search.user_shop_id, range)))
-                rows.Add(new ConsumeRecordDetail { bill_id = r.recharge_id, bill_code = r.recharge_code, bill_date = r.recharge_date, amount = r.recharge_amount, member_id = r.member_id, bill_type = r.recharge_red == 1 ? 998 : (int)BillType.充值, red = (r.recharge_red ?? 0).ToString(), operatorID = r.posted_man, explain = r.recharge_explain });
-            var types = (search.billTypes ?? "").Split(',').Where(t => t != "").Select(int.Parse).ToList();
-            rows = rows.Where(r => search.bill_type != 0 ? r.bill_type == search.bill_type : types.Count == 0 || types.Contains(r.bill_type))
-                       .Where(r => search.member_id <= 0 || r.member_id == search.member_id)
-                       .Where(r => search.is_member != 1 || r.member_id > 0)
-                       .Where(r => string.IsNullOrEmpty(search.bill_code) || (r.bill_code ?? "").Contains(search.bill_code))
-                       .OrderByDescending(r => r.bill_date).ToList();
-            foreach (var r in rows)
-            {
-                string tel, cardNo;
-                r.member_name = Name(r.member_id, out tel, out cardNo);
-            }
-            var total = new ConsumeRecordTotal
-            {
-                RecordCount = rows.Count,
-                recharge_num = rows.Count(r => r.bill_type == (int)BillType.充值),
-                recharge_sum = rows.Where(r => r.bill_type == (int)BillType.充值).Sum(r => r.amount ?? 0),
-                retail_num = rows.Count(r => r.bill_type == (int)BillType.零售),
-                retail_sum = rows.Where(r => r.bill_type == (int)BillType.零售).Sum(r => r.amount ?? 0),
-                retailBack_num = rows.Count(r => r.bill_type == (int)BillType.零售退货),
-                retailBack_sum = rows.Where(r => r.bill_type == (int)BillType.零售退货).Sum(r => r.amount ?? 0),
-            };
-            int size = page.rows > 0 ? page.rows : rows.Count;
-            return Ok(new ConsumeRecordViewModel { consumeRecordTotal = total, consumeRecordDetailList = rows.Skip(size * Math.Max(0, page.page - 1)).Take(size).ToList() });
         }
 
         static object RechargeRecordData(JObject body)

@@ -108,6 +108,19 @@ namespace OBTEDEX.Stubs.PosApiServer
             return result;
         }
 
+        /// <summary>
+        /// 直接调用 016 中某类的方法（按方法名与参数个数），参数为已有对象
+        /// </summary>
+        public static object Local(string typeName, string method, params object[] args)
+        {
+            Type type = Assembly.Load("OBTEDEX.WindowsPOS.LocalBussiness").GetType("OBTEDEX.WindowsPOS.LocalBussiness." + typeName);
+            MethodInfo m = type.GetMethods().First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            object instance;
+            if (!_Instances.TryGetValue(type, out instance)) _Instances[type] = instance = Activator.CreateInstance(type, true);
+            try { return m.Invoke(instance, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
         static bool IsNew(string name)
         {
             return name.StartsWith("Save") || name.StartsWith("Add") || name.StartsWith("Import") || name.StartsWith("Sava");

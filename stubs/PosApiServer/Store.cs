@@ -58,6 +58,45 @@ namespace OBTEDEX.Stubs.PosApiServer
         public string data { get; set; }
     }
 
+    /// <summary>
+    /// 服务器保存的单据与档案（016 不存的采购入库/退货、其他出入库、会员还款、回收、短信订单等）：
+    /// kind 为单据类型（BillType）或 Kinds 中的档案类型，data 为整单 JSON
+    /// </summary>
+    [Table("stub_doc", true, false)]
+    public class StubDoc
+    {
+        [PrimaryKey] public long doc_id { get; set; }
+        public int kind { get; set; }
+        public long org_id { get; set; }
+        public long shop_id { get; set; }
+        public long doc_date { get; set; }
+        public long member_id { get; set; }
+        public long partner_id { get; set; }
+        public int red { get; set; }
+        public decimal amount { get; set; }
+        public string code { get; set; }
+        public string data { get; set; }
+    }
+
+    /// <summary>库存变动（主单位数量）：由改动库存的接口前后库存之差记下，按日期回推某日库存</summary>
+    [Table("stub_stock_move", true, false)]
+    public class StubStockMove
+    {
+        [PrimaryKey] public long move_id { get; set; }
+        public long org_id { get; set; }
+        public long goods_id { get; set; }
+        public long bill_id { get; set; }
+        public int bill_type { get; set; }
+        public decimal qty { get; set; }
+        public long move_date { get; set; }
+    }
+
+    /// <summary>StubDoc 中非单据的档案类型</summary>
+    public static class Kinds
+    {
+        public const int Packing = -1, Company = -2, RecycleReport = -3, SmsOrder = -4, Recycle = -5, RecyclingIn = -6, RecyclingOut = -7, Gmp = -8, Employee = -9, ActivityExecute = -10, Customer = -11;
+    }
+
     public static class Store
     {
         public static JObject DataFile;
@@ -108,6 +147,18 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             if (id <= 0 || Db.GetEntity<BaseAccountEntity>(id) != null) return;
             Db.AddEntity(new BaseAccountEntity { accout_id = id, accout_name = name, org_id = orgId, is_bank = isBank, is_cash = isCash, is_member_pay = isMemberPay });
+        }
+
+        public static void Save(StubDoc doc)
+        {
+            if (doc.doc_id == 0) doc.doc_id = OBTEDEX.Util.IdWorker.Instance.CreateID();
+            Db.Delete<StubDoc>(doc.doc_id);
+            Db.AddEntity(doc);
+        }
+
+        public static List<StubDoc> Docs(int kind, string where = null)
+        {
+            return Db.GetListWhere<StubDoc>("kind=" + kind + (string.IsNullOrEmpty(where) ? "" : " and " + where));
         }
 
         public static OrganizationEntity Organization(long orgId)
