@@ -37,18 +37,34 @@ namespace OBTEDEX.WindowsPOS.Model
     }
 
     /// <summary>
-    /// 匹配到的营销活动（调用方未读取字段）
+    /// 匹配到的营销活动（开卡、充值、消费赠送）：结算时原样提交执行，按活动ID记执行记录，赠送储值与积分用于打印
     /// </summary>
     public class PrtActivityModel
     {
-
+        /// <summary>活动ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long activity_id { get; set; }
+        /// <summary>活动名称</summary>
+        public string activity_name { get; set; }
+        /// <summary>活动描述</summary>
+        public string desc { get; set; }
+        /// <summary>赠送储值</summary>
+        public decimal give_recharge { get; set; }
+        /// <summary>赠送积分</summary>
+        public decimal give_integral { get; set; }
     }
 
     /// <summary>
-    /// 匹配到的商品促销活动（调用方未读取字段）
+    /// 匹配到的商品促销活动
     /// </summary>
     public class MatchingGoodsActivity
     {
-
+        /// <summary>活动ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long goods_activity_id { get; set; }
+        /// <summary>活动编号</summary>
+        public string goods_activity_code { get; set; }
+        /// <summary>活动名称</summary>
+        public string goods_activity_name { get; set; }
+        /// <summary>活动类型 0：满赠，1：直降，2：打折</summary>
+        [JsonConverter(typeof(LongConvert))] public long type { get; set; }
     }
 }

@@ -167,11 +167,38 @@ namespace OBTEDEX.WindowsPOS.Model
     }
 
     /// <summary>
-    /// 采购入库单详情表头（调用方未读取字段）
+    /// 采购入库单详情表头：入库单表头与供应商名称、合计金额、红冲标记
     /// </summary>
     public class ReceiptInViewModel
     {
-
+        /// <summary>入库单ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long in_id { get; set; }
+        /// <summary>入库单号</summary>
+        public string in_code { get; set; }
+        /// <summary>入库日期</summary>
+        [JsonConverter(typeof(LongConvert))] public long in_date { get; set; }
+        /// <summary>组织ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long in_org_id { get; set; }
+        /// <summary>供应商ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long in_offer_id { get; set; }
+        /// <summary>供应商名称</summary>
+        public string supplier_name { get; set; }
+        /// <summary>采购员</summary>
+        [JsonConverter(typeof(LongConvert))] public long in_buyer { get; set; }
+        /// <summary>经手人</summary>
+        [JsonConverter(typeof(LongConvert))] public long? handlerPerson { get; set; }
+        /// <summary>仓库ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long stock_id { get; set; }
+        /// <summary>应付金额（抹零后）</summary>
+        public decimal? in_erased { get; set; }
+        /// <summary>实付金额</summary>
+        public decimal? in_actucal_pay { get; set; }
+        /// <summary>说明</summary>
+        public string in_explain { get; set; }
+        /// <summary>单据金额</summary>
+        public decimal amount { get; set; }
+        /// <summary>红冲标记 0：正常，1：已红冲，2：红冲单</summary>
+        public int red { get; set; }
     }
 
     /// <summary>
@@ -196,11 +223,34 @@ namespace OBTEDEX.WindowsPOS.Model
     }
 
     /// <summary>
-    /// 采购退货单详情表头（调用方未读取字段）
+    /// 采购退货单详情表头：退货单表头与供应商名称、合计金额、红冲标记
     /// </summary>
     public class ReceiptBackViewModel
     {
-
+        /// <summary>退货单ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long back_id { get; set; }
+        /// <summary>退货单号</summary>
+        public string back_code { get; set; }
+        /// <summary>退货日期</summary>
+        [JsonConverter(typeof(LongConvert))] public long back_date { get; set; }
+        /// <summary>组织ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long back_org_id { get; set; }
+        /// <summary>供应商ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long back_offer_id { get; set; }
+        /// <summary>供应商名称</summary>
+        public string supplier_name { get; set; }
+        /// <summary>经手人</summary>
+        [JsonConverter(typeof(LongConvert))] public long back_buyer { get; set; }
+        /// <summary>仓库ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long stock_id { get; set; }
+        /// <summary>应退金额（抹零后）</summary>
+        public decimal? back_erased { get; set; }
+        /// <summary>实退金额</summary>
+        public decimal? back_actucal_pay { get; set; }
+        /// <summary>单据金额</summary>
+        public decimal amount { get; set; }
+        /// <summary>红冲标记 0：正常，1：已红冲，2：红冲单</summary>
+        public int red { get; set; }
     }
 
     /// <summary>
@@ -231,30 +281,53 @@ namespace OBTEDEX.WindowsPOS.Model
     {
         [Description("零售单数")]
         public int retail_num { get; set; }
-        [Description("零售金额")]
-        public decimal retail_sum { get; set; }
+        [Description("零售应收金额")]
+        public decimal retail_amount { get; set; }
+        [Description("零售实收金额")]
+        public decimal retail_real { get; set; }
         [Description("退货单数")]
-        public int retailBack_num { get; set; }
+        public int retail_back_num { get; set; }
         [Description("退货金额")]
-        public decimal retailBack_sum { get; set; }
+        public decimal retail_back_amount { get; set; }
+        [Description("充值笔数")]
+        public int recharge_num { get; set; }
         [Description("充值金额")]
-        public decimal recharge_sum { get; set; }
+        public decimal recharge_amount { get; set; }
+        [Description("还款笔数")]
+        public int repayment_num { get; set; }
         [Description("还款金额")]
-        public decimal repayment_sum { get; set; }
+        public decimal repayment_amount { get; set; }
         [Description("现金收款")]
-        public decimal cash_sum { get; set; }
+        public decimal cash_amount { get; set; }
+        [Description("银行收款")]
+        public decimal bank_amount { get; set; }
         [Description("储值卡支付")]
-        public decimal member_pay_sum { get; set; }
+        public decimal member_pay_amount { get; set; }
         [Description("赊欠金额")]
-        public decimal owing_sum { get; set; }
+        public decimal owing_amount { get; set; }
+        [Description("收入合计")]
+        public decimal income_total { get; set; }
     }
 
     /// <summary>
-    /// 会员欠款记录（调用方未读取字段）
+    /// 会员欠款记录：赊欠单与还款单，带累计欠款
     /// </summary>
     public class MemberOwingLog
     {
-
+        /// <summary>单据ID</summary>
+        [JsonConverter(typeof(LongConvert))] public long bill_id { get; set; }
+        /// <summary>单据编号</summary>
+        public string bill_code { get; set; }
+        /// <summary>单据时间</summary>
+        [JsonConverter(typeof(LongConvert))] public long bill_date { get; set; }
+        /// <summary>单据类型（666 零售单，999 还款单）</summary>
+        public int bill_type { get; set; }
+        /// <summary>欠款金额</summary>
+        public decimal owing_money { get; set; }
+        /// <summary>还款金额</summary>
+        public decimal repayment_money { get; set; }
+        /// <summary>累计欠款</summary>
+        public decimal balance { get; set; }
     }
 
     /// <summary>

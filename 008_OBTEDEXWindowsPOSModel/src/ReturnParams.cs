@@ -22,10 +22,13 @@ namespace OBTEDEX.WindowsPOS.Model
     }
 
     /// <summary>
-    /// 其他出库单保存返回（调用方只判断结果类型，不读取内容）
+    /// 其他出库单保存返回：表头、明细、状态
     /// </summary>
     public class OtherBackReturnParam
     {
+        public po_back_otherEntity main { get; set; }
+        public List<po_back_other_detailEntity> detail { get; set; }
+        public po_back_other_stateEntity status { get; set; }
     }
 
     /// <summary>

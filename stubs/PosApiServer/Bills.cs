@@ -618,7 +618,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object MatchingActivity(JObject b)
         {
             decimal value = Dec(b["decValue"]);
-            return Ok(Activities("activities").Where(a => Long(a["type"]) == Long(b["giveType"]) && (a["ladders"] ?? new JArray()).Any(l => Dec(l["condition_value"]) <= value)).ToList());
+            return Ok(Activities("activities").Where(a => Long(a["type"]) == Long(b["giveType"]) && (a["ladders"] ?? new JArray()).Any(l => Dec(l["condition_value"]) <= value)).Select(a => a.ToObject<PrtActivityModel>()).ToList());
         }
 
         static object GoodsActivityList(JObject b)
@@ -630,7 +630,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object MatchingGoodsActivity(JObject b)
         {
             long goods = (long)b["goods_id"];
-            return Ok(Activities("goods_activities").Where(a => Long(a["GoodsActivityMain"]["is_all_discount"]) == 1 || (a["ActivityGoods"] ?? new JArray()).Any(g => Long(g["goods_id"]) == goods)).ToList());
+            return Ok(Activities("goods_activities").Where(a => Long(a["GoodsActivityMain"]["is_all_discount"]) == 1 || (a["ActivityGoods"] ?? new JArray()).Any(g => Long(g["goods_id"]) == goods)).Select(a => a["GoodsActivityMain"].ToObject<MatchingGoodsActivity>()).ToList());
         }
 
         /// <summary>执行促销：每个活动记一条执行记录</summary>

@@ -374,6 +374,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 var row = (JObject)l.DeepClone();
                 row["goods_name"] = GoodsName(Long(l["goods_id"]), out g); row["goods_code"] = g == null ? null : g.goods_code; row["goods_spec"] = g == null ? null : g.goods_spec;
                 row["brand_name"] = BrandName(g); row["unit_name"] = UnitName(Long(l["unit_id"])); row["amount"] = Dec(l["amount"]) != 0 ? Dec(l["amount"]) : Dec(l["qty"]) * Dec(l["price"]);
+                if (kind < 200) row["unit_price"] = row["discount_price"] = Dec(l["price"]); // 采购明细无折扣：折后价即单价
                 return row;
             }).ToList();
             return Ok(kind == 102 ? new JObject { ["receiptBackHead"] = head, ["receiptBackDetailList"] = new JArray(details) } : new JObject { ["receiptHead"] = head, ["receiptDetailList"] = new JArray(details) });
