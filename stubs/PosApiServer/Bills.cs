@@ -140,7 +140,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 Store.Save(new StubDoc
                 {
                     doc_id = id, kind = bill.Kind, org_id = Login().OrganizationID, shop_id = Login().ShopID, doc_date = date, code = (string)main[bill.Code],
-                    partner_id = bill.Partner == null ? 0 : Long(main[bill.Partner]), amount = Total(body[bill.Detail]) - Dec(main["in_erased"] ?? main["back_erased"]), data = body.ToString(Formatting.None)
+                    partner_id = bill.Partner == null ? 0 : Long(main[bill.Partner]), amount = (main["in_erased"] ?? main["back_erased"]) is JValue erased && erased.Type != JTokenType.Null ? Dec(erased) : Total(body[bill.Detail]), data = body.ToString(Formatting.None)
                 });
             return result;
         }
