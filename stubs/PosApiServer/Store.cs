@@ -44,7 +44,8 @@ namespace OBTEDEX.Stubs.PosApiServer
         public string user_code { get; set; }
         public string full_name { get; set; }
         public string password_md5 { get; set; }
-        public string permissions { get; set; }
+        // 数据文件里是权限代号数组，读入时另行拼成逗号分隔
+        [JsonIgnore] public string permissions { get; set; }
     }
 
     /// <summary>零售退货单（016 只更新会员卡与库存、不存退货单，服务器在此保存整单 JSON）</summary>
