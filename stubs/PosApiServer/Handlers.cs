@@ -41,6 +41,9 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "OwingInfo/BillOwingGet", b => Ok(Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + (long)b["BillID"]).Sum(o => o.owing_money ?? 0)) },
             { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
             { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=" + (long)b["shopId"]).FirstOrDefault()) },
+            { "Member/Add", AddMember },
+            { "Member/MemberListGet", MemberList },
+            { "mb_card/MemberCardListGet", MemberCardList },
         };
 
         static AjaxResult<T> Ok<T>(T data)

@@ -133,6 +133,12 @@ namespace OBTEDEX.Stubs.PosApiServer
                     AddAccount(shopEntity.bank_id, "银行", orgEntity.org_id, 1, 0, 0);
                     AddAccount(shopEntity.member_pay_id, "会员储值", orgEntity.org_id, 0, 0, 1);
                 }
+                foreach (JObject level in org["member_levels"] ?? new JArray())
+                {
+                    var levelEntity = level.ToObject<mb_member_level_infoEntity>();
+                    levelEntity.org_id = orgEntity.org_id;
+                    Db.AddEntity(levelEntity);
+                }
                 foreach (JObject op in org["operators"])
                 {
                     var user = op.ToObject<StubOperator>();
@@ -190,6 +196,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 UserID = user.user_id,
                 UserCode = user.user_code,
                 UserName = user.full_name,
+                EmployeeID = user.user_id,
                 OrganizationID = org.org_id,
                 OrganizationCode = org.org_code,
                 OrganizationName = org.org_name,
