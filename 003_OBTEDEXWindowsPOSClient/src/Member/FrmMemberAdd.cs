@@ -493,7 +493,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         {
             this.txtmember_name.Text = "";
             this.txtmember_tel.Text = "";
-            this.cmbmember_card_type.SelectedValue = 0;
+            this.cmbmember_card_type.SelectedIndex = 0;
             this.txtidentification.Text = "";
             this.txtpicture_path.Text = "";
             this.txtRemark.Text = "";

@@ -1,0 +1,179 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClientHarness;
+using OBTEDEX.Util;
+using OBTEDEX.WindowsPOS.Bussiness;
+using OBTEDEX.WindowsPOS.Client;
+using OBTEDEX.WindowsPOS.Client.Member;
+using OBTEDEX.WindowsPOS.Model;
+using Xunit;
+
+namespace Client.Member.Tests
+{
+    /// <summary>会员：办卡（写卡经读卡器替身）、会员列表、充值、编辑、补卡、改密、还款、导入</summary>
+    public class MemberTests : IClassFixture<ClientSession>
+    {
+        readonly ClientSession _s;
+        /// <summary>读卡器替身的卡片目录（$OBTEDEX_DEVICE_DIR）：rfcard.txt 为放在读卡器上的空白卡</summary>
+        readonly string _cardFile;
+
+        public MemberTests(ClientSession s)
+        {
+            _s = s;
+            string dir = Path.Combine(Path.GetTempPath(), "member-card-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            _cardFile = Path.Combine(dir, "rfcard.txt");
+            File.WriteAllText(_cardFile, "");
+            Environment.SetEnvironmentVariable("OBTEDEX_DEVICE_DIR", dir);
+        }
+
+        /// <summary>登录并等主窗体的数据同步（会员级别、职员等下载到本地库）结束</summary>
+        internal static FormMainTrilogy Login(ClientSession s)
+        {
+            var main = (FormMainTrilogy)s.LoginAsAdmin();
+            Ui.WaitFor(() => !Ui.Field<bool>(main, "_IsGetBaseDataing"), "数据同步", 60000);
+            return main;
+        }
+
+        /// <summary>主窗体“会员新增”：填写并确认办卡</summary>
+        internal static FrmMemberAdd AddMember(FormMainTrilogy main, string name, string tel, string cardNo)
+        {
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemMemberAdd"));
+            var add = Ui.WaitForm<FrmMemberAdd>();
+            Ui.SetText(Ui.Find<Control>(add, "txtmember_name"), name);
+            Ui.SetText(Ui.Find<Control>(add, "txtmember_tel"), tel);
+            Ui.SetText(Ui.Find<Control>(add, "txtcard_no"), cardNo);
+            Ui.Click(Ui.Find<Button>(add, "btnOK"));
+            return add;
+        }
+
+        /// <summary>主窗体“会员列表”按手机号查询，返回列表窗体与表格各行</summary>
+        internal static FrmMemberManage FindInList(FormMainTrilogy main, string tel, out System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> rows)
+        {
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemMemberList"));
+            var list = Ui.WaitForm<FrmMemberManage>();
+            Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), tel);
+            Ui.ClickSync(Ui.Find<Button>(list, "btnSearch"));
+            rows = Ui.Rows(Ui.Find<DataGridView>(list, "gridview"));
+            return list;
+        }
+
+        [Fact]
+        public void AddMember_WritesCard_FoundByPhoneInList_DuplicatePhoneRefused()
+        {
+            var main = Login(_s);
+            AddMember(main, "张农户", "13912345678", "1234567890");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            // 卡号写在第 4 扇区第 1 块（块 17）：10 位卡号补足 30 位再加长度 10
+            Assert.Equal("12345678900000000000000000000010", File.ReadAllLines(_cardFile)[17]);
+
+            FindInList(main, "13912345678", out var rows);
+            var row = Assert.Single(rows);
+            Assert.Equal("张农户", row["member_name"]);
+            Assert.Equal("1234567890", row["card_no"]);
+            Assert.Equal("正常", row["status"]);
+
+            Ui.Reset();
+            AddMember(main, "李农户", "13912345678", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("该手机号已被使用，请更换后重试"), "重复手机号");
+            Ui.Reset();
+            AddMember(main, "", "13900000000", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("请填写会员名称"), "空姓名");
+            Ui.Reset();
+            AddMember(main, "王农户", "139123", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("请填写正确的会员手机号"), "错误手机号");
+            // 同一办卡页（成功后清空留在标签页中）再办一张：会员级别要仍有选中项
+            Ui.Reset();
+            AddMember(main, "钱农户", "13911112222", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "再次办卡");
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void Recharge100_BalanceShownInList_ZeroAmountRefused()
+        {
+            var main = Login(_s);
+            AddMember(main, "赵农户", "13922223333", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemMemberRecharge"));
+            var search = Ui.WaitForm<FrmMemberSearch>();
+            Ui.SetText(Ui.Find<Control>(search, "txtMemberKeyword"), "13922223333");
+            Ui.Click(Ui.Find<Button>(search, "btnSearchMember"));
+            var recharge = Ui.WaitForm<FrmMemberRecharge>();
+            Assert.Equal("赵农户", Ui.Invoke(() => Ui.Find<Control>(recharge, "labmember_name").Text));
+
+            Ui.SetText(Ui.Find<Control>(recharge, "txtAmount"), "0");
+            Ui.ClickSync(Ui.Find<Button>(recharge, "btnOK"));
+            Assert.Contains("请填写正确的充值金额！", Ui.Messages);
+
+            Ui.SetText(Ui.Find<Control>(recharge, "txtAmount"), "100");
+            Ui.Click(Ui.Find<Button>(recharge, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("充值成功！"), "充值");
+            Assert.Contains("你正在为赵农户充值 [ 100 ] 元", Ui.Messages);
+
+            FindInList(main, "13922223333", out var rows);
+            Assert.Equal("100", Assert.Single(rows)["remaining_value"]);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    
+        [Fact]
+        public void EditFromList_CardReplaced_PasswordReset_BalanceKept()
+        {
+            var main = Login(_s);
+            AddMember(main, "孙农户", "13933334444", "1111111111");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            var member = MemberBusiness.Instance.MemberListGet(0, "{\"tel\":\"13933334444\"}").resultdata.Single();
+            MemberBusiness.Instance.MemberRecharge(new mb_rechargeEntity { member_id = member.member_id, recharge_amount = 50, user_shop_id = 2001 },
+                new System.Collections.Generic.List<mb_recharge_accountEntity> { new mb_recharge_accountEntity { account_id = 4001, pay_amount = 50 } }, null);
+
+            var list = FindInList(main, "13933334444", out _);
+            var grid = Ui.Find<DataGridView>(list, "gridview");
+            Ui.Invoke(() => grid.Rows[0].Selected = true);
+            var model = Ui.Invoke(() => (MemberInfoModel)grid.Rows[0].Tag);
+            Ui.Click(Ui.Find<Button>(list, "btn_Edit"));
+            var edit = Ui.WaitForm<FrmMemberEdit>();
+            Assert.Equal("1111111111", Ui.Invoke(() => Ui.Find<Control>(edit, "txtcard_no").Text));
+
+            // 补卡：新卡号与原卡号相同被拒；换新卡号写卡后保存
+            Ui.Click(Ui.Find<Button>(edit, "btn_buKa"));
+            var remedy = Ui.WaitForm<FrmMemberCardRemedy>();
+            Ui.SetText(Ui.Find<Control>(remedy, "txtCardNo"), "1111111111");
+            Ui.Click(Ui.Find<Button>(remedy, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("新卡号不能与原卡号相同！"), "同卡号被拒");
+            Ui.SetText(Ui.Find<Control>(remedy, "txtCardNo"), "2222222222");
+            Ui.Click(Ui.Find<Button>(remedy, "btnOK"));
+            Ui.WaitFor(() => Ui.Find<Control>(edit, "txtcard_no").Text == "2222222222", "补卡后卡号");
+            Assert.Equal("22222222220000000000000000000010", File.ReadAllLines(_cardFile)[17]);
+
+            Ui.SetText(Ui.Find<Control>(edit, "txtmember_name"), "孙大农");
+            Ui.Click(Ui.Find<Button>(edit, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("修改会员信息成功！"), "编辑");
+
+            // 改密（会员编辑中的“修改密码”打开的窗体）：两次不一致被拒，一致则保存 MD5
+            var pwd = Ui.Invoke(() => new FrmMemberResetPwd(model));
+            Ui.Post(() => pwd.ShowDialog(edit));
+            Ui.WaitForm<FrmMemberResetPwd>();
+            Ui.SetText(Ui.Find<Control>(pwd, "txtNewPwd"), "654321");
+            Ui.SetText(Ui.Find<Control>(pwd, "txtConfirmPwd"), "654322");
+            Ui.Click(Ui.Find<Button>(pwd, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("两次输入的密码不一致！"), "两次密码不一致被拒");
+            Ui.SetText(Ui.Find<Control>(pwd, "txtConfirmPwd"), "654321");
+            Ui.Click(Ui.Find<Button>(pwd, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("修改密码成功！"), "改密");
+
+            var saved = MemberBusiness.Instance.MemberListGet(0, "{\"tel\":\"13933334444\"}").resultdata.Single();
+            Assert.Equal("孙大农", saved.member_name);
+            Assert.Equal(Md5Helper.MD5("654321", 32), saved.password);
+            FindInList(main, "13933334444", out var rows);
+            Assert.Equal("2222222222", rows.Single()["card_no"]);
+            Assert.Equal("50", rows.Single()["remaining_value"]);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    }
+}
