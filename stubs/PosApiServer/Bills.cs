@@ -38,6 +38,8 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             foreach (var pair in BillRoutes) { var bill = pair.Value; string path = pair.Key; Table[path] = b => SaveBill(path, bill, b); }
             Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () => { SaveCustomer(b["retailCustomerInfo"]); return Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b); });
+            // 011 按单号取零售单（1 个参数），016 同名方法多一个 isOnline：在替身库上取
+            Table["Retail/RetailBillDataGet"] = b => Routes.Local("RetailBusiness", "RetailBillDataGet", (long)b["SoRetailID"], true);
             Table["RetailBack/SavaRetailBackBillCheck"] = b => Tracked(667, r => IdIn(r, "retail_back_id"), () => SaveRetailBack(b));
             Table["mb_integral/ExchangeMbIntegral"] = b => Tracked(777, r => 0, () => Routes.InvokeLocal(Routes.Find("mb_integral/ExchangeMbIntegral", b), b));
             Table["ReceiptManage/ReceiptInRed"] = b => RedBill(101, b, d => Routes.Local("UpdateLocalDataBusiness", "ReceiptInRed", d.ToObject<List<po_in_receipt_detailEntity>>()), d => d.ToObject<List<po_in_receipt_detailEntity>>());
