@@ -41,7 +41,8 @@ namespace OBTEDEX.Util
 
         public static JObject ToJObject(string json)
         {
-            return json == null ? JObject.Parse("{}") : JObject.Parse(json.Replace("&nbsp;", ""));
+            // 空串与 null 一样表示没有条件（调用处常传 "" 或 string.Empty）
+            return string.IsNullOrWhiteSpace(json) ? JObject.Parse("{}") : JObject.Parse(json.Replace("&nbsp;", ""));
         }
 
         /// <summary>
