@@ -41,7 +41,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             // 011 按单号取零售单（1 个参数），016 同名方法多一个 isOnline：在替身库上取
             Table["Retail/RetailBillDataGet"] = b => Routes.Local("RetailBusiness", "RetailBillDataGet", (long)b["SoRetailID"], true);
             Table["RetailBack/SavaRetailBackBillCheck"] = b => Tracked(667, r => IdIn(r, "retail_back_id"), () => SaveRetailBack(b));
-            Table["mb_integral/ExchangeMbIntegral"] = b => Tracked(777, r => 0, () => Routes.InvokeLocal(Routes.Find("mb_integral/ExchangeMbIntegral", b), b));
+            Table["mb_integral/ExchangeMbIntegral"] = b => Tracked(777, r => IdIn(r, "integral_id"), () => ExchangeIntegral(b));
             Table["ReceiptManage/ReceiptInRed"] = b => RedBill(101, b, d => Routes.Local("UpdateLocalDataBusiness", "ReceiptInRed", d.ToObject<List<po_in_receipt_detailEntity>>()), d => d.ToObject<List<po_in_receipt_detailEntity>>());
             Table["ReceiptBack/ReceilpBackRed"] = b => RedBill(102, b, d => Routes.Local("UpdateLocalDataBusiness", "ReceilpBackRed", d.ToObject<List<po_back_receipt_detailEntity>>()), d => d.ToObject<List<po_back_receipt_detailEntity>>());
             Table["ReceiptBack/SupplierBalanceGet"] = SupplierBalance;

@@ -13,6 +13,7 @@ using Xunit;
 namespace Client.Member.Tests
 {
     /// <summary>会员：办卡（写卡经读卡器替身）、会员列表、充值、编辑、补卡、改密、还款、导入</summary>
+    [Collection("client")]
     public class MemberTests : IClassFixture<ClientSession>
     {
         readonly ClientSession _s;
@@ -172,6 +173,38 @@ namespace Client.Member.Tests
             FindInList(main, "13933334444", out var rows);
             Assert.Equal("2222222222", rows.Single()["card_no"]);
             Assert.Equal("50", rows.Single()["remaining_value"]);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    
+        [Fact]
+        public void ImportTwoMembersFromTemplate_WithBalanceAndPoints_BadRowsSkipped()
+        {
+            var main = Login(_s);
+            // 按 bin/TemplateFile 中的模板（表头：姓名 手机号 身份证 地址 等级 卡号 积分 余额）填两行正确的、两行错误的
+            var table = OBTEDEX.Util.Offices.ExcelHelper.ExcelImport(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateFile", "ImportMemberTemplate.xlsx"), 0);
+            table.Rows.Add("周农户", "13955550001", "", "金水区", "普通会员", "3333333333", "200", "80");
+            table.Rows.Add("吴农户", "13955550002", "", "惠济区", "金卡会员", "", "0", "0");
+            table.Rows.Add("郑农户", "12345", "", "", "普通会员", "", "0", "0");
+            table.Rows.Add("冯农户", "13955550004", "", "", "银卡会员", "", "0", "0");
+            string file = Path.Combine(Path.GetTempPath(), "members-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            OBTEDEX.Util.Offices.ExcelHelper.TableToExcel(table, file, true);
+
+            var list = FindInList(main, "1395555", out _);
+            Ui.Click(Ui.Find<Button>(list, "btnImport"));
+            var import = Ui.WaitForm<FrmImportMember>();
+            Ui.SetText(Ui.Find<Control>(import, "txtShowFileName"), file);
+            lock (Ui.Messages) Ui.Answers.Enqueue(DialogResult.Cancel);
+            Ui.Click(Ui.Find<Button>(import, "BtnImport"));
+            Ui.WaitFor(() => Ui.Messages.Contains("会员导入完毕！是否保存导入信息？"), "导入");
+            Ui.Invoke(() => import.Close());
+
+            FindInList(main, "1395555", out var rows);
+            Assert.Equal(new[] { "周农户", "吴农户" }, rows.Select(r => (string)r["member_name"]).OrderBy(n => n == "吴农户"));
+            var first = rows.Single(r => (string)r["member_name"] == "周农户");
+            Assert.Equal("3333333333", first["card_no"]);
+            Assert.Equal("80", first["remaining_value"]);
+            Assert.Equal("200", first["integral_value"]);
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }

@@ -128,9 +128,9 @@ null, null, null, null, _departmentID);
                 // The booking has already succeeded here, so the result is set before the optional
                 // text message.
                 this.DialogResult = DialogResult.OK;
-                // integral_value is parsed through its text, so it must be a whole number in int
-                // range: "1200" parses, "1200.5" throws.
-                int totalIntegral = int.Parse(message.resultdata.mb_cardEntity.integral_value.ToString());//总积分
+                // integral_value is taken as a whole number: 380.0 (a decimal carrying a scale, as
+                // the service returns it) gives 380.
+                int totalIntegral = decimal.ToInt32(message.resultdata.mb_cardEntity.integral_value);//总积分
                 int integralPay = int.Parse(integral);//积分抵扣值
                 if (GlobalData.SmsSetting != null && GlobalData.SmsSetting.is_sms_exchange == 1)
                 {

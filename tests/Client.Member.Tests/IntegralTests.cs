@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ClientHarness;
+using OBTEDEX.WindowsPOS.Bussiness;
+using OBTEDEX.WindowsPOS.Client.Integral;
+using OBTEDEX.WindowsPOS.Model;
+using Xunit;
+
+namespace Client.Member.Tests
+{
+    /// <summary>积分兑换：FrmIntegralExchange 选会员与商品 -> FrmIntegralOpreation 扣积分</summary>
+    [Collection("client")]
+    public class IntegralTests : IClassFixture<ClientSession>
+    {
+        readonly ClientSession _s;
+        public IntegralTests(ClientSession s) { _s = s; }
+
+        [Fact]
+        public void ExchangePointsForGoods_PointsGoDown_EmptyOrTooManyPointsRefused()
+        {
+            var main = MemberTests.Login(_s);
+            MemberTests.AddMember(main, "陈农户", "13966667777", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            long memberId = MemberBusiness.Instance.MemberListGet(0, "{\"tel\":\"13966667777\"}").resultdata.Single().member_id;
+            Assert.Equal(ResultType.success, MemberIntegralBusiness.Instance.ChangeMemberIntegral(500, memberId, "").type);
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = 1001, goods_name = "喷雾器", goods_code = "JF0001", base_unit_id = 1 },
+                new List<GoodsMultiUnitsEntity>(), new List<ShopGoodsPriceEntity> { new ShopGoodsPriceEntity { shop_id = 2001, unit_id = 1, retail_price = 30, member_price = 25 } },
+                new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>());
+            Assert.Equal(ResultType.success, goods.type);
+
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemExchange"));
+            var exchange = Ui.WaitForm<FrmIntegralExchange>();
+            Ui.SetText(Ui.Find<Control>(exchange, "txtMemberKeyword"), "13966667777");
+            Ui.Click(Ui.Find<Button>(exchange, "btnSearchMember"));
+            Ui.WaitFor(() => Ui.Find<Control>(exchange, "lblMemberInfo").Text.Contains("积分：500"), "选会员");
+            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0001");
+            Ui.Click(Ui.Find<Button>(exchange, "btnSearchGoods"));
+            Ui.WaitFor(() => Ui.Find<DataGridView>(exchange, "dgvProductList").Rows.Count == 1, "加商品");
+            Assert.Equal("金额：¥ 25", Ui.Invoke(() => Ui.Find<Control>(exchange, "lblCostDiscount").Text));
+
+            Ui.Click(Ui.Find<Button>(exchange, "btnAccount"));
+            var op = Ui.WaitForm<FrmIntegralOpreation>();
+            Ui.Click(Ui.Find<Button>(op, "btnOK"));
+            Ui.WaitFor(() => Ui.Messages.Contains("积分不能为空！"), "空积分被拒");
+            Ui.SetText(Ui.Find<Control>(op, "txtIntegralExchang"), "501");
+            Ui.Click(Ui.Find<Button>(op, "btnOK"));
+            Ui.WaitFor(() => Ui.Messages.Contains("会员积分不足！"), "积分不足被拒");
+            Ui.SetText(Ui.Find<Control>(op, "txtIntegralExchang"), "120");
+            Ui.Click(Ui.Find<Button>(op, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("兑换成功！"), "兑换");
+
+            var card = WebBussiness.Instance.MemberBusiness.SearchMemberByMemberID(memberId).resultdata.MemeberCardInfo;
+            Assert.Equal(380m, card.integral_value);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    }
+}
