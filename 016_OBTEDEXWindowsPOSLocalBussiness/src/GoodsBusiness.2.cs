@@ -60,11 +60,12 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     {
                         criteria += string.Format(" and status={0}", jarr["status"].ToLong());
                     }
-                    if (jarr["brand"] != null && jarr["brand"].ToString() != "")
+                    // 品牌、毒性下拉框选“全部”时传 "0"，不作筛选
+                    if (jarr["brand"] != null && jarr["brand"].ToString() != "" && jarr["brand"].ToString() != "0")
                     {
                         criteria += string.Format(" and brand_id in ({0})", ToSqlInList(jarr["brand"].ToString()));
                     }
-                    if (jarr["tox"] != null && jarr["tox"].ToString() != "")
+                    if (jarr["tox"] != null && jarr["tox"].ToString() != "" && jarr["tox"].ToString() != "0")
                     {
                         criteria += string.Format(" and toxicity_grade_id in ({0})", ToSqlInList(jarr["tox"].ToString()));
                     }

@@ -52,6 +52,9 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             {
                 // Only the list is written to the store; the single category argument is echoed
                 // back but never saved here. A null list writes nothing and still reports success.
+                // 线上保存（011 只传分类、列表为 null）时保存该分类，并把它作为列表返回给客户端镜像到本地
+                if (categoryList == null && category != null)
+                    categoryList = new List<sys_goods_categoryEntity> { category };
                 if (categoryList!=null)
                 {
                     foreach (var item in categoryList)

@@ -50,7 +50,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             // through Error(ex, data) instead of being thrown.
             try
             {
-                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplier.supplier_cat_id);
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplier.supplier_id);
                 BaseManagerHelper.AddEntity(BaseSupplier);
                 // The contact is replaced by linkman_id in the same way, after the supplier row.
                 // If this step fails, the supplier changes above are already written.
@@ -74,7 +74,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplier.supplier_cat_id);
+                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplier.supplier_id);
                 BaseManagerHelper.AddEntity(BaseSupplier);
                 BaseManagerHelper.Delete<base_supplier_linkmanEntity>(SupplierLinkman.linkman_id);
                 BaseManagerHelper.AddEntity(SupplierLinkman);
@@ -144,6 +144,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 {
                     whereSql += string.Format(" and org_id = {0}", query["orgId"].ToLong());
                 }
+                // 供应商列表（FrmSupplierManage）的关键字参数名为 keyWords
+                if (query["keyword"] == null && query["keyWords"] != null) query["keyword"] = query["keyWords"];
                 if (query["keyword"] != null && query["keyword"].ToString() != "")
                 {
                     // Single quotes are doubled so that the keyword stays inside the SQL string

@@ -24,6 +24,8 @@ namespace OBTEDEX.Data
 
         public int AddEntity<T>(T entity) where T : class
         {
+            // 与 BatchInsert 一样，空实体不插入（如商品保存时没有二维码）
+            if (entity == null) return 0;
             return SqlLiteConnection.Execute(_ConnectionString, cmd => Insert(cmd, entity));
         }
 

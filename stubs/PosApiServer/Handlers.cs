@@ -40,6 +40,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "RetailDetail/SoRetailDetailListGet", b => Ok<IEnumerable<RetailDetailEntity>>(Store.Db.GetListWhere<RetailDetailEntity>(Where((string)b["queryJson"], "bill_id"))) },
             { "OwingInfo/BillOwingGet", b => Ok(Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + (long)b["BillID"]).Sum(o => o.owing_money ?? 0)) },
             { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
+            { "Goods/AddGoods", AddGoods },
+            { "base_supplier/AddBaseSupplier", AddSupplier },
             { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=" + (long)b["shopId"]).FirstOrDefault()) },
             { "Member/Add", AddMember },
             { "Member/MemberListGet", MemberList },
@@ -101,6 +103,23 @@ namespace OBTEDEX.Stubs.PosApiServer
             Store.Db.Delete<StubOperator>(user.user_id);
             Store.Db.AddEntity(user);
             return Ok(true);
+        }
+
+        /// <summary>新增商品：后台把新商品记为启用、未删除（客户端不传这两项），再经 016 同名方法保存</summary>
+        static object AddGoods(JObject body)
+        {
+            var goods = body["goods"] as JObject;
+            if (goods != null && (goods["status"] == null || goods["status"].Type == JTokenType.Null)) goods["status"] = 1;
+            if (goods != null && (goods["is_deleted"] == null || goods["is_deleted"].Type == JTokenType.Null)) goods["is_deleted"] = 0;
+            return Routes.InvokeLocal(Routes.Find("Goods/AddGoods", body), body);
+        }
+
+        /// <summary>新增供应商：随供应商建的联系人由后台记为主联系人、未删除（客户端只传姓名），再经 016 同名方法保存</summary>
+        static object AddSupplier(JObject body)
+        {
+            var linkman = body["SupplierLinkman"] as JObject;
+            if (linkman != null) { linkman["is_primary"] = 1; linkman["is_deleted"] = 0; }
+            return Routes.InvokeLocal(Routes.Find("base_supplier/AddBaseSupplier", body), body);
         }
 
         /// <summary>门店设置（OSS 等）：数据文件中组织的 shop_setting，按客户端的约定 DES 加密</summary>

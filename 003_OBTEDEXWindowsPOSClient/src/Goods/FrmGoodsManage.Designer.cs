@@ -10,6 +10,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             {
                 components.Dispose();
             }
+            SystemNoticeEvent.NoticeGoodsUpdateEvent -= SystemNoticeEvent_NoticeGoodsUpdateEvent;//已释放的窗体不再收商品更新通知
             base.Dispose(disposing);
         }
 

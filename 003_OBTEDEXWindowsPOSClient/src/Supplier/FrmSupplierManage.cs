@@ -560,6 +560,7 @@ namespace OBTEDEX.WindowsPOS.Client.Supplier
             {
                 components.Dispose();
             }
+            SystemNoticeEvent.NoticeSupplierUpdateEvent -= SystemNoticeEvent_NoticeSupplierUpdateEvent;//已释放的窗体不再收供应商更新通知
             base.Dispose(disposing);
         }
 
