@@ -7,7 +7,7 @@ dotnet build OBTEDEX.sln -nologo -v q
 if [ "${1:-}" = "test" ]; then
   log=$(mktemp)
   rc=0
-  xvfb-run -a dotnet test OBTEDEX.sln --no-build -nologo 2>&1 | tee "$log" || rc=$?
+  xvfb-run -a dotnet test OBTEDEX.sln --no-build -nologo -m:1 2>&1 | tee "$log" || rc=$?
   # 汇总各测试程序集的结果
   awk -F'[:,]' '/Passed:|Failed:/ { for (i=1;i<=NF;i++) { if ($i ~ /Failed$/) f+=$(i+1); if ($i ~ /Passed$/) p+=$(i+1) } }
        END { printf "%d passed, %d failed\n", p, f }' "$log"
