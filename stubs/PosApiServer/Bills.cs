@@ -139,11 +139,15 @@ namespace OBTEDEX.Stubs.PosApiServer
                 return back.type == ResultType.success ? (object)Ok(new { main, detail = body["detail"], status = body["status"] }) : back;
             });
             if (Succeeded(result))
-                Store.Save(new StubDoc
+            {
+                var doc = new StubDoc
                 {
                     doc_id = id, kind = bill.Kind, org_id = Login().OrganizationID, shop_id = Login().ShopID, doc_date = date, code = (string)main[bill.Code],
                     partner_id = bill.Partner == null ? 0 : Long(main[bill.Partner]), amount = (main["in_erased"] ?? main["back_erased"]) is JValue erased && erased.Type != JTokenType.Null ? Dec(erased) : Total(body[bill.Detail]), data = body.ToString(Formatting.None)
-                });
+                };
+                Store.Save(doc);
+                AddPayable(doc, bill, 1);
+            }
             return result;
         }
 
@@ -173,19 +177,33 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (!Succeeded(result)) return result;
             doc.red = 1;
             Store.Save(doc);
+            AddPayable(doc, bill, -1);
             Store.Save(new StubDoc { doc_id = redId, kind = kind, org_id = doc.org_id, shop_id = doc.shop_id, doc_date = DateTime.Now.ToTimestamp(), code = doc.code + "-R", partner_id = doc.partner_id, red = 2, amount = -doc.amount, data = doc.data });
             return Ok(details(detail));
         }
 
-        /// <summary>供应商往来：未红冲的入库应付（合计-实付）减退货应收（合计-实收）减付款单</summary>
+        /// <summary>
+        /// 供应商往来余额 fc_ys_balance（客户端经 FcYsBalanceList 取回，付款经 016 SaveRecepitPayBillCheck 减去）：
+        /// 采购入库加、采购退货减单据未现付（未现退）的部分，红冲时 sign 为 -1 反向
+        /// </summary>
+        static void AddPayable(StubDoc doc, Bill bill, int sign)
+        {
+            if (bill.Partner == null || doc.partner_id == 0) return;
+            decimal unpaid = doc.amount - Dec(JObject.Parse(doc.data)[bill.Main][bill.Paid]);
+            var balance = Store.Db.GetListWhere<fc_ys_balanceEntity>(string.Format("org_id={0} and cust_offer_id={1}", doc.org_id, doc.partner_id)).FirstOrDefault()
+                ?? new fc_ys_balanceEntity { payment_id = IdWorker.Instance.CreateID(), org_id = doc.org_id, cust_offer_id = doc.partner_id, payables_total = 0, receivable_total = 0 };
+            balance.payables_total = (balance.payables_total ?? 0) + sign * (bill.Kind == 102 ? -unpaid : unpaid);
+            Store.Db.Delete<fc_ys_balanceEntity>(balance.payment_id);
+            Store.Db.AddEntity(balance);
+        }
+
+        /// <summary>供应商往来余额：该供应商的 fc_ys_balance</summary>
         static object SupplierBalance(JObject body)
         {
             long supplier = (long)body["supplierId"], org = Login().OrganizationID;
-            Func<int, string, decimal> owed = (kind, paid) => Store.Docs(kind, string.Format("org_id={0} and partner_id={1} and red=0", org, supplier))
-                .Sum(d => d.amount - Dec(JObject.Parse(d.data)[BillRoutes.Values.First(b => b.Kind == kind).Main][paid]));
-            decimal pays = Store.Db.GetListWhere<po_pay_receiptEntity>(string.Format("org_id={0} and offer_id={1} and ifnull(red,0)=0", org, supplier)).Sum(p => p.pay_actucal_pay ?? 0);
+            var balance = Store.Db.GetListWhere<fc_ys_balanceEntity>(string.Format("org_id={0} and cust_offer_id={1}", org, supplier)).FirstOrDefault() ?? new fc_ys_balanceEntity();
             var s = Store.Db.GetEntity<base_supplierEntity>(supplier);
-            return Ok(new SupplierBalance { org_id = org, cust_offer_id = supplier, cust_offer_Name = s == null ? null : s.supplier_name, payables_total = owed(101, "in_actucal_pay") - owed(102, "back_actucal_pay") - pays, receivable_total = 0 });
+            return Ok(new SupplierBalance { payment_id = balance.payment_id, org_id = org, cust_offer_id = supplier, cust_offer_Name = s == null ? null : s.supplier_name, payables_total = balance.payables_total ?? 0, receivable_total = balance.receivable_total ?? 0 });
         }
 
         #region 会员还款
