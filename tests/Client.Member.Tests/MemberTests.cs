@@ -208,5 +208,38 @@ namespace Client.Member.Tests
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
+    
+        [Fact]
+        public void PartRepaymentFromList_OwingGoesDown_MoreThanOwingRefused()
+        {
+            var main = Login(_s);
+            AddMember(main, "何农户", "13977778888", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            long memberId = MemberBusiness.Instance.MemberListGet(0, "{\"tel\":\"13977778888\"}").resultdata.Single().member_id;
+            // 赊销 60 元（服务商品不占库存）
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = 1001, goods_name = "植保服务", goods_code = "FW0001", goods_is_service = 1, base_unit_id = 1 },
+                new System.Collections.Generic.List<GoodsMultiUnitsEntity>(), new System.Collections.Generic.List<ShopGoodsPriceEntity>(), new System.Collections.Generic.List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new System.Collections.Generic.List<GoodsMedicalinfo>());
+            var sale = RetailBusiness.Instance.SaveRetailBillCheck(new RetailEntity { org_id = 1001, shop_id = 2001, stock_id = 3001, salesman = 5001, discount_rate = 100, member_id = memberId },
+                new System.Collections.Generic.List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.resultdata.goods.goods_id, unit_id = 1, qty = 1, sale_price = 60, cost_price = 40 } },
+                new System.Collections.Generic.List<RetailAccountEntity>(), null, null, 60, null, null, null);
+            Assert.Equal(ResultType.success, sale.type);
+
+            var list = FindInList(main, "13977778888", out var rows);
+            Assert.Equal("60", rows.Single()["owing_value"]);
+            var grid = Ui.Find<DataGridView>(list, "gridview");
+            Ui.Invoke(() => grid.Rows[0].Selected = true);
+            Ui.Click(Ui.Find<Button>(list, "btnRepayment"));
+            var repay = Ui.WaitForm<FrmMemberPartRepayment>();
+            Ui.SetText(Ui.Find<Control>(repay, "txtRepaymentMoney"), "61");
+            Ui.Click(Ui.Find<Button>(repay, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("还款金额不能大于欠款金额，请重新输入！"), "超过欠款被拒");
+            Ui.SetText(Ui.Find<Control>(repay, "txtRepaymentMoney"), "25");
+            Ui.Click(Ui.Find<Button>(repay, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("会员还款成功！"), "还款");
+
+            Ui.WaitFor(() => Ui.Rows(grid).Single()["owing_value"].Equals("35"), "列表中欠款");
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
     }
 }
