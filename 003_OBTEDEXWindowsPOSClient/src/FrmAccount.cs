@@ -718,7 +718,8 @@ namespace OBTEDEX.WindowsPOS.Client
                 //监管平台
                 SetGmpData(retail, ajaxRetResult.resultdata);
                 // The sale goes on whatever this returns.
-                SetRecycleReportData(_retailDetail);
+                // 离线结算时后台不可达：不上报回收报表（否则连接异常使结算窗口停住）
+                if (!ajaxRetResult.IsOffLine) SetRecycleReportData(_retailDetail);
                 // Asks for online retrieval only when the save itself was online.
                 var ajaxRetResultRetailget = RetailBusiness.Instance.RetailBillDataGet(ajaxRetResult.resultdata.retail.retail_id, !ajaxRetResult.IsOffLine);
 

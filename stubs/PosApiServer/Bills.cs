@@ -37,7 +37,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static Handlers()
         {
             foreach (var pair in BillRoutes) { var bill = pair.Value; string path = pair.Key; Table[path] = b => SaveBill(path, bill, b); }
-            Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () => { SaveCustomer(b["retailCustomerInfo"]); return Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b); });
+            Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () => { SaveCustomer(b["retailCustomerInfo"]); return Uploaded(Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b), b["offlineUploadInfo"]); });
             // 011 按单号取零售单（1 个参数），016 同名方法多一个 isOnline：在替身库上取
             Table["Retail/RetailBillDataGet"] = b => Routes.Local("RetailBusiness", "RetailBillDataGet", (long)b["SoRetailID"], true);
             Table["RetailBack/SavaRetailBackBillCheck"] = b => Tracked(667, r => IdIn(r, "retail_back_id"), () => SaveRetailBack(b));
@@ -80,6 +80,19 @@ namespace OBTEDEX.Stubs.PosApiServer
             Table["prt_activity_execute/ExcuteActivity"] = ExcuteActivity;
             Table["prt_activity_execute/ActivityByMainBillId"] = ActivityByMainBill;
             AddReports();
+        }
+
+        /// <summary>上传离线零售单（请求带 offlineUploadInfo）：回答中带回该记录，填上服务器的单据主键、单号与上传时间，客户端据此把离线单记为已上传</summary>
+        static object Uploaded(object result, JToken offline)
+        {
+            var saved = result as AjaxResult<OBTEDEX.WindowsPOS.Model.ParameterModel.SaveBillCheckParam>;
+            if (saved == null || saved.type != ResultType.success || offline == null || offline.Type == JTokenType.Null) return result;
+            var info = offline.ToObject<OfflineUploadInfoEntity>();
+            info.bill_id = saved.resultdata.retail.retail_id;
+            info.bill_code = saved.resultdata.retail.bill_code;
+            info.upload_time = DateTime.Now.ToTimestamp();
+            saved.resultdata.offlineUploadInfo = info;
+            return result;
         }
 
         static bool Succeeded(object result)

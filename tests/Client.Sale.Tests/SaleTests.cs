@@ -7,6 +7,8 @@ using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client;
+using OBTEDEX.WindowsPOS.Client.OfflineUpload;
+using OBTEDEX.WindowsPOS.Client.Report;
 using OBTEDEX.WindowsPOS.Client.Sale;
 using OBTEDEX.WindowsPOS.CommomData;
 using OBTEDEX.WindowsPOS.Model;
@@ -23,18 +25,18 @@ namespace Client.Sale.Tests
         readonly ClientSession s;
         public SaleTests(ClientSession s) { this.s = s; }
 
-        /// <summary>经 001 门面建商品（单位、零售价 12.5、会员价 10）、其他入库 10 件、会员（储值 100）</summary>
-        static (long goodsId, long memberId, string code, string tel) Seed()
+        /// <summary>经 001 门面建商品（单位、零售价 12.5、会员价 10）、其他入库 10 件（stockIn 时）、会员（储值 100）</summary>
+        static (long goodsId, long memberId, string code, string tel) Seed(bool stockIn = true)
         {
             var login = GlobalData.LoginMessage;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             long unitId = UnitBusiness.Instance.SaveUnit(new sys_unitEntity { unit_name = "瓶" + tag, org_id = login.OrganizationID, status = 1, is_deleted = 0 }).resultdata.unit.unit_id;
-            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = "吡虫啉" + tag, goods_code = "BCL" + tag, base_unit_id = unitId, status = 1, is_deleted = 0, goods_restrictive = 0 },
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = "吡虫啉" + tag, goods_code = "BCL" + tag, base_unit_id = unitId, goods_restrictive = 0 },
                 new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unitId, is_base_unit = 1, conversion_rate = 1, retail_price = 12.5m, member_price = 10m, org_id = login.OrganizationID } },
                 new List<ShopGoodsPriceEntity> { new ShopGoodsPriceEntity { shop_id = login.ShopID, unit_id = unitId, retail_price = 12.5m, member_price = 10m, org_id = login.OrganizationID } },
                 new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>());
             long goodsId = goods.resultdata.goods.goods_id;
-            Assert.Equal(ResultType.success, OtherInBusiness.Instance.AddOther(new po_in_otherEntity { org_id = login.OrganizationID, stock_id = login.StockID, user_shop_id = login.ShopID, red = 0 },
+            if (stockIn) Assert.Equal(ResultType.success, OtherInBusiness.Instance.AddOther(new po_in_otherEntity { org_id = login.OrganizationID, stock_id = login.StockID, user_shop_id = login.ShopID, red = 0 },
                 new List<po_in_other_detailEntity> { new po_in_other_detailEntity { stock_id = login.StockID, goods_id = goodsId, unit_id = unitId, qty = 10, price = 8, amount = 80, org_id = login.OrganizationID } },
                 new po_in_other_stateEntity { org_id = login.OrganizationID }).type);
             string tel = "139" + new Random().Next(10000000, 99999999);
@@ -57,6 +59,15 @@ namespace Client.Sale.Tests
             return retail;
         }
 
+        /// <summary>FrmRetail 点“结算”，FrmAccount 按默认（现金付清）确定，等结算窗口关闭</summary>
+        static void Checkout(FrmRetail retail)
+        {
+            Ui.Click(Ui.Find<Control>(retail, "btnAccount"));
+            var account = Ui.WaitForm<FrmAccount>();
+            Ui.Click(Ui.Find<Control>(account, "btnOK"));
+            Ui.WaitFor(() => account.IsDisposed || !account.Visible, "结算");
+        }
+
         static decimal ServerStock(string code)
         {
             return ReportBusiness.Instance.GetGoodsStockPageList(new Pagination { page = 1, rows = 20 }, "{\"keyWords\":\"" + code + "\"}").resultdata.data.Single().int_qty;
@@ -73,61 +84,195 @@ namespace Client.Sale.Tests
         public void SellTwoToMember_BalanceAndCash_BillInConsumeRecords_StockAndBalanceDown()
         {
             var main = s.LoginAsAdmin();
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "1\n");
             var seed = Seed();
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "2\n");
             GlobalData.AutoPrintType = (int)AutoPrintType.AutoPrint;
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "3\n");
             FrmRetail retail = OpenRetailWithGoods(main, seed.code);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "4\n");
             var grid = Ui.Find<DataGridView>(retail, "dgvProductList");
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "5\n");
             Assert.Equal("12.5", Ui.Invoke(() => grid.Rows[0].Cells["UnitPrice"].Value + ""));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "6\n");
             Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value = "2");
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "7\n");
             Ui.SetText(Ui.Find<Control>(retail, "txtMemberKeyword"), seed.tel);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "8\n");
             Ui.ClickSync(Ui.Find<Control>(retail, "btnSearchMember"));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "9\n");
             Assert.Equal("20", Ui.Invoke(() => grid.Rows[0].Cells["Amount"].Value + ""));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "10\n");
 
             Ui.Click(Ui.Find<Control>(retail, "btnAccount"));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "11\n");
             var account = Ui.WaitForm<FrmAccount>();
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "12\n");
+            // 经手人默认为登录的操作员（登录回答中的职员编号）
+            Assert.NotEqual(0, GlobalData.LoginMessage.EmployeeID);
+            Assert.Equal(GlobalData.LoginMessage.EmployeeID + "", Ui.Invoke(() => ((ComboBox)Ui.Find<Control>(account, "cmbSalesMan")).SelectedValue + ""));
             Ui.SetText(Ui.Find<Control>(account, "txtStorePay"), "15");
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "13\n");
             Ui.SetText(Ui.Find<Control>(account, "txtCashPay"), "10");
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "14\n");
             Ui.Invoke(() => ((CheckBox)Ui.Find<Control>(account, "chkZeroToStore")).Checked = false);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "15\n");
             Ui.Click(Ui.Find<Control>(account, "btnOK"));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "16\n");
             var cash = Ui.WaitForm<FrmCashShow>();
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "17\n");
             Assert.Equal("找零：¥ 5", Ui.Find<Label>(cash, "lblChange").Text);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "18\n");
             Ui.Click(Ui.Find<Control>(cash, "btnOK"));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "19\n");
             Ui.WaitFor(() => account.IsDisposed || !account.Visible, "结算完成");
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "20\n");
-            Assert.Contains("结算成功！", Ui.Toasts);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "21\n");
+            Ui.WaitFor(() => Ui.Toasts.Contains("结算成功！"), "提示结算成功！");
 
             var row = ConsumeRows(seed.memberId, 666).Single();
             Assert.Equal(20m, row.amount);
             // 结算时按“自动打印”在后台线程打印小票：本机没有打印机，打印失败只记日志，不拖住结算
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "23\n");
             Assert.Equal(8m, ServerStock(seed.code));
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "24\n");
             Assert.Equal(8m, GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single().stockQty.int_qty);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "25\n");
             Assert.Equal(85m, MemberBusiness.Instance.SearchMemberByMemberID(seed.memberId).resultdata.MemeberCardInfo.remaining_value);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "26\n");
             Assert.Empty(Ui.Errors);
-            System.IO.File.AppendAllText("/tmp/salescratch/steps.log", "27\n");
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void OfflineSale_SavedLocally_ThenUploadedFromOfflineList()
+        {
+            var main = s.LoginAsAdmin();
+            var seed = Seed();
+            GlobalData.AutoPrintType = (int)AutoPrintType.NoPrint;
+            // 后台的自动上传线程（每 10 秒检测，恢复在线即上传）在本测试中记为“上传中”，离线单只经 FrmOfflineUploadManage 上传
+            var uploading = typeof(OFflineDataOpreation).GetField("_isUploading", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            uploading.SetValue(OFflineDataOpreation.Instance, true);
+            FrmRetail retail = OpenRetailWithGoods(main, seed.code);
+            var before = ConsumeRows(0, 666).Select(r => r.bill_id).ToList();
+            // 后台不可达（连接被拒）：零售单转存本地离线单
+            OBTEDEX.WindowsPOS.WebBusiness.RequestTool.Instance.SetServerPath("http://127.0.0.1:1/");
+            try { Checkout(retail); }
+            finally { OBTEDEX.WindowsPOS.WebBusiness.RequestTool.Instance.SetServerPath(s.Url); }
+            Ui.WaitFor(() => Ui.Toasts.Contains("离线结算成功！"), "提示离线结算成功！");
+            Assert.Equal(before, ConsumeRows(0, 666).Select(r => r.bill_id).ToList());
+
+            var upload = Ui.Invoke(() => { var f = new FrmOfflineUploadManage(); f.Show(); return f; });
+            var list = Ui.Find<DataGridView>(upload, "dgvOffline");
+            Assert.Equal(1, Ui.Invoke(() => list.Rows.Count));
+            Ui.Click(Ui.Find<Control>(upload, "btnUploadAll"));
+            Ui.WaitFor(() => Ui.Messages.Contains("上传成功 1 条！"), "上传离线单");
+            Assert.Equal(0, Ui.Invoke(() => list.Rows.Count));
+            Assert.Equal(12.5m, ConsumeRows(0, 666).Single(r => !before.Contains(r.bill_id)).amount);
+            Assert.Equal(9m, ServerStock(seed.code));
+            uploading.SetValue(OFflineDataOpreation.Instance, false);
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void HoldTwoOrders_RecallOneThroughFrmGetOrder()
+        {
+            var main = s.LoginAsAdmin();
+            var seed = Seed();
+            FrmRetail retail = OpenRetailWithGoods(main, seed.code);
+            var grid = Ui.Find<DataGridView>(retail, "dgvProductList");
+            // 挂两单（数量 1 与 3），每次挂单后界面清空
+            foreach (string qty in new[] { "1", "3" })
+            {
+                if (qty != "1") { Ui.SetText(Ui.Find<Control>(retail, "txtProductKeyWords"), seed.code); Ui.ClickSync(Ui.Find<Control>(retail, "btnSearchGoods")); }
+                Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value = qty);
+                Ui.ClickSync(Ui.Find<Control>(retail, "btnGetPutOrder"));
+                Assert.Equal("挂单成功！", Ui.Messages.Last());
+                Assert.Equal(0, Ui.Invoke(() => grid.Rows.Count));
+            }
+            // 界面为空时取单：两张挂单经 FrmGetOrder 选出数量为 3 的一单
+            Ui.Click(Ui.Find<Control>(retail, "btnGetPutOrder"));
+            var pick = Ui.WaitForm<FrmGetOrder>();
+            var orders = Ui.Find<DataGridView>(pick, "dgvOrderList");
+            Assert.Equal(new[] { "3", "1" }, Ui.Rows(orders).Select(r => r["colQty"] + "").ToArray());
+            Assert.Equal("37.5", Ui.Rows(orders)[0]["colAmount"] + "");
+            Ui.Invoke(() => orders.Rows[0].Selected = true);
+            Ui.Click(Ui.Find<Control>(pick, "btnOK"));
+            Ui.WaitFor(() => pick.IsDisposed || !pick.Visible, "取单");
+            Assert.Equal("3", Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value + ""));
+            Assert.Equal("37.5", Ui.Invoke(() => grid.Rows[0].Cells["Amount"].Value + ""));
+            // 取回的单可照常结算，库存按取回的数量减少；剩下的一张挂单仍可取回
+            Checkout(retail);
+            Assert.Equal(7m, ServerStock(seed.code));
+            Ui.ClickSync(Ui.Find<Control>(retail, "btnGetPutOrder"));
+            Assert.Equal("1", Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value + ""));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void ReturnAgainstBill_FromBillDetail_ReturnBillInConsumeRecords_StockBackUp()
+        {
+            var main = s.LoginAsAdmin();
+            var seed = Seed();
+            FrmRetail retail = OpenRetailWithGoods(main, seed.code);
+            var grid = Ui.Find<DataGridView>(retail, "dgvProductList");
+            Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value = "4");
+            var before = ConsumeRows(0, 666).Select(r => r.bill_id).ToList();
+            Checkout(retail);
+            long billId = ConsumeRows(0, 666).Single(r => !before.Contains(r.bill_id)).bill_id;
+            Assert.Equal(6m, ServerStock(seed.code));
+
+            // 单据详情“部分退货”打开按原单退货的 FrmRetailBack：可退数量为原单数量，退 1 件
+            var detail = Ui.Invoke(() => { var f = new FrmBillDetail(billId, BillType.Retail); f.Show(); return f; });
+            Ui.Click(Ui.Find<Control>(detail, "btnPartBack"));
+            var back = Ui.WaitForm<FrmRetailBack>();
+            var backGrid = Ui.Find<DataGridView>(back, "dgvProductList");
+            Assert.Equal("4", Ui.Invoke(() => backGrid.Rows[0].Cells["Qty"].Value + ""));
+            Ui.Invoke(() => backGrid.Rows[0].Cells["Qty"].Value = "1");
+            Ui.Click(Ui.Find<Control>(back, "btnAccount"));
+            var account = Ui.WaitForm<FrmRetailBackAccount>();
+            Assert.Equal("应退：¥ 12.5", Ui.Find<Label>(account, "lblBackAmount").Text);
+            Ui.Click(Ui.Find<Control>(account, "btnOK"));
+            Ui.WaitFor(() => back.IsDisposed || !back.Visible, "退货完成");
+            Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
+            Assert.Equal(12.5m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
+            Assert.Equal(7m, ServerStock(seed.code));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void ReturnWithoutBill_GoodsNeverStocked_FrmNoRetailBackAsksCostPrice()
+        {
+            var main = s.LoginAsAdmin();
+            var seed = Seed(stockIn: false);
+            Ui.Invoke(() => ((FormMainTrilogy)main).OrderSaleBack());
+            Ui.WaitFor(() => Ui.All<FrmRetailBack>(main).Any(f => f.Visible), "FrmRetailBack");
+            FrmRetailBack back = Ui.All<FrmRetailBack>(main).Last(f => f.Visible);
+            // 没有商品时不能结算
+            Ui.ClickSync(Ui.Find<Control>(back, "btnAccount"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("请先录入商品！"), "提示录入商品");
+            Ui.SetText(Ui.Find<Control>(back, "txtProductKeyWords"), seed.code);
+            Ui.ClickSync(Ui.Find<Control>(back, "btnSearchGoods"));
+            var before = ConsumeRows(0, 667).Select(r => r.bill_id).ToList();
+            Ui.Click(Ui.Find<Control>(back, "btnAccount"));
+            // 本店没有该商品的库存记录：FrmNoRetailBack 录入入库成本价
+            var cost = Ui.WaitForm<FrmNoRetailBack>();
+            var costGrid = Ui.Find<DataGridView>(cost, "dgvProductList");
+            Assert.Equal(1, Ui.Invoke(() => costGrid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[0].Value != null)));
+            Ui.Invoke(() => costGrid.Rows[0].Cells[4].Value = "6");
+            Ui.Click(Ui.Find<Control>(cost, "btnOK"));
+            var account = Ui.WaitForm<FrmRetailBackAccount>();
+            Ui.Click(Ui.Find<Control>(account, "btnOK"));
+            Ui.WaitFor(() => account.IsDisposed || !account.Visible, "退货完成");
+            Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
+            Assert.Equal(12.5m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
+            Assert.Equal(1m, ServerStock(seed.code));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void Checkout_EmptyAmountAndNonMemberOwing_Refused()
+        {
+            var main = s.LoginAsAdmin();
+            var seed = Seed();
+            Ui.Invoke(() => ((FormMainTrilogy)main).OrderSale());
+            Ui.WaitFor(() => Ui.All<FrmRetail>(main).Any(f => f.Visible), "FrmRetail");
+            FrmRetail retail = Ui.All<FrmRetail>(main).Last(f => f.Visible);
+            // 没有挂单时取单
+            Ui.ClickSync(Ui.Find<Control>(retail, "btnGetPutOrder"));
+            Assert.Equal("当前没有挂单信息！", Ui.Messages.Last());
+            // 空单结算为按金额收款：金额未填不能确定
+            Ui.Click(Ui.Find<Control>(retail, "btnAccount"));
+            var account = Ui.WaitForm<FrmAccount>();
+            Ui.ClickSync(Ui.Find<Control>(account, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("请输入大于O的金额！"), "提示输入金额");
+            Ui.Click(Ui.Find<Control>(account, "btnEsc"));
+            Ui.WaitFor(() => account.IsDisposed || !account.Visible, "取消结算");
+            // 散客少付（欠款）：后台拒绝，结算窗口留着，库存不变
+            Ui.SetText(Ui.Find<Control>(retail, "txtProductKeyWords"), seed.code);
+            Ui.ClickSync(Ui.Find<Control>(retail, "btnSearchGoods"));
+            Ui.Click(Ui.Find<Control>(retail, "btnAccount"));
+            account = Ui.WaitForm<FrmAccount>();
+            Ui.SetText(Ui.Find<Control>(account, "txtCashPay"), "5");
+            Ui.ClickSync(Ui.Find<Control>(account, "btnOK"));
+            Assert.Equal("散客不能赊欠", Ui.Messages.Last());
+            Assert.True(Ui.Invoke(() => account.Visible));
+            Assert.Equal(10m, ServerStock(seed.code));
             Ui.CloseAll();
         }
     }

@@ -205,7 +205,9 @@ namespace OBTEDEX.WindowsPOS.Client.Sale
                 // Only the price column is rounded, and the rounded value is written back, so OK
                 // reads the same number that is shown.
                 decimal dec = ConvertHelper.RoundDecimal(dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToDecimal());
-                dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dec;
+                // 值未变时不再写回（Mono 的表格每次赋值都触发本事件，否则无限递归）
+                if (!dec.Equals(dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
+                    dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dec;
             }
         }
 
