@@ -26,7 +26,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             this.Qty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ReceiptAVGPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Amount = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.operate = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.operate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvProductList = new OBTEDEX.WindowsPOS.BaseControls.Controls.OBTEDEXDataGridView(this.components);
             this.pageGoods = new OBTEDEX.WindowsPOS.BaseControls.Controls.TXPager();
             this.panelGoodsSearch = new System.Windows.Forms.Panel();
@@ -43,7 +43,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             this.SupplierQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DiscountBeforeAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DiscountAfterAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.SupplierReceiptOperate = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.SupplierReceiptOperate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gdv_supplierGridView = new OBTEDEX.WindowsPOS.BaseControls.Controls.OBTEDEXDataGridView(this.components);
             this.pageSupplier = new OBTEDEX.WindowsPOS.BaseControls.Controls.TXPager();
             this.panelSupplierSearch = new System.Windows.Forms.Panel();
@@ -463,7 +463,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private System.Windows.Forms.DataGridViewTextBoxColumn Qty;
         private System.Windows.Forms.DataGridViewTextBoxColumn ReceiptAVGPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn Amount;
-        private System.Windows.Forms.DataGridViewLinkColumn operate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn operate;
         private OBTEDEX.WindowsPOS.BaseControls.Controls.OBTEDEXDataGridView dgvProductList;
         private OBTEDEX.WindowsPOS.BaseControls.Controls.TXPager pageGoods;
         private System.Windows.Forms.Panel panelGoodsSearch;
@@ -480,7 +480,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private System.Windows.Forms.DataGridViewTextBoxColumn SupplierQty;
         private System.Windows.Forms.DataGridViewTextBoxColumn DiscountBeforeAmount;
         private System.Windows.Forms.DataGridViewTextBoxColumn DiscountAfterAmount;
-        private System.Windows.Forms.DataGridViewLinkColumn SupplierReceiptOperate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SupplierReceiptOperate;
         private OBTEDEX.WindowsPOS.BaseControls.Controls.OBTEDEXDataGridView gdv_supplierGridView;
         private OBTEDEX.WindowsPOS.BaseControls.Controls.TXPager pageSupplier;
         private System.Windows.Forms.Panel panelSupplierSearch;

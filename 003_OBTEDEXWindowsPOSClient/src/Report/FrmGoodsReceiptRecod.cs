@@ -22,8 +22,6 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         public FrmGoodsReceiptRecod()
         {
             InitializeComponent();
-            operate.UseColumnTextForLinkValue = SupplierReceiptOperate.UseColumnTextForLinkValue = true;
-            operate.Text = SupplierReceiptOperate.Text = "明细";
             this.Load += FrmGoodsReceiptRecod_Load;
             this.FormClosed += (s, e) => PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
         }
@@ -90,7 +88,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             var goods = BaseDataHeper.Instance.GetGoodsEntity(item.goods_id);
             return new object[] { num, goods == null ? string.Empty : goods.goods_code, goods == null ? string.Empty : goods.goods_name, goods == null ? string.Empty : goods.goods_spec,
                 BaseDataHeper.Instance.GetGoodsUnitName(item.unit_id), (item.qty_sum ?? 0).ToString("0.##"), (item.recepit_price_avg ?? 0).ToString("0.00"),
-                (item.discount_amount_sum ?? 0).ToString("0.00") };
+                (item.discount_amount_sum ?? 0).ToString("0.00"), "明细" };
         }
 
         private void SearchGoods()
@@ -174,7 +172,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         {
             var supplier = BaseDataHeper.Instance.GetSupplierEntity(item.in_offer_id);
             return new object[] { num, supplier == null ? string.Empty : supplier.supplier_name, supplier == null ? string.Empty : supplier.supplier_tel,
-                (item.qty_sum ?? 0).ToString("0.##"), (item.receipt_amount_sum ?? 0).ToString("0.00"), (item.discount_amount_sum ?? 0).ToString("0.00") };
+                (item.qty_sum ?? 0).ToString("0.##"), (item.receipt_amount_sum ?? 0).ToString("0.00"), (item.discount_amount_sum ?? 0).ToString("0.00"), "明细" };
         }
 
         private void SearchSupplier()

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClientHarness;
+using OBTEDEX.Util.Extension;
+using OBTEDEX.WindowsPOS.BaseControls.Forms;
+using OBTEDEX.WindowsPOS.Bussiness;
+using OBTEDEX.WindowsPOS.Client.Report;
+using OBTEDEX.WindowsPOS.CommomData;
+using OBTEDEX.WindowsPOS.Model;
+using Xunit;
+
+namespace Client.Report.Tests
+{
+    /// <summary>报表与台账：经 001 门面（如程序保存）在替身上入库一个商品 10 件（单价 6）、现金卖出 3 件（单价 12.5），再从主窗体菜单打开报表</summary>
+    public class ReportTests : IClassFixture<ClientSession>
+    {
+        readonly ClientSession session;
+        public ReportTests(ClientSession session) { this.session = session; }
+
+        static GoodsEntity Receipt(string name, decimal qty, decimal price)
+        {
+            var login = GlobalData.LoginMessage;
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = 1, toxicity_grade_id = 0 },
+                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = 1, conversion_rate = 1, is_base_unit = 1, purchase_price = price, retail_price = 2 * price } },
+                new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).resultdata.goods;
+            var supplier = SupplierBusiness.Instance.AddBaseSupplier(new base_supplierEntity { org_id = login.OrganizationID, supplier_name = name + "供应商" }, new base_supplier_linkmanEntity { linkman_name = "王" }).resultdata.BaseSupplier;
+            var main = new po_in_receiptEntity { in_id = OBTEDEX.Util.IdWorker.Instance.CreateID(), in_date = GlobalData.SystemDataNow.ToTimestamp(), in_org_id = login.OrganizationID, in_offer_id = supplier.supplier_id,
+                in_buyer = login.EmployeeID, handlerPerson = login.EmployeeID, stock_id = login.StockID, in_erased = qty * price, in_actucal_pay = qty * price };
+            main.in_code = main.in_id.ToString();
+            var saved = ReceiptInBusiness.Instance.AddReceipt(main, new List<po_in_receipt_detailEntity> { new po_in_receipt_detailEntity { goods_id = goods.goods_id, unit_id = 1, qty = qty, price = price } },
+                new po_in_receipt_stateEntity { org_id = login.OrganizationID }, new List<po_in_receipt_accountEntity> { new po_in_receipt_accountEntity { account_id = login.cash_id, pay_amount = qty * price, pay_method = 0 } });
+            Assert.True(saved.type == ResultType.success, saved.message);
+            return goods;
+        }
+
+        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price)
+        {
+            var login = GlobalData.LoginMessage;
+            var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100 };
+            var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = 1, qty = qty, sale_price = price, cost_price = price / 2 } };
+            var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = qty * price } };
+            var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, null, null);
+            Assert.True(sale.type == ResultType.success, sale.message);
+            return sale.resultdata.retail;
+        }
+
+        GoodsEntity goods;
+        MainForm LoginAndSeed(string name)
+        {
+            var main = session.LoginAsAdmin();
+            goods = Receipt(name, 10, 6m);
+            Sale(goods, 3, 12.5m);
+            return main;
+        }
+
+        /// <summary>点主窗体菜单项（台账/报表菜单），等它在标签页中打开</summary>
+        static T Open<T>(MainForm main, string menuItem) where T : BaseForm
+        {
+            Ui.Click(Ui.Field<ToolStripItem>(main, menuItem));
+            return Ui.WaitForm<T>();
+        }
+
+        static List<Dictionary<string, object>> WaitRows(BaseForm form, string grid, Func<Dictionary<string, object>, bool> match)
+        {
+            var g = Ui.Find<DataGridView>(form, grid);
+            Ui.WaitFor(() => Ui.Rows(g).Any(match), form.GetType().Name + "." + grid);
+            return Ui.Rows(g);
+        }
+
+        [Fact]
+        public void Sale_ListedInSaleLedgerWithItsGoods_AndInGoodsSaleStatistics()
+        {
+            var main = LoginAndSeed("吡虫啉");
+            var ledger = Open<FrmConsumeRecord>(main, "MenuItemConsume");
+            WaitRows(ledger, "dgvBillRecord", r => (string)r["clmBillType"] == "零售单");
+            var line = WaitRows(ledger, "dgvProductList", r => (string)r["ProductName"] == "吡虫啉").Single(r => (string)r["ProductName"] == "吡虫啉");
+            Assert.Equal(3m, line["Qty"].ToDecimal());
+            Assert.Equal(37.5m, line["Amount"].ToDecimal());
+            Assert.Equal("37.5", Ui.Invoke(() => Ui.Find<Control>(ledger, "lblPayInBody").Text));
+            Assert.True(Ui.Invoke(() => Ui.Find<Control>(ledger, "btnRevoke").Visible));
+
+            var stats = Open<FrmGoodsSaleRecod>(main, "MenuItemGoodsSale");
+            var row = WaitRows(stats, "dgvProductList", r => (r.Values.ElementAt(2) as string) == "吡虫啉").First();
+            var cells = row.Values.ToList();
+            Assert.Equal(3m, cells[8].ToDecimal());
+            Assert.Equal(37.5m, cells[13].ToDecimal());
+            Assert.Empty(Ui.Messages);
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void ReceiptIn_ShowsInPurchaseRecordAndGoodsReceiptStatistics_StockAndReconciliation()
+        {
+            var main = LoginAndSeed("草甘膦");
+            var record = Open<FrmPurchaseRecord>(main, "MenuItemPurchase");
+            Func<Dictionary<string, object>, bool> isBill = r => (string)r["SupplierName"] == "草甘膦供应商" && (string)r["BillTypeName"] == "采购入库";
+            var bill = WaitRows(record, "dgvBillRecord", isBill).Single(isBill);
+            Assert.Equal(60m, bill["BillAmount"].ToDecimal());
+            var line = WaitRows(record, "dgvReceiptDetail", r => (string)r["GoodsName"] == "草甘膦").Single(r => (string)r["GoodsName"] == "草甘膦");
+            Assert.Equal(10m, line["Qty"].ToDecimal());
+
+            var stats = Open<FrmGoodsReceiptRecod>(main, "MenuItemGoodsReceipt");
+            var row = WaitRows(stats, "dgvProductList", r => (string)r["GoodsName"] == "草甘膦").Single(r => (string)r["GoodsName"] == "草甘膦");
+            Assert.Equal(10m, row["Qty"].ToDecimal());
+            Assert.Equal(60m, row["Amount"].ToDecimal());
+
+            var stock = Open<FrmGoodsStockRecod>(main, "MenuItemGoodsStock");
+            Assert.Equal(7m, WaitRows(stock, "dgvGoodsStockList", r => (string)r["goods_name"] == "草甘膦").Single(r => (string)r["goods_name"] == "草甘膦")["int_qty"].ToDecimal());
+
+            // 收银对账按所选日期：今天的零售单（每个测试一张 37.5）合计，昨天没有
+            var recon = Open<FrmReconciliationReport>(main, "MenuItemReconciliation");
+            var today = WaitRows(recon, "dgvReconciliation", r => (string)r["ItemName"] == "零售实收金额").ToDictionary(r => (string)r["ItemName"], r => r["ItemValue"].ToDecimal());
+            Assert.True(today["零售单数"] > 0);
+            Assert.Equal(37.5m * today["零售单数"], today["零售实收金额"]);
+            Ui.Invoke(() => { var d = DateTime.Today.AddDays(-1); Ui.Find<DateTimePicker>(recon, "dtpFrom").Value = d; Ui.Find<DateTimePicker>(recon, "dtpTo").Value = d; });
+            Ui.ClickSync(Ui.Find<Button>(recon, "btnSearch"));
+            Assert.Equal("0", WaitRows(recon, "dgvReconciliation", r => (string)r["ItemName"] == "零售单数").Single(r => (string)r["ItemName"] == "零售单数")["ItemValue"]);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    }
+}
