@@ -80,6 +80,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             Table["prt_activity_execute/ExcuteActivity"] = ExcuteActivity;
             Table["prt_activity_execute/ActivityByMainBillId"] = ActivityByMainBill;
             AddReports();
+            AddRedBills();
         }
 
         /// <summary>上传离线零售单（请求带 offlineUploadInfo）：回答中带回该记录，填上服务器的单据主键、单号与上传时间，客户端据此把离线单记为已上传</summary>
@@ -529,7 +530,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + shopId).FirstOrDefault(), (int)b["messageNumber"], () =>
             {
                 list.ForEach(r => AddSmsRecord(r, shopId, batch));
-                var r0 = Ok(true); r0.message = "发送成功"; return r0;
+                // 短信服务成功时 code 为 0（FrmSms 以 result.code == 0 判断发送成功并刷新余额）
+                var r0 = Ok(true); r0.message = "发送成功"; r0.code = 0; return r0;
             });
         }
 

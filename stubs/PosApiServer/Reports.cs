@@ -123,7 +123,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             foreach (var r in Store.Db.GetListWhere<RetailEntity>("red=0 and shop_id=" + shopId))
                 foreach (var d in Store.Db.GetListWhere<RetailDetailEntity>("bill_id=" + r.retail_id))
                     yield return Line(r.retail_id, d.retail_detail_id, r.bill_code, 666, r.bill_date, r.member_id, r.salesman, d.goods_id, d.unit_id, d.qty, d.sale_price, d.sale_amount != 0 ? d.sale_amount : d.qty * d.discount_price, d.cost_amount != 0 ? d.cost_amount : d.qty * d.cost_price, r);
-            foreach (var row in Store.Db.GetListWhere<StubRetailBack>("shop_id=" + shopId))
+            foreach (var row in Store.Db.GetListWhere<StubRetailBack>("shop_id=" + shopId).Where(x => BackRed(x) == 0))
             {
                 var back = JsonConvert.DeserializeObject<OBTEDEX.WindowsPOS.Model.ParameterModel.SaRetailBackBillGetParam>(row.data);
                 foreach (var d in back.listRetailBackDetail ?? new List<RetailBackDetailEntity>())
@@ -197,8 +197,11 @@ namespace OBTEDEX.Stubs.PosApiServer
             var rows = new List<ConsumeRecordDetail>();
             foreach (var r in Store.Db.GetListWhere<RetailEntity>(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.retail_id, bill_code = r.bill_code, bill_date = r.bill_date, amount = r.paid_in, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售, red = r.red.ToString(), operatorID = r.salesman, explain = r.explain });
-            foreach (var r in RetailBacks(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
-                rows.Add(new ConsumeRecordDetail { bill_id = r.retail_back_id, bill_code = r.code, bill_date = r.bill_date, amount = r.real_pay, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售退货, red = "0", operatorID = r.salesman, explain = r.explain });
+            foreach (var row in Store.Db.GetListWhere<StubRetailBack>(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
+            {
+                var r = JsonConvert.DeserializeObject<OBTEDEX.WindowsPOS.Model.ParameterModel.SaRetailBackBillGetParam>(row.data).retailBack;
+                rows.Add(new ConsumeRecordDetail { bill_id = r.retail_back_id, bill_code = r.code, bill_date = r.bill_date, amount = r.real_pay, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售退货, red = BackRed(row).ToString(), operatorID = r.salesman, explain = r.explain });
+            }
             foreach (var r in Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date{2}", search.org_id, search.user_shop_id, range)))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.recharge_id, bill_code = r.recharge_code, bill_date = r.recharge_date, amount = r.recharge_amount, member_id = r.member_id, bill_type = r.recharge_red == 1 ? 998 : (int)BillType.充值, red = (r.recharge_red ?? 0).ToString(), operatorID = r.posted_man, explain = r.recharge_explain });
             foreach (var r in Store.Db.GetListWhere<po_pay_receiptEntity>(string.Format("org_id={0} and ifnull(user_shop_id,{1})={1} and pay_date{2}", search.org_id, search.user_shop_id, range)))
@@ -289,7 +292,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             string range = string.Format("shop_id={0} and bill_date between {1} and {2}", s.user_shop_id, s.date_start, s.date_end);
             var retails = Store.Db.GetListWhere<RetailEntity>(range + " and red=0").Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
             var accounts = retails.SelectMany(r => Store.Db.GetListWhere<RetailAccountEntity>("bill_id=" + r.retail_id)).ToList();
-            var backs = RetailBacks(range).Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
+            var backs = RetailBacks(range + " and retail_back_id not in (" + string.Join(",", Store.Db.GetListWhere<StubRetailBack>(range).Where(x => BackRed(x) != 0).Select(x => x.retail_back_id).DefaultIfEmpty(0)) + ")").Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
             var recharges = Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("user_shop_id={0} and ifnull(recharge_red,0)=0 and recharge_date between {1} and {2}", s.user_shop_id, s.date_start, s.date_end)).Where(r => s.sale_man_id <= 0 || r.recharge_man == s.sale_man_id).ToList();
             var repayments = Store.Docs(999, string.Format("shop_id={0} and red=0 and doc_date between {1} and {2}", s.user_shop_id, s.date_start, s.date_end)).Where(d => s.sale_man_id <= 0 || Long(JObject.Parse(d.data)["repayment"]["salesman"]) == s.sale_man_id).ToList();
             decimal owing = retails.Sum(r => Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + r.retail_id).Sum(o => o.owing_money ?? 0) + Store.Docs(999, "red=0").SelectMany(d => JObject.Parse(d.data)["paid"]).Where(p => (long)p["bill_id"] == r.retail_id).Sum(p => (decimal)p["pay"]));
@@ -337,7 +340,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             var r = p.retailBack;
             string tel, card;
             var accounts = p.listRetailBackAccount ?? new List<RetailBackAccountEntity>();
-            var head = new RetailBackViewModel { retail_back_id = r.retail_back_id, code = r.code, bill_date = r.bill_date, salesman = r.salesman, salesman_name = UserName(r.salesman), need_pay = r.real_pay + r.erase, erase = r.erase, real_pay = r.real_pay, member_id = r.member_id, member_name = Name(r.member_id, out tel, out card), member_tel = tel, card_no = card, discount = r.discount, org_id = r.org_id, comment = r.explain, bounty = r.bounty, red = 0, retail_customer_name = p.retailCustomerInfo == null ? null : p.retailCustomerInfo.retail_customer_name, retail_customer_tel = p.retailCustomerInfo == null ? null : p.retailCustomerInfo.retail_customer_tel };
+            var head = new RetailBackViewModel { retail_back_id = r.retail_back_id, code = r.code, bill_date = r.bill_date, salesman = r.salesman, salesman_name = UserName(r.salesman), need_pay = r.real_pay + r.erase, erase = r.erase, real_pay = r.real_pay, member_id = r.member_id, member_name = Name(r.member_id, out tel, out card), member_tel = tel, card_no = card, discount = r.discount, org_id = r.org_id, comment = r.explain, bounty = r.bounty, red = BackRed(row), retail_customer_name = p.retailCustomerInfo == null ? null : p.retailCustomerInfo.retail_customer_name, retail_customer_tel = p.retailCustomerInfo == null ? null : p.retailCustomerInfo.retail_customer_tel };
             var json = JArray.FromObject(accounts);
             head.memberValue_pay = json.Where(a => Long(a["pay_method"]) == 1).Sum(a => Dec(a["pay_amount"]));
             head.cash_pay = json.Where(a => Long(a["pay_method"]) != 1).Sum(a => Dec(a["pay_amount"]));

@@ -48,12 +48,33 @@ namespace Client.Report.Tests
         }
 
         GoodsEntity goods;
+        RetailEntity retail;
         MainForm LoginAndSeed(string name)
         {
             var main = session.LoginAsAdmin();
             goods = Receipt(name, 10, 6m);
-            Sale(goods, 3, 12.5m);
+            retail = Sale(goods, 3, 12.5m);
             return main;
+        }
+
+        /// <summary>选中表格中的一行并触发 CellClick（如鼠标点击该行）</summary>
+        static void ClickRow(DataGridView grid, Func<DataGridViewRow, bool> match)
+        {
+            Ui.Invoke(() =>
+            {
+                var row = grid.Rows.Cast<DataGridViewRow>().First(match);
+                grid.ClearSelection();
+                row.Selected = true;
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+            });
+        }
+
+        /// <summary>等库存统计（重新查询后）显示该商品的库存为 qty</summary>
+        static void AssertStock(MainForm main, string name, decimal qty)
+        {
+            var stock = Open<FrmGoodsStockRecod>(main, "MenuItemGoodsStock");
+            Ui.ClickSync(Ui.Find<Button>(stock, "btnSearch"));
+            WaitRows(stock, "dgvGoodsStockList", r => (string)r["goods_name"] == name && r["int_qty"].ToDecimal() == qty);
         }
 
         /// <summary>点主窗体菜单项（台账/报表菜单），等它在标签页中打开</summary>
@@ -119,6 +140,65 @@ namespace Client.Report.Tests
             Ui.ClickSync(Ui.Find<Button>(recon, "btnSearch"));
             Assert.Equal("0", WaitRows(recon, "dgvReconciliation", r => (string)r["ItemName"] == "零售单数").Single(r => (string)r["ItemName"] == "零售单数")["ItemValue"]);
             Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    
+        [Fact]
+        public void SaleLedger_RevokesRetailBill_StockBackUp()
+        {
+            var main = LoginAndSeed("多菌灵");
+            AssertStock(main, "多菌灵", 7m);
+            var ledger = Open<FrmConsumeRecord>(main, "MenuItemConsume");
+            var bills = Ui.Find<DataGridView>(ledger, "dgvBillRecord");
+            WaitRows(ledger, "dgvBillRecord", r => true);
+            ClickRow(bills, r => r.Tag.ToLong() == retail.retail_id);
+            Ui.WaitFor(() => Ui.Find<Control>(ledger, "btnRevoke").Visible, "撤销按钮");
+            Ui.ClickSync(Ui.Find<Control>(ledger, "btnRevoke"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("撤销成功！"), "撤销成功");
+            ClickRow(bills, r => r.Tag.ToLong() == retail.retail_id);
+            Ui.WaitFor(() => Ui.Find<Control>(ledger, "picBoxOrderStatus2").Visible && !Ui.Find<Control>(ledger, "btnRevoke").Visible, "已撤销标记");
+            AssertStock(main, "多菌灵", 10m);
+            Assert.Empty(Ui.Messages);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+
+        /// <summary>其他入库（新版主窗体“其他” -> FrmGoodsStockOther -> FrmReceiptOther）后，旧版主窗体的库存台账 FrmStockRecord 列出并撤销它</summary>
+        [Fact]
+        public void OtherStockIn_ListedInStockRecord_AndRevoked()
+        {
+            var main = LoginAndSeed("代森锰锌");
+            var other = Open<FrmGoodsStockOther>(main, "OtherMenuItem");
+            var list = Ui.Find<DataGridView>(other, "dgvGoodsStockList");
+            WaitRows(other, "dgvGoodsStockList", r => (string)r["goods_name"] == "代森锰锌");
+            ClickRow(list, r => (string)r.Cells["goods_name"].Value == "代森锰锌");
+            Ui.Click(Ui.Find<Button>(other, "btn_add"));
+            System.Threading.Thread.Sleep(300); // Mono：模态窗体刚开始显示时界面线程收到 Invoke，该窗体不再显示出来（WaitForm 立即轮询时超时）
+            var receipt = Ui.WaitForm<FrmReceiptOther>();
+            Ui.SetText(Ui.Find<Control>(receipt, "txtQty"), "5");
+            Ui.Click(Ui.Find<Button>(receipt, "btnOK"));
+            Ui.WaitFor(() => receipt.IsDisposed || !receipt.Visible, "其他入库保存");
+            AssertStock(main, "代森锰锌", 12m);
+
+            Ui.Invoke(() => OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = true);
+            try
+            {
+                var old = session.LoginAsAdmin();
+                Ui.Click(Ui.Field<ToolStripItem>(old, "MenuItemStock"));
+                var record = Ui.WaitForm<FrmStockRecord>();
+                var bills = Ui.Find<DataGridView>(record, "dgvBillRecord");
+                var line = WaitRows(record, "dgvProductList", r => (string)r["ProductName"] == "代森锰锌").Single();
+                Assert.Equal(5m, line["Qty"].ToDecimal());
+                long billId = Ui.Invoke(() => bills.Rows[0].Tag.ToLong());
+                ClickRow(bills, r => r.Tag.ToLong() == billId);
+                Ui.ClickSync(Ui.Find<Control>(record, "btnRevoke"));
+                Ui.WaitFor(() => Ui.Toasts.Contains("撤销成功！"), "撤销成功");
+                ClickRow(bills, r => r.Tag.ToLong() == billId);
+                Ui.WaitFor(() => Ui.Find<Control>(record, "picBoxOrderStatus2").Visible, "已撤销标记");
+                Assert.Empty(Ui.Errors);
+            }
+            finally { OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = false; Ui.CloseAll(); }
+            AssertStock(session.LoginAsAdmin(), "代森锰锌", 7m);
             Ui.CloseAll();
         }
     }
