@@ -97,13 +97,22 @@ namespace Client.Member.Tests
         public void Recharge100_BalanceShownInList_ZeroAmountRefused()
         {
             var main = Login(_s);
+            AddMember(main, "赵二", "13922224444", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            Ui.Reset();
             AddMember(main, "赵农户", "13922223333", "");
             Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
 
+            // 会员搜索：手机号片段匹配两个会员时在 FrmMemberSearchList 中选一个
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemMemberRecharge"));
             var search = Ui.WaitForm<FrmMemberSearch>();
-            Ui.SetText(Ui.Find<Control>(search, "txtMemberKeyword"), "13922223333");
+            Ui.SetText(Ui.Find<Control>(search, "txtMemberKeyword"), "1392222");
             Ui.Click(Ui.Find<Button>(search, "btnSearchMember"));
+            var pick = Ui.WaitForm<FrmMemberSearchList>();
+            var pickGrid = Ui.Find<DataGridView>(pick, "dgvMemberList");
+            Assert.Equal(2, Ui.Invoke(() => pickGrid.Rows.Count));
+            Ui.Invoke(() => pickGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "赵农户").Selected = true);
+            Ui.Click(Ui.Find<Button>(pick, "btnOK"));
             var recharge = Ui.WaitForm<FrmMemberRecharge>();
             Assert.Equal("赵农户", Ui.Invoke(() => Ui.Find<Control>(recharge, "labmember_name").Text));
 
@@ -238,6 +247,29 @@ namespace Client.Member.Tests
             Ui.WaitFor(() => Ui.Toasts.Contains("会员还款成功！"), "还款");
 
             Ui.WaitFor(() => Ui.Rows(grid).Single()["owing_value"].Equals("35"), "列表中欠款");
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+    
+        [Fact]
+        public void DisableThenRemoveFromList_AlsoInLocalCopy()
+        {
+            var main = Login(_s);
+            AddMember(main, "林农户", "13988889999", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            var list = FindInList(main, "13988889999", out _);
+            var grid = Ui.Find<DataGridView>(list, "gridview");
+            Ui.Invoke(() => grid.Rows[0].Selected = true);
+            Ui.ClickSync(Ui.Find<Button>(list, "btnEnable"));
+            Ui.WaitFor(() => Ui.Messages.Contains("停用成功"), "停用");
+            Ui.WaitFor(() => Ui.Rows(grid).Single()["status"].Equals("停用"), "列表显示停用");
+            Assert.Equal(1, MemberBusiness.Instance.SearchMemberByKeywords("13988889999").resultdata.Single().MemberInfo.status);
+
+            Ui.Invoke(() => grid.Rows[0].Selected = true);
+            Ui.ClickSync(Ui.Find<Button>(list, "btnDelete"));
+            Ui.WaitFor(() => Ui.Messages.Contains("删除成功！"), "删除");
+            Ui.WaitFor(() => Ui.Rows(grid).Count == 0, "列表中已删除");
+            Assert.Empty(MemberBusiness.Instance.SearchMemberByKeywords("13988889999").resultdata);
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
