@@ -11,7 +11,6 @@ using Xunit;
 namespace Client.Member.Tests
 {
     /// <summary>积分兑换：FrmIntegralExchange 选会员与商品 -> FrmIntegralOpreation 扣积分</summary>
-    [Collection("client")]
     public class IntegralTests : IClassFixture<ClientSession>
     {
         readonly ClientSession _s;

@@ -13,7 +13,6 @@ using Xunit;
 namespace Client.Member.Tests
 {
     /// <summary>会员：办卡（写卡经读卡器替身）、会员列表、充值、编辑、补卡、改密、还款、导入</summary>
-    [Collection("client")]
     public class MemberTests : IClassFixture<ClientSession>
     {
         readonly ClientSession _s;
