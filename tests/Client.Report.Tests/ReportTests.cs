@@ -23,14 +23,15 @@ namespace Client.Report.Tests
         static GoodsEntity Receipt(string name, decimal qty, decimal price)
         {
             var login = GlobalData.LoginMessage;
-            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = 1, toxicity_grade_id = 0 },
-                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = 1, conversion_rate = 1, is_base_unit = 1, purchase_price = price, retail_price = 2 * price } },
+            long unit = UnitBusiness.Instance.SaveUnit(new sys_unitEntity { org_id = login.OrganizationID, unit_name = "瓶", status = 1, is_deleted = 0 }).resultdata.unit.unit_id;
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = unit, toxicity_grade_id = 0 },
+                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unit, conversion_rate = 1, is_base_unit = 1, purchase_price = price, retail_price = 2 * price } },
                 new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).resultdata.goods;
             var supplier = SupplierBusiness.Instance.AddBaseSupplier(new base_supplierEntity { org_id = login.OrganizationID, supplier_name = name + "供应商" }, new base_supplier_linkmanEntity { linkman_name = "王" }).resultdata.BaseSupplier;
             var main = new po_in_receiptEntity { in_id = OBTEDEX.Util.IdWorker.Instance.CreateID(), in_date = GlobalData.SystemDataNow.ToTimestamp(), in_org_id = login.OrganizationID, in_offer_id = supplier.supplier_id,
                 in_buyer = login.EmployeeID, handlerPerson = login.EmployeeID, stock_id = login.StockID, in_erased = qty * price, in_actucal_pay = qty * price };
             main.in_code = main.in_id.ToString();
-            var saved = ReceiptInBusiness.Instance.AddReceipt(main, new List<po_in_receipt_detailEntity> { new po_in_receipt_detailEntity { goods_id = goods.goods_id, unit_id = 1, qty = qty, price = price } },
+            var saved = ReceiptInBusiness.Instance.AddReceipt(main, new List<po_in_receipt_detailEntity> { new po_in_receipt_detailEntity { goods_id = goods.goods_id, unit_id = unit, qty = qty, price = price } },
                 new po_in_receipt_stateEntity { org_id = login.OrganizationID }, new List<po_in_receipt_accountEntity> { new po_in_receipt_accountEntity { account_id = login.cash_id, pay_amount = qty * price, pay_method = 0 } });
             Assert.True(saved.type == ResultType.success, saved.message);
             return goods;
@@ -40,7 +41,7 @@ namespace Client.Report.Tests
         {
             var login = GlobalData.LoginMessage;
             var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100 };
-            var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = 1, qty = qty, sale_price = price, cost_price = price / 2 } };
+            var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = goods.base_unit_id, qty = qty, sale_price = price, cost_price = price / 2 } };
             var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = qty * price } };
             var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, null, null);
             Assert.True(sale.type == ResultType.success, sale.message);
@@ -100,6 +101,7 @@ namespace Client.Report.Tests
             var line = WaitRows(ledger, "dgvProductList", r => (string)r["ProductName"] == "吡虫啉").Single(r => (string)r["ProductName"] == "吡虫啉");
             Assert.Equal(3m, line["Qty"].ToDecimal());
             Assert.Equal(37.5m, line["Amount"].ToDecimal());
+            Assert.Equal("瓶", line["Unit"]);
             Assert.Equal("37.5", Ui.Invoke(() => Ui.Find<Control>(ledger, "lblPayInBody").Text));
             Assert.True(Ui.Invoke(() => Ui.Find<Control>(ledger, "btnRevoke").Visible));
 
@@ -122,11 +124,13 @@ namespace Client.Report.Tests
             Assert.Equal(60m, bill["BillAmount"].ToDecimal());
             var line = WaitRows(record, "dgvReceiptDetail", r => (string)r["GoodsName"] == "草甘膦").Single(r => (string)r["GoodsName"] == "草甘膦");
             Assert.Equal(10m, line["Qty"].ToDecimal());
+            Assert.Equal("瓶", line["UnitName"]);
 
             var stats = Open<FrmGoodsReceiptRecod>(main, "MenuItemGoodsReceipt");
             var row = WaitRows(stats, "dgvProductList", r => (string)r["GoodsName"] == "草甘膦").Single(r => (string)r["GoodsName"] == "草甘膦");
             Assert.Equal(10m, row["Qty"].ToDecimal());
             Assert.Equal(60m, row["Amount"].ToDecimal());
+            Assert.Equal("瓶", row["UnitName"]);
 
             var stock = Open<FrmGoodsStockRecod>(main, "MenuItemGoodsStock");
             Assert.Equal(7m, WaitRows(stock, "dgvGoodsStockList", r => (string)r["goods_name"] == "草甘膦").Single(r => (string)r["goods_name"] == "草甘膦")["int_qty"].ToDecimal());
@@ -172,8 +176,9 @@ namespace Client.Report.Tests
             var list = Ui.Find<DataGridView>(other, "dgvGoodsStockList");
             WaitRows(other, "dgvGoodsStockList", r => (string)r["goods_name"] == "代森锰锌");
             ClickRow(list, r => (string)r.Cells["goods_name"].Value == "代森锰锌");
+            // 新商品进入客户端的基础数据（商品新增通知后另一线程重新载入）后再点“增加库存”
+            Ui.WaitFor(() => OBTEDEX.WindowsPOS.Client.BaseData.BaseDataHeper.Instance.GetGoodsName(goods.goods_id) == "代森锰锌", "基础数据");
             Ui.Click(Ui.Find<Button>(other, "btn_add"));
-            System.Threading.Thread.Sleep(300); // Mono：模态窗体刚开始显示时界面线程收到 Invoke，该窗体不再显示出来（WaitForm 立即轮询时超时）
             var receipt = Ui.WaitForm<FrmReceiptOther>();
             Ui.SetText(Ui.Find<Control>(receipt, "txtQty"), "5");
             Ui.Click(Ui.Find<Button>(receipt, "btnOK"));
