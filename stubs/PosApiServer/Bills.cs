@@ -503,7 +503,8 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         static void AddSmsRecord(sys_sms_send_recordEntity r, long shopId, long batch)
         {
-            long now = DateTime.Now.ToTimestamp();
+            // 短信发送记录的时间以秒计（FrmSms 按 ToTimestampOnSec 查询、显示时乘 1000）
+            long now = DateTime.Now.ToTimestampOnSec();
             r.send_id = IdWorker.Instance.CreateID(); r.shop_id = shopId; r.org_id = Login().OrganizationID; r.batch = batch;
             r.sended_qty = SmsFactory.GetSendNum((r.content ?? "").Length, 1, false); r.is_sended = 1; r.submit_time = now; r.createtime = now; r.creater = Login().UserID;
             Store.Db.AddEntity(r);
@@ -529,7 +530,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (list == null || list.Count == 0) return Fail<bool>("没有短信接收人");
             return Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + shopId).FirstOrDefault(), (int)b["messageNumber"], () =>
             {
-                list.ForEach(r => AddSmsRecord(r, shopId, batch));
+                list.ForEach(r => { r.type_id = 0; AddSmsRecord(r, shopId, batch); }); // 群发记录的 type_id：0 立即发送（FrmSms SendTypeEnum）
                 // 短信服务成功时 code 为 0（FrmSms 以 result.code == 0 判断发送成功并刷新余额）
                 var r0 = Ok(true); r0.message = "发送成功"; r0.code = 0; return r0;
             });

@@ -1,5 +1,5 @@
 // 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中 016 本地层没有的接口：
-// 登录与改密、服务器时间、升级检查、广告与服务、组织信息、消费/充值/零售报表、单据明细与赊欠、短信账户与签名。
+// 登录与改密、服务器时间、升级检查、广告与服务、组织信息、消费/充值/零售报表、单据明细与赊欠、短信账户、签名与群发模板（数据文件 message_templates）。
 // 每个回答都由替身库或数据文件中的数据算出。
 using System;
 using System.Collections.Generic;
@@ -42,6 +42,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
             { "Goods/AddGoods", AddGoods },
             { "base_supplier/AddBaseSupplier", AddSupplier },
+            { "SysSmsSendRecord/MessageTemplateList", b => Ok((Store.DataFile["message_templates"] ?? new JArray()).ToObject<List<messageTemplateEntity>>()) },
             { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=" + (long)b["shopId"]).FirstOrDefault()) },
             { "Member/Add", AddMember },
             { "Member/MemberListGet", MemberList },

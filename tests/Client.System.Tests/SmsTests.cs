@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using ClientHarness;
+using OBTEDEX.WindowsPOS.Bussiness;
+using OBTEDEX.WindowsPOS.Client;
+using OBTEDEX.WindowsPOS.Client.Sms;
+using OBTEDEX.WindowsPOS.CommomData;
+using OBTEDEX.WindowsPOS.Model;
+using Xunit;
+
+namespace Client.System.Tests
+{
+    /// <summary>短信：购买套餐（默认未付款，测试标记付款后余额增加），发给选中的两位会员扣两条并见于群发记录</summary>
+    public class SmsTests : IClassFixture<ClientSession>
+    {
+        readonly ClientSession session;
+        public SmsTests(ClientSession session) { this.session = session; }
+
+        /// <summary>“可用短信数量：N 条”中的条数</summary>
+        static decimal Balance(FrmSms sms) { return decimal.Parse(Ui.Invoke(() => Ui.Find<Label>(sms, "lb_BanlanceQty").Text).Replace("可用短信数量：", "").Replace(" 条", "")); }
+
+        [Fact]
+        public void BuyPackage_PaidByTest_ThenSendToTwoChosenMembers_LowersBalanceByTwo()
+        {
+            var main = session.LoginAsAdmin();
+            var login = GlobalData.LoginMessage;
+            foreach (var (name, tel) in new[] { ("钱农户", "13900000101"), ("孙农户", "13900000102") })
+                Assert.Equal(ResultType.success, MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = name, member_tel = tel, user_shop_id = login.ShopID },
+                    new mb_cardEntity { org_id = login.OrganizationID, card_no = "S" + tel, user_shop_id = login.ShopID }).type);
+
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemSms"));
+            Ui.WaitFor(() => Ui.All<FrmSms>(main).Any(f => f.Visible), "FrmSms");
+            var sms = Ui.All<FrmSms>(main).Last(f => f.Visible);
+            Assert.Equal(0, Balance(sms));
+
+            // 购买：下单后未付款，“已支付”被拒；测试经替身标记付款后到账
+            Ui.Click(Ui.Find<Control>(sms, "circularButton1"));
+            var buy = Ui.WaitForm<FrmSmsBuy>();
+            Ui.Invoke(() => Ui.Find<DataGridView>(buy, "dgvPackage").Rows[0].Selected = true);
+            Ui.ClickSync(Ui.Find<Button>(buy, "btnBuy"));
+            Assert.False(string.IsNullOrEmpty(buy.OrderNo), string.Join("|", Ui.Messages));
+            Ui.ClickSync(Ui.Find<Button>(buy, "btnPaid"));
+            Assert.Contains("订单尚未支付成功，请扫码支付后稍候再试！", Ui.Messages);
+            using (var web = new WebClient())
+                web.UploadData(session.Url + "test/smspaid", Encoding.UTF8.GetBytes("{\"orderNo\":\"" + buy.OrderNo + "\"}"));
+            Ui.Click(Ui.Find<Button>(buy, "btnPaid"));
+            Ui.WaitFor(() => buy.IsDisposed || !buy.Visible, "购买窗体关闭");
+            Ui.WaitFor(() => Balance(sms) == 500, "余额 500");
+
+            // 指定会员：选择窗体中勾选两位
+            var specified = Ui.Find<RadioButton>(sms, "rb_SpecifiedMember");
+            Ui.Post(() =>
+            {
+                specified.Checked = true;
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(specified, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            });
+            var choose = Ui.WaitForm<FrmSmsChooseMember>();
+            Ui.Invoke(() => Ui.Find<CheckBox>(choose, "chkAll").Checked = true);
+            Ui.ClickSync(Ui.Find<Button>(choose, "btnOK"));
+            Ui.WaitFor(() => Ui.Find<Label>(sms, "lb_MembersQty").Text == "2", "已选两人");
+
+            Ui.Invoke(() =>
+            {
+                Ui.Find<RadioButton>(sms, "rb_Immediately").Checked = true;
+                Ui.Find<TextBox>(sms, "txtSmsComment").Text = "春耕农资到货欢迎选购";
+            });
+            Ui.Reset();
+            Ui.Click(Ui.Find<Button>(sms, "btn_Submit"));
+            Ui.WaitFor(() => Ui.Messages.Count > 0 || Application.OpenForms.OfType<FrmMessage>().Any(), "发送结果");
+            Assert.Null(Ui.Open<FrmMessage>());
+            Assert.Equal("发送成功", Ui.Messages[0]);
+            Assert.Equal(498, Balance(sms));
+
+            // 群发记录（切到该页签后查询）
+            Ui.Invoke(() => { var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_BatchSmsRecord"]; });
+            Ui.ClickSync(Ui.Find<Control>(sms, "cb_GroupSms_Search"));
+            var rows = Ui.Rows(Ui.Find<DataGridView>(sms, "dgv_GroupSms_Record"));
+            Assert.Contains(rows, r => r.Values.Any(v => (v?.ToString() ?? "").Contains("春耕农资到货欢迎选购")));
+            Ui.CloseAll();
+        }
+    }
+}
