@@ -64,7 +64,13 @@ namespace OBTEDEX.Stubs.PosApiServer
             foreach (var sms in SmsTemplates.Keys.ToList())
                 foreach (string suffix in new[] { "", "Ayns", "Async", "Asyn" }) Table["SysSmsSend/" + sms + suffix] = b => SendNotice(sms, b);
             Table["SysSmsSendRecord/SmsImmediatelySend"] = SmsImmediatelySend;
-            Table["SysSmsSendOnRecord/SaveSmsSendOnRecordList"] = b => Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault(), (int)b["messageNumber"], () => Routes.InvokeLocal(Routes.Find("SysSmsSendOnRecord/SaveSmsSendOnRecordList", b), b));
+            Table["SysSmsSendOnRecord/SaveSmsSendOnRecordList"] = b => Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault(), (int)b["messageNumber"], () =>
+            {
+                // 与立即发送相同：短信服务成功时 code 为 0（FrmSms 定时发送以 result.code == 0 判断成功并重置）
+                var r = (AjaxResult<bool>)Routes.InvokeLocal(Routes.Find("SysSmsSendOnRecord/SaveSmsSendOnRecordList", b), b);
+                if (r.type == ResultType.success) { r.code = 0; r.message = "提交成功"; }
+                return r;
+            });
             Table["WxPay/SmsPackageList"] = b => Ok<IEnumerable<sys_sms_packageEntity>>(Packages());
             Table["WxPay/CodeUrlGet"] = SmsOrder;
             Table["Gmp/SetGmpData"] = b => { Store.Save(new StubDoc { kind = Kinds.Gmp, org_id = Login().OrganizationID, shop_id = Login().ShopID, doc_date = DateTime.Now.ToTimestamp(), code = (string)b["Type"], data = b.ToString(Formatting.None) }); return Ok(true); };
@@ -312,6 +318,18 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             string command = ((string)body["command"] ?? "").ToLower(), content = (string)body["commandConent"] ?? "";
             long org = Login().OrganizationID, now = DateTime.Now.ToTimestamp();
+            // 组织资料（统一社会信用代码等，FrmSocialCreditCode）：每个组织一份，回答其 JSON，未填时回答空串
+            var orgDesc = command.EndsWith("orgdesc") ? Store.Docs(Kinds.OrgDesc, "org_id=" + org).FirstOrDefault() : null;
+            if (command == "getorgdesc") return Ok(orgDesc == null ? "" : orgDesc.data);
+            if (command == "createorupdateorgdesc")
+            {
+                var e = JObject.Parse(content);
+                e["org_id"] = org;
+                orgDesc = orgDesc ?? new StubDoc { kind = Kinds.OrgDesc, org_id = org };
+                orgDesc.data = e.ToString(Formatting.None);
+                Store.Save(orgDesc);
+                return Ok(orgDesc.data);
+            }
             string what = command.EndsWith("recyclingcompany") || command.EndsWith("recyclingcompanystatus") ? "company" : "packing";
             int kind = Catalogues[what];
             string key = what == "company" ? "recycling_company_id" : "recycling_packing_id";

@@ -32,6 +32,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "Advert/AdvertMoreServic", AdvertMoreServic },
             { "base_organization/OrganizationInfoGet", b => Ok(Store.Organization(Login().OrganizationID)) },
             { "base_organization/UpdateOrganization", UpdateOrganization },
+            { "Shop/EditCmShop", EditShop },
+            { "User/EditSysUser", EditSysUser },
             { "ReportRecord/RechargeRecordDataGet", RechargeRecordData },
             { "ReportRecord/RetailRecordDataGet", RetailRecordData },
             { "ReportRecord/TradeDataGet", TodayTradeData },
@@ -161,6 +163,31 @@ namespace OBTEDEX.Stubs.PosApiServer
             Store.Db.Delete<StubOrganization>(row.org_id);
             Store.Db.AddEntity(row);
             return Ok(true);
+        }
+
+        /// <summary>门店信息（FrmOrganStoreSet）：改存门店资料，此后的登录与 OrgShopGet 都读到（016 同名方法只改本机登录信息）</summary>
+        static object EditShop(JObject body)
+        {
+            var entity = body["CmShop"].ToObject<ShopEntity>();
+            var shop = Store.Shop(entity.shop_id);
+            if (shop == null || shop.shop_id != Login().ShopID) return Fail<bool>("不是当前登录门店");
+            shop.shop_name = entity.shop_name; shop.shop_address = entity.shop_address; shop.shop_linkMan = entity.shop_linkMan; shop.shop_telphone = entity.shop_telphone;
+            shop.province = entity.province; shop.city = entity.city; shop.district = entity.district;
+            Store.Db.Delete<StubShop>(shop.shop_id);
+            Store.Db.AddEntity(new StubShop { shop_id = shop.shop_id, org_id = shop.org_id, data = JsonConvert.SerializeObject(shop) });
+            return Ok(true);
+        }
+
+        /// <summary>操作员姓名：016 同名方法改用户名表，替身另改操作员（登录时的姓名）</summary>
+        static object EditSysUser(JObject body)
+        {
+            var result = (AjaxResult<bool>)Routes.InvokeLocal(Routes.Find("User/EditSysUser", body), body);
+            var user = result.type == ResultType.success ? Store.Db.GetEntity<StubOperator>(Convert.ToInt64((string)body["entity"]["user_id"])) : null;
+            if (user == null) return result;
+            user.full_name = (string)body["entity"]["full_name"];
+            Store.Db.Delete<StubOperator>(user.user_id);
+            Store.Db.AddEntity(user);
+            return result;
         }
 
         /// <summary>零售退货：016 同名方法更新会员卡与库存，成功后替身保存整张退货单</summary>

@@ -95,7 +95,7 @@ namespace OBTEDEX.Stubs.PosApiServer
     /// <summary>StubDoc 中非单据的档案类型</summary>
     public static class Kinds
     {
-        public const int Packing = -1, Company = -2, RecycleReport = -3, SmsOrder = -4, Recycle = -5, RecyclingIn = -6, RecyclingOut = -7, Gmp = -8, Employee = -9, ActivityExecute = -10, Customer = -11;
+        public const int Packing = -1, Company = -2, RecycleReport = -3, SmsOrder = -4, Recycle = -5, RecyclingIn = -6, RecyclingOut = -7, Gmp = -8, Employee = -9, ActivityExecute = -10, Customer = -11, OrgDesc = -12;
     }
 
     public static class Store
@@ -118,6 +118,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>首次启动：按数据文件建组织、门店、操作员、门店账户和用户名</summary>
         static void Seed()
         {
+            foreach (JObject area in DataFile["areas"] ?? new JArray()) Db.AddEntity(area.ToObject<OBTEDEXAreaEntity>());
             foreach (JObject org in DataFile["organizations"])
             {
                 var orgEntity = org.ToObject<OrganizationEntity>();

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Client.System.Tests
 {
-    /// <summary>短信：购买套餐（默认未付款，测试标记付款后余额增加），发给选中的两位会员扣两条并见于群发记录</summary>
+    /// <summary>短信：购买套餐（默认未付款，测试标记付款后余额增加），发给选中的两位会员扣两条并见于群发记录与接收人，定时发送见于定时记录</summary>
     public class SmsTests : IClassFixture<ClientSession>
     {
         readonly ClientSession session;
@@ -80,6 +80,44 @@ namespace Client.System.Tests
             Ui.ClickSync(Ui.Find<Control>(sms, "cb_GroupSms_Search"));
             var rows = Ui.Rows(Ui.Find<DataGridView>(sms, "dgv_GroupSms_Record"));
             Assert.Contains(rows, r => r.Values.Any(v => (v?.ToString() ?? "").Contains("春耕农资到货欢迎选购")));
+
+            // 点接收人列查看该批次接收人（FrmSmsSearchPeople）
+            var groupGrid = Ui.Find<DataGridView>(sms, "dgv_GroupSms_Record");
+            Ui.Post(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(groupGrid, new object[] { new DataGridViewCellEventArgs(2, 0) }));
+            var people = Ui.WaitForm<FrmSmsSearchPeople>();
+            Ui.WaitFor(() => Ui.Rows(Ui.Find<DataGridView>(people, "dgv_ReciverInfo")).Count == 2, "两位接收人");
+            Ui.Invoke(() => people.Close());
+
+            // 定时发送给全部会员：早于当前时间被拒；明天 10:00 提交后扣条数并见于定时发送记录
+            Ui.Invoke(() =>
+            {
+                var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_NewSms"];
+                Ui.Find<RadioButton>(sms, "rb_AllMember").Checked = true;
+                Ui.Find<RadioButton>(sms, "rb_OnTime").Checked = true;
+                Ui.Find<TextBox>(sms, "txtSmsComment").Text = "明日复合肥特价";
+                Ui.Find<DateTimePicker>(sms, "dtp_YMD").Value = GlobalData.SystemDataNow.Date.AddDays(-1);
+                Ui.Find<TextBox>(sms, "txt_HH").Text = "10";
+                Ui.Find<TextBox>(sms, "txt_MM").Text = "00";
+            });
+            int all = int.Parse(Ui.Invoke(() => Ui.Find<Label>(sms, "lb_MembersQty").Text));
+            Ui.Reset();
+            Ui.ClickSync(Ui.Find<Button>(sms, "btn_Submit"));
+            Ui.WaitFor(() => Ui.Messages.Count > 0, "早于当前时间");
+            Assert.Equal("当前所选时间早于系统时间，请重新选择", Ui.Messages[0]);
+            Ui.Invoke(() => Ui.Find<DateTimePicker>(sms, "dtp_YMD").Value = GlobalData.SystemDataNow.Date.AddDays(1));
+            Ui.Reset();
+            Ui.ClickSync(Ui.Find<Button>(sms, "btn_Submit"));
+            Ui.WaitFor(() => Ui.Messages.Count > 0, "定时发送结果");
+            Assert.Equal("提交成功", Ui.Messages[0]);
+            Assert.Equal("", Ui.Invoke(() => Ui.Find<TextBox>(sms, "txtSmsComment").Text)); // 成功后重置
+            Ui.WaitFor(() => Balance(sms) == 498 - all, "余额减少 " + all);
+            Ui.Invoke(() =>
+            {
+                var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_OnTimeSms"];
+                Ui.Find<DateTimePicker>(sms, "dtp_Send_To").Value = GlobalData.SystemDataNow.Date.AddDays(1);
+            });
+            Ui.ClickSync(Ui.Find<Control>(sms, "cb_Search"));
+            Assert.Contains(Ui.Rows(Ui.Find<DataGridView>(sms, "dgv_OnTime_Record")), r => r.Values.Any(v => (v?.ToString() ?? "").Contains("明日复合肥特价")));
             Ui.CloseAll();
         }
     }
