@@ -93,7 +93,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             pagination.records = list.Count;
             return Success(new PaginationResult<T>
             {
-                data = list.Skip(pagination.rows * (pagination.page - 1)).Take(pagination.rows).ToList(),
+                // rows 为 -1 时取全部（如商品导出）
+                data = pagination.rows < 0 ? list : list.Skip(pagination.rows * (pagination.page - 1)).Take(pagination.rows).ToList(),
                 page = pagination.page,
                 rows = pagination.rows,
                 records = pagination.records

@@ -51,9 +51,11 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 var jarr = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
                 if (jarr != null)
                 {
-                    if (jarr["keyWord"] != null && jarr["keyWord"].ToString() != "")
+                    // 列表查询传 keyWord，导出传 keyWords
+                    Newtonsoft.Json.Linq.JToken keyWord = jarr["keyWord"] ?? jarr["keyWords"];
+                    if (keyWord != null && keyWord.ToString() != "")
                     {
-                        criteria += string.Format(" and (goods_code like '%{0}%' or goods_name like '%{0}%' or goods_short_name like '%{0}%' or goods_pycode like '%{0}%' or barcode like '%{0}%')", EscapeSqlText(jarr["keyWord"].ToString()));
+                        criteria += string.Format(" and (goods_code like '%{0}%' or goods_name like '%{0}%' or goods_short_name like '%{0}%' or goods_pycode like '%{0}%' or barcode like '%{0}%')", EscapeSqlText(keyWord.ToString()));
                     }
                     // -1 表示全部状态
                     if (jarr["status"] != null && jarr["status"].ToString() != "" && jarr["status"].ToString() != "-1")

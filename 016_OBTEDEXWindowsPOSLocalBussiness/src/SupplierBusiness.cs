@@ -151,7 +151,14 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     // Single quotes are doubled so that the keyword stays inside the SQL string
                     // literal. For example, O'Neil becomes O''Neil. The % signs make it a
                     // contains-match.
-                    whereSql += string.Format(" and supplier_name like '%{0}%'", query["keyword"].ToString().Replace("'", "''"));
+                    // id：供应商列表按联系人查到的供应商编号，名称或联系人任一匹配即可
+                    string ids = query["id"] == null ? string.Empty : query["id"].ToString();
+                    whereSql += string.Format(" and (supplier_name like '%{0}%'{1})", query["keyword"].ToString().Replace("'", "''"), ids == string.Empty ? "" : " or supplier_id in (" + string.Join(",", ids.Split(',').Select(T => T.ToLong())) + ")");
+                }
+                // status：供应商列表状态下拉框的序号（0 全部、1 启用、2 停用）
+                if (query["status"] != null && query["status"].ToLong() > 0)
+                {
+                    whereSql += string.Format(" and ifnull(status,1) = {0}", query["status"].ToLong() == 1 ? 1 : 0);
                 }
                 if (query["tel"] != null && query["tel"].ToString() != "")
                 {

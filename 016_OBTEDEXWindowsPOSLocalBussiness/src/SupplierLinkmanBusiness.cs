@@ -140,6 +140,11 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                         // only condition here.
                         whereSql += string.Format(" org_id = {0}", query["orgId"].ToLong());
                     }
+                    // 供应商列表按关键字查联系人（姓名或电话）
+                    if (query["keyWords"] != null && query["keyWords"].ToString() != "")
+                    {
+                        whereSql += string.Format("{0} (linkman_name like '%{1}%' or linkman_tel like '%{1}%')", whereSql == string.Empty ? "" : " and", query["keyWords"].ToString().Replace("'", "''"));
+                    }
                 }
                 List<base_supplier_linkmanEntity> BaseSupplierLinkmanList = BaseManagerHelper.GetListWhere<base_supplier_linkmanEntity>(whereSql);
                 return Success<IEnumerable<base_supplier_linkmanEntity>>(BaseSupplierLinkmanList);

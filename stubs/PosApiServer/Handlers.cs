@@ -44,6 +44,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
             { "Goods/AddGoods", AddGoods },
             { "base_supplier/AddBaseSupplier", AddSupplier },
+            { "base_supplier/StopBaseSupplier", b => SupplierStatus(b, 0) },
+            { "base_supplier/StartBaseSupplier", b => SupplierStatus(b, 1) },
             { "SysSmsSendRecord/MessageTemplateList", b => Ok((Store.DataFile["message_templates"] ?? new JArray()).ToObject<List<messageTemplateEntity>>()) },
             { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=" + (long)b["shopId"]).FirstOrDefault()) },
             { "Member/Add", AddMember },
@@ -114,15 +116,37 @@ namespace OBTEDEX.Stubs.PosApiServer
             var goods = body["goods"] as JObject;
             if (goods != null && (goods["status"] == null || goods["status"].Type == JTokenType.Null)) goods["status"] = 1;
             if (goods != null && (goods["is_deleted"] == null || goods["is_deleted"].Type == JTokenType.Null)) goods["is_deleted"] = 0;
+            // 商品导入不传图片与药品信息（null），后台按空列表保存并返回
+            foreach (var key in new[] { "goodsImages", "goodsMedinfos" })
+                if (body[key] == null || body[key].Type == JTokenType.Null) body[key] = new JArray();
             return Routes.InvokeLocal(Routes.Find("Goods/AddGoods", body), body);
         }
 
-        /// <summary>新增供应商：随供应商建的联系人由后台记为主联系人、未删除（客户端只传姓名），再经 016 同名方法保存</summary>
+        /// <summary>停用/启用供应商：后台改供应商的状态（016 同名方法是客户端删去本地缓存的该供应商）</summary>
+        static object SupplierStatus(JObject body, int status)
+        {
+            foreach (long id in body["BaseSupplierID"].ToObject<List<long>>())
+            {
+                var supplier = Store.Db.GetEntity<base_supplierEntity>(id);
+                if (supplier == null) continue;
+                supplier.status = status;
+                Store.Db.Delete<base_supplierEntity>(id);
+                Store.Db.AddEntity(supplier);
+            }
+            return Ok(true);
+        }
+
+        /// <summary>新增供应商：随供应商建的联系人由后台记为主联系人、未删除（客户端只传姓名），再经 016 同名方法保存；建该供应商的往来余额</summary>
         static object AddSupplier(JObject body)
         {
             var linkman = body["SupplierLinkman"] as JObject;
             if (linkman != null) { linkman["is_primary"] = 1; linkman["is_deleted"] = 0; }
-            return Routes.InvokeLocal(Routes.Find("base_supplier/AddBaseSupplier", body), body);
+            var result = (AjaxResult<OpreateBaseSupplierParam>)Routes.InvokeLocal(Routes.Find("base_supplier/AddBaseSupplier", body), body);
+            // 新供应商的往来余额（应付 0），供应商付款/收款在其上增减
+            var supplier = result.resultdata == null ? null : result.resultdata.BaseSupplier;
+            if (supplier != null)
+                Store.Db.AddEntity(new fc_ys_balanceEntity { payment_id = IdWorker.Instance.CreateID(), org_id = supplier.org_id, cust_offer_id = supplier.supplier_id, payables_total = 0, receivable_total = 0 });
+            return result;
         }
 
         /// <summary>门店设置（OSS 等）：数据文件中组织的 shop_setting，按客户端的约定 DES 加密</summary>

@@ -127,7 +127,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 服务器给新实体编号：主键为 0 的表实体取新 ID；同一请求中其他实体里同名、为 0 的外键随之填上
+        /// 服务器给新实体编号：主键为 0 的表实体取新 ID（未填 is_deleted 的记为 0）；同一请求中其他实体里同名、为 0 的外键随之填上
         /// </summary>
         static void AssignKeys(object[] args)
         {
@@ -140,6 +140,9 @@ namespace OBTEDEX.Stubs.PosApiServer
                     if (key == null || key.PropertyType != typeof(long) || (long)key.GetValue(entity) != 0) continue;
                     long id = IdWorker.Instance.CreateID();
                     key.SetValue(entity, id);
+                    // 新建的行未删除（客户端如商品导入建品牌/分类/单位/毒性时不传 is_deleted）
+                    PropertyInfo deleted = entity.GetType().GetProperty("is_deleted");
+                    if (deleted != null && deleted.GetValue(entity) == null) deleted.SetValue(entity, Convert.ChangeType(0, Nullable.GetUnderlyingType(deleted.PropertyType)));
                     if (!(arg is System.Collections.IEnumerable) && !assigned.ContainsKey(key.Name)) assigned[key.Name] = id;
                 }
             }

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using ClientHarness;
+using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Client;
 using OBTEDEX.WindowsPOS.Client.Goods;
 using OBTEDEX.WindowsPOS.Client.Supplier;
@@ -13,6 +14,18 @@ namespace Client.Goods.Tests
     {
         readonly ClientSession session;
         public GoodsJobsTests(ClientSession session) { this.session = session; }
+
+        /// <summary>
+        /// 登录；前面测试的主窗体已关闭释放，但仍挂在静态的 SystemNoticeEvent.NoticeShowFormEvent 上（程序中一个进程只有一个主窗体），
+        /// 去掉这些处理，免得 NoticeShowForm 打开的窗体被旧主窗体接去
+        /// </summary>
+        MainForm Login()
+        {
+            var main = session.LoginAsAdmin();
+            var field = typeof(SystemNoticeEvent).GetField("NoticeShowFormEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            Ui.Invoke(() => field.SetValue(null, System.Delegate.Combine(((System.Delegate)field.GetValue(null)).GetInvocationList().Where(h => !(h.Target is Form f && f.IsDisposed)).ToArray())));
+            return main;
+        }
 
         static string[] Column(Form frm, string grid, string column)
         {
@@ -27,7 +40,7 @@ namespace Client.Goods.Tests
         [Fact]
         public void Brand_AddRefuseEmptyEditDelete_InBrandList()
         {
-            var main = session.LoginAsAdmin();
+            var main = Login();
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemBrandList"));
             var list = Ui.WaitForm<FrmBrandManage>();
 
@@ -57,7 +70,7 @@ namespace Client.Goods.Tests
         [Fact]
         public void UnitAndTaxRate_AddedThroughTheirLists()
         {
-            session.LoginAsAdmin();
+            Login();
             var units = Ui.Invoke(() => { var f = new FrmUnitManage(); SystemNoticeEvent.NoticeShowForm(f); return f; });
             Ui.Click(Ui.Find<Control>(units, "btnAdd"));
             var unit = Ui.WaitForm<FrmUnitOpreation>();
@@ -80,7 +93,7 @@ namespace Client.Goods.Tests
         [Fact]
         public void Supplier_AddWithLinkman_ShownAndFoundByName()
         {
-            var main = session.LoginAsAdmin();
+            var main = Login();
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemSupplierManage"));
             var list = Ui.WaitForm<FrmSupplierManage>();
             foreach (var name in new[] { "丰田农资", "绿源种业", "金穗化肥" })

@@ -56,7 +56,7 @@ namespace Client.Goods.Tests
         [Fact]
         public void AddGoodsWithTwoUnits_FoundByCodeInGoodsListAndRetailSearch()
         {
-            var main = session.LoginAsAdmin();
+            var main = Login();
             var ids = BaseData();
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsAdd"));
             var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "吡虫啉可湿性粉剂");

@@ -73,7 +73,7 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
                     // The field is set before the existence check below because that check reads
                     // this property again; with the field already filled, the inner read returns
                     // at once instead of recursing.
-                    _OSSImagePath = AppDomain.CurrentDomain.BaseDirectory + "OSSImage\\";
+                    _OSSImagePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OSSImage") + Path.DirectorySeparatorChar;
 
                     if (!Directory.Exists(OSSImagePath))
                     {

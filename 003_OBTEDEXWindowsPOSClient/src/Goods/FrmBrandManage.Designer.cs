@@ -17,6 +17,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             {
                 components.Dispose();
             }
+            SystemNoticeEvent.NoticeBrandUpdateEvent -= SystemNoticeEvent_NoticeBrandUpdateEvent;//页签替换时窗体被直接释放（不触发 FormClosed），已释放的窗体不再收品牌更新通知
             base.Dispose(disposing);
         }
 

@@ -377,7 +377,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                         if (i == dgvMulUnit.CurrentCell.RowIndex)
                         {
                             _IsSystemSetData = true;
-                            dgvMulUnit.Rows[i].Cells[dgvMulUnit.CurrentCell.ColumnIndex].Value = treeCMBGoodsCategory;
+                            dgvMulUnit.Rows[i].Cells[dgvMulUnit.CurrentCell.ColumnIndex].Value = true;
                             _IsSystemSetData = false;
                             continue;
                         }
