@@ -266,22 +266,29 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object ReceiptReport(JObject b)
         {
             var q = Parse((string)b["queryJson"]);
-            var fields = (Q(q, "operation") ?? "goods_id,unit_id").Split(',').Select(f => typeof(ReportReceiptViewModel).GetProperty(f.Trim())).Where(p => p != null).ToList();
+            // 汇总字段在 operation（商品采购明细）或 keywords（供应商采购明细，keywords_type 为供应商 id）中
+            var fields = (Q(q, "operation", "keywords") ?? "goods_id,unit_id").Split(',').Select(f => typeof(ReportReceiptViewModel).GetProperty(f.Trim())).Where(p => p != null).ToList();
             var goods = Ids(Q(q, "goods_id"));
             var buyers = Ids(Q(q, "emp_id"));
-            var rows = ReceiptLines(Long(q["from_date"]), q["to_date"] == null ? long.MaxValue : Long(q["to_date"]))
-                .Where(l => (goods.Count == 0 || goods.Contains(l.goods_id)) && (buyers.Count == 0 || buyers.Contains(l.in_buyer)))
+            long supplier = Ids(Q(q, "keywords_type")).FirstOrDefault();
+            var lines = ReceiptLines(Long(q["from_date"]), q["to_date"] == null ? long.MaxValue : Long(q["to_date"]))
+                .Where(l => (goods.Count == 0 || goods.Contains(l.goods_id)) && (buyers.Count == 0 || buyers.Contains(l.in_buyer)) && (supplier == 0 || l.in_offer_id == supplier)).ToList();
+            var rows = lines
                 .GroupBy(l => string.Join("|", fields.Select(f => f.GetValue(l)))).Select(g =>
                 {
                     var row = new ReportReceiptViewModel();
                     foreach (var f in fields) f.SetValue(row, f.GetValue(g.First()));
                     row.qty_sum = g.Sum(l => l.qty_sum); row.receipt_amount_sum = g.Sum(l => l.receipt_amount_sum);
-                    row.discount_amount_sum = row.cost_amount_sum = row.receipt_amount_sum;
+                    row.discount_amount_sum = row.cost_amount_sum = row.receipt_amount_sum; row.receipt_discount = 0;
                     row.recepit_price_avg = row.discount_price_avg = row.cost_price_avg = row.qty_sum == 0 ? 0 : Math.Round(row.receipt_amount_sum.Value / row.qty_sum.Value, 2);
                     return row;
                 }).ToList();
             var page = b["pagination"].ToObject<Pagination>();
-            return Ok(Paged(Sorted(rows, page), page));
+            var result = Paged(Sorted(rows, page), page);
+            // 按单据（in_id）列出的明细末行为合计（商品/供应商采购明细把最后一行显示为合计）
+            if (fields.Any(f => f.Name == "in_id"))
+                result.data = result.data.Concat(new[] { new ReportReceiptViewModel { qty_sum = lines.Sum(l => l.qty_sum), receipt_amount_sum = lines.Sum(l => l.receipt_amount_sum), discount_amount_sum = lines.Sum(l => l.discount_amount_sum), cost_amount_sum = lines.Sum(l => l.cost_amount_sum), receipt_discount = 0 } }).ToList();
+            return Ok(result);
         }
 
         /// <summary>收银对账：时间段内（可按业务员）销售、退货、充值、还款笔数与金额，收款按现金/银行/储值/赊欠分列</summary>

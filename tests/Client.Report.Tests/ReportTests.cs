@@ -92,6 +92,30 @@ namespace Client.Report.Tests
             return Ui.Rows(g);
         }
 
+
+        /// <summary>点击表格中某行的某列（投递：会打开模态的明细窗体）</summary>
+        static void ClickCell(DataGridView grid, Func<DataGridViewRow, bool> match, int column, bool twice = false)
+        {
+            Ui.Post(() => typeof(DataGridView).GetMethod(twice ? "OnCellDoubleClick" : "OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, grid.Rows.Cast<DataGridViewRow>().First(match).Index) }));
+        }
+
+        /// <summary>答复 Mono 的保存文件对话框：文件名框填入 path，点“保存”</summary>
+        static void AnswerFileDialog(string path)
+        {
+            Form dlg = null;
+            Ui.WaitFor(() => (dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")) != null, "文件对话框");
+            Ui.Invoke(() =>
+            {
+                var owner = dlg.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+                ((ComboBox)field("fileNameComboBox")).Text = path;
+                Ui.Post(((Button)field("openSaveButton")).PerformClick);
+            });
+        }
+
+        static string Cell(Dictionary<string, object> row, int index) { return Convert.ToString(row.Values.ElementAt(index)); }
+
         [Fact]
         public void Sale_ListedInSaleLedgerWithItsGoods_AndInGoodsSaleStatistics()
         {
@@ -204,6 +228,125 @@ namespace Client.Report.Tests
             }
             finally { OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = false; Ui.CloseAll(); }
             AssertStock(session.LoginAsAdmin(), "代森锰锌", 7m);
+            Ui.CloseAll();
+        }
+
+        /// <summary>
+        /// 销售统计一族：客户销售统计 -> 客户明细（FrmMemberSaleDetail）-> 单据明细（FrmSaleRetailDetail）；
+        /// 旧版主窗体的销售统计（FrmGoodsSaleRecodOld）-> 商品销售明细（FrmGoodsSaleDetail）；单据详情 FrmBillDetail
+        /// </summary>
+        [Fact]
+        public void SaleStatistics_CustomerAndGoods_DrillDownToBill()
+        {
+            var main = LoginAndSeed("烯酰吗啉");
+            var customers = Open<FrmCustomerSaleRecod>(main, "MenuItemCustomerSaleReport");
+            var grid = Ui.Find<DataGridView>(customers, "gdv_memberGridView");
+            var row = WaitRows(customers, "gdv_memberGridView", r => Cell(r, 10) == "详情").First(r => Cell(r, 10) == "详情");
+            Assert.Equal("零售客户", Cell(row, 3));
+            ClickCell(grid, r => Convert.ToString(r.Cells[10].Value) == "详情", 10);
+            var member = Ui.WaitForm<FrmMemberSaleDetail>();
+            var bills = Ui.Find<DataGridView>(member, "dgvRetailList");
+            Ui.WaitFor(() => bills.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["Column2"].Value is long id && id == retail.retail_id), "客户明细列出零售单");
+            ClickCell(bills, r => r.Cells["Column2"].Value is long id && id == retail.retail_id, Ui.Invoke(() => bills.Columns["SaleOpreation"].Index));
+            var bill = Ui.WaitForm<FrmSaleRetailDetail>();
+            var line = WaitRows(bill, "dgvRetailList", r => (string)r["goods_name"] == "烯酰吗啉").Single();
+            Assert.Equal(3m, line["quantity"].ToDecimal());
+            Assert.Equal(37.5m, line["GoodsAmount"].ToDecimal());
+            Ui.CloseAll();
+
+            var detail = Ui.Invoke(() => { var f = new FrmBillDetail(retail.retail_id, OBTEDEX.PublicData.Enumeration.BillType.Retail); f.Show(); return f; });
+            Assert.Equal(3m, WaitRows(detail, "dgvProductList", r => (string)r["ProductName"] == "烯酰吗啉").Single()["Qty"].ToDecimal());
+            Assert.Equal(retail.bill_code, Ui.Invoke(() => Ui.Find<Control>(detail, "lblBillCodeBody").Text));
+            Ui.CloseAll();
+
+            Ui.Invoke(() => OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = true);
+            try
+            {
+                var old = session.LoginAsAdmin();
+                var stats = Open<FrmGoodsSaleRecodOld>(old, "MenuItemSale");
+                var goodsRow = WaitRows(stats, "dgvProductList", r => Cell(r, 2) == "烯酰吗啉").Single(r => Cell(r, 2) == "烯酰吗啉");
+                Assert.Equal(3m, Cell(goodsRow, 8).ToDecimal());
+                Assert.Equal(37.5m, Cell(goodsRow, 12).ToDecimal());
+                ClickCell(Ui.Find<DataGridView>(stats, "dgvProductList"), r => Convert.ToString(r.Cells[2].Value) == "烯酰吗啉", 19);
+                var goodsDetail = Ui.WaitForm<FrmGoodsSaleDetail>();
+                var sold = WaitRows(goodsDetail, "dgvRetailList", r => Cell(r, 1) == retail.bill_code).Single(r => Cell(r, 1) == retail.bill_code);
+                Assert.Equal(3m, Cell(sold, 4).ToDecimal());
+                Assert.Equal(37.5m, Cell(sold, 9).ToDecimal());
+                Assert.Empty(Ui.Errors);
+            }
+            finally { OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = false; Ui.CloseAll(); }
+        }
+
+        /// <summary>供应商采购统计 -> 供应商采购明细（FrmSupplierReceiptDetail）-> 采购单详情（FrmReceiptRetailDetail）</summary>
+        [Fact]
+        public void SupplierReceiptStatistics_DrillDownToReceiptBill()
+        {
+            var main = LoginAndSeed("啶虫脒");
+            var stats = Open<FrmSupplierReceiptRecod>(main, "MenuItemSupplierReceipt");
+            Func<Dictionary<string, object>, bool> isSupplier = r => (string)r["SupplierName"] == "啶虫脒供应商";
+            var row = WaitRows(stats, "gdv_supplierGridView", isSupplier).Single(isSupplier);
+            Assert.Equal(10m, row["SupplierQty"].ToDecimal());
+            Assert.Equal(60m, row["DiscountAfterAmount"].ToDecimal());
+            var grid = Ui.Find<DataGridView>(stats, "gdv_supplierGridView");
+            ClickCell(grid, r => (string)r.Cells["SupplierName"].Value == "啶虫脒供应商", Ui.Invoke(() => grid.Columns["SupplierReceiptOperate"].Index));
+            var detail = Ui.WaitForm<FrmSupplierReceiptDetail>();
+            var bill = WaitRows(detail, "dgvReceiptDetailList", r => Cell(r, 7) == "详情").Single(r => Cell(r, 7) == "详情");
+            Assert.Equal("采购入库单", Cell(bill, 3));
+            Assert.Equal("60", Cell(bill, 6));
+            ClickCell(Ui.Find<DataGridView>(detail, "dgvReceiptDetailList"), r => Convert.ToString(r.Cells[7].Value) == "详情", 7);
+            var receipt = Ui.WaitForm<FrmReceiptRetailDetail>();
+            var line = WaitRows(receipt, "dgvReceiptDetail", r => (string)r["GoodsName"] == "啶虫脒").Single();
+            Assert.Equal(10m, line["Qty"].ToDecimal());
+            Assert.Equal("供应商：啶虫脒供应商", Ui.Invoke(() => Ui.Find<Control>(receipt, "lblSupplier").Text));
+            Assert.Equal("折后金额：60.00", Ui.Invoke(() => Ui.Find<Control>(receipt, "lblSupplierAmount").Text));
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+
+        /// <summary>
+        /// 新版主窗体“库存台账”（FrmGoodsStockReport）列出库存（所选日期的库存）；销售台账导出 Excel 后读回；
+        /// 商品分类选择（FrmGoodsCategorySelect）按名称查出分类、勾选后返回其 id
+        /// </summary>
+        [Fact]
+        public void StockReportByDate_SaleLedgerExport_CategoryPicker()
+        {
+            var main = LoginAndSeed("嘧菌酯");
+            var report = Open<FrmGoodsStockReport>(main, "MenuItemStock");
+            Assert.Equal(7m, WaitRows(report, "dgvGoodsStockList", r => (string)r["goods_name"] == "嘧菌酯").Single(r => (string)r["goods_name"] == "嘧菌酯")["int_qty"].ToDecimal());
+            // 按所选日期回推：昨天（入库与销售之前）该商品库存为 0（等查询的等待框关闭，此前窗体不接受点击）
+            Ui.WaitFor(() => Ui.Field<object>(report, "_waitingForm") == null, "等待框关闭");
+            Ui.Invoke(() => Ui.Find<DateTimePicker>(report, "dtpDate").Value = DateTime.Today.AddDays(-1));
+            Ui.ClickSync(Ui.Find<Control>(report, "btnSearch"));
+            Ui.WaitFor(() => Ui.Rows(Ui.Find<DataGridView>(report, "dgvGoodsStockList")).Any(r => (string)r["goods_name"] == "嘧菌酯" && r["int_qty"].ToDecimal() == 0m), "昨天的库存");
+
+            var ledger = Open<FrmConsumeRecord>(main, "MenuItemConsume");
+            WaitRows(ledger, "dgvBillRecord", r => true);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            Ui.Click(Ui.Find<Control>(ledger, "btnExport"));
+            AnswerFileDialog(file);
+            Ui.WaitFor(() => Ui.Toasts.Contains("导出成功！"), "导出成功");
+            var sheet = OBTEDEX.Util.Offices.ExcelHelper.ExcelImport(file, 0).Rows.Cast<System.Data.DataRow>().Where(r => (string)r["商品名称"] == "嘧菌酯").ToList();
+            Assert.Equal("零售单|3|12.5|37.5|瓶|" + retail.bill_code, string.Join("|", new[] { "单据类型", "数量", "单价", "金额", "单位", "单据编号" }.Select(c => sheet.Single()[c])));
+
+            var login = GlobalData.LoginMessage;
+            long parent = GoodsCategoryBusiness.Instance.SaveGoodsCategory(new sys_goods_categoryEntity { goods_category_name = "农药", org_id = login.OrganizationID, creater = login.UserID }, null).resultdata.category.goods_category_id;
+            long insecticide = GoodsCategoryBusiness.Instance.SaveGoodsCategory(new sys_goods_categoryEntity { goods_category_name = "杀虫剂", parent_id = parent, org_id = login.OrganizationID, creater = login.UserID }, null).resultdata.category.goods_category_id;
+            var picker = Ui.Invoke(() => new FrmGoodsCategorySelect(""));
+            Ui.Post(() => picker.ShowDialog());
+            Ui.WaitForm<FrmGoodsCategorySelect>();
+            Ui.SetText(Ui.Find<Control>(picker, "txtGoodsCategoryName"), "杀虫");
+            Ui.ClickSync(Ui.Find<Control>(picker, "btnSearch"));
+            Ui.Invoke(() =>
+            {
+                // 如鼠标勾选“农药”下的“杀虫剂”（其上级随之勾选）
+                var node = Ui.Find<TreeView>(picker, "treeViewGoodsCategory").Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "农药").Nodes.Cast<TreeNode>().Single(n => n.Text == "杀虫剂");
+                node.Checked = true;
+                typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.TreeView, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+            });
+            Ui.Click(Ui.Find<Control>(picker, "btn_SelectCategory"));
+            Ui.WaitFor(() => picker.DialogResult == DialogResult.OK, "选择分类");
+            Assert.Equal(new[] { insecticide }, picker.goodsCategorySelectList.Select(c => c.goods_category_id));
+            Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
     }

@@ -563,7 +563,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private void gdv_memberGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             //会员详情
-            if (e.ColumnIndex == 11)
+            if (e.ColumnIndex == 10)
             {
                 ShowMemberSaleDetail(e);
             }

@@ -416,7 +416,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                             // handlers. The handlers read cells 3, 17, 18 and 19 by index, so
                             // reordering the designer columns breaks them.
                             dgvRetailList.Rows[i].Cells[18].Value = item.bill_id;
-                            dgvRetailList.Rows[i].Cells[19].Value = item.bill_type;
+                            dgvRetailList.Rows[i].Cells[19].Value = (int)item.bill_type.Value;
                         }
                         dgvRetailList.Rows[i].ReadOnly = true;
                         dgvRetailList.Rows[i].Tag = item;

@@ -370,7 +370,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                             dgvRetailList.Rows[rowIndex].Cells[SaleOpreation.Index].Value = "详情";
                             dgvRetailList.Rows[rowIndex].Cells[SaleOpreation.Index].Style.ForeColor = Color.Blue;
                             dgvRetailList.Rows[rowIndex].Cells[Column2.Index].Value = item.bill_id;
-                            dgvRetailList.Rows[rowIndex].Cells[bill_typeInt.Index].Value = item.bill_type;
+                            dgvRetailList.Rows[rowIndex].Cells[bill_typeInt.Index].Value = (int)item.bill_type.Value;
                         }
                         this.dgvRetailList.Rows[rowIndex].ReadOnly = true;
                         this.dgvRetailList.Rows[rowIndex].Tag = item;

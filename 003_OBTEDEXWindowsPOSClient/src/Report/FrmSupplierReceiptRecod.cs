@@ -9,6 +9,14 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         {
             this.Name = "FrmSupplierReceiptRecod";
             this.Text = "供应商采购统计";
+        }
+
+        /// <summary>
+        /// 商品页在加载（权限设置要求标签页仍在 TabControl 中）之后移除
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
             tabReceiptRecord.TabPages.Remove(tabpGoodsReceiptRecord);
         }
     }
