@@ -51,7 +51,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             Table["OwingInfo/MemberOwingLogGet"] = OwingLog;
             Table["ReportRecord/SingleMemberRepaymentDetailDataGet"] = RepaymentDetail;
             Table["Shop/SpecialCommand"] = SpecialCommand;
-            Table["RecycleRecord/RecycleListGet"] = b => Ok<IEnumerable<RecycleEntity>>(RecycleList((string)b["queryJson"]));
+            // 窗体把末行画作合计行：列表非空时在末尾加合计
+            Table["RecycleRecord/RecycleListGet"] = b => { var l = RecycleList((string)b["queryJson"]); if (l.Count > 0) l.Add(new RecycleEntity { qty = l.Sum(x => x.qty), recycle_qty = l.Sum(x => x.recycle_qty) }); return Ok<IEnumerable<RecycleEntity>>(l); };
             Table["RecycleRecord/RecycleAmountGet"] = b => { var l = RecycleList((string)b["queryJson"]); return Ok(new RecycleEntity { qty = l.Sum(x => x.qty), recycle_qty = l.Sum(x => x.recycle_qty) }); };
             Table["RecycleRecord/DoRecycle"] = DoRecycle;
             Table["RecycleReport/SaveRecycleReportData"] = b => { var e = b["recycleEntity"].ToObject<RecycleReportEntity>(); Store.Save(new StubDoc { kind = Kinds.RecycleReport, org_id = e.org_id, shop_id = e.shop_id, member_id = e.member_id, doc_date = DateTime.Now.ToTimestamp(), data = JsonConvert.SerializeObject(e) }); return Ok(1); };
@@ -446,11 +447,12 @@ namespace OBTEDEX.Stubs.PosApiServer
             var q = Parse(queryJson);
             int year = (int)Long(q["recycle_year"]);
             long customer = Long(q["customer_id"]), shop = Long(q["shop_id"]);
+            string who = (bool?)q["query_all"] == true ? "1=1" : "member_id=" + customer; // 查询所有：不按客户
             var goods = Ids((string)q["goods_ids"]);
             long from = new DateTime(year, 1, 1).ToTimestamp(), to = new DateTime(year + 1, 1, 1).ToTimestamp();
-            var recycled = Store.Docs(Kinds.Recycle, string.Format("member_id={0} and code='{1}'", customer, year)).Where(d => d.red == 0)
+            var recycled = Store.Docs(Kinds.Recycle, string.Format("{0} and code='{1}'", who, year)).Where(d => d.red == 0)
                 .SelectMany(d => JObject.Parse(d.data)["listDetail"].ToObject<List<so_recycle_detailEntity>>()).ToList();
-            return Store.Db.GetListWhere<RetailEntity>(string.Format("shop_id={0} and member_id={1} and red=0 and bill_date>={2} and bill_date<{3}", shop, customer, from, to))
+            return Store.Db.GetListWhere<RetailEntity>(string.Format("shop_id={0} and {1} and red=0 and bill_date>={2} and bill_date<{3}", shop, who, from, to))
                 .SelectMany(r => Store.Db.GetListWhere<RetailDetailEntity>("bill_id=" + r.retail_id).Select(d => new { r, d }))
                 .Where(x => goods.Count == 0 || goods.Contains(x.d.goods_id))
                 .GroupBy(x => new { x.d.goods_id, x.d.unit_id })

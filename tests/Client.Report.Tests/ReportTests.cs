@@ -37,10 +37,10 @@ namespace Client.Report.Tests
             return goods;
         }
 
-        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price)
+        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0)
         {
             var login = GlobalData.LoginMessage;
-            var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100 };
+            var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100, member_id = member };
             var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = goods.base_unit_id, qty = qty, sale_price = price, cost_price = price / 2 } };
             var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = qty * price } };
             var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, null, null);
@@ -348,6 +348,44 @@ namespace Client.Report.Tests
             Assert.Equal(new[] { insecticide }, picker.goodsCategorySelectList.Select(c => c.goods_category_id));
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
+        }
+
+        /// <summary>卖给会员 3 件后，旧版主窗体“回收”（FrmGoodsRecycleRecod）查出该会员的商品行并回收 1 件；超过未回收数被拒</summary>
+        [Fact]
+        public void MemberSale_RecycledPartlyInGoodsRecycleRecord_MoreThanOutstandingRefused()
+        {
+            LoginAndSeed("氟虫腈");
+            var login = GlobalData.LoginMessage;
+            string tel = "139" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            var member = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "回收农户", member_tel = tel, user_shop_id = login.ShopID },
+                new mb_cardEntity { org_id = login.OrganizationID, card_no = "R" + tel, user_shop_id = login.ShopID }).resultdata;
+            Sale(goods, 3, 12.5m, member.mb_member_info.member_id); // 每张零售单 37.5（收银对账按此核对）
+            Ui.Invoke(() => OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = true);
+            try
+            {
+                var old = session.LoginAsAdmin();
+                var bar = Ui.Field<OBTEDEX.WindowsPOS.BaseControls.Controls.UIToolBar>(old, "toolBarHeadMenu");
+                var item = Ui.Invoke(() => bar.Items.Single(i => i.ItemTag == "Recycle"));
+                Ui.Post(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, item.ItemX + 30, item.ItemY + item.ItemHeight / 2, 0) }));
+                var frm = Ui.WaitForm<FrmGoodsRecycleRecod>();
+                Ui.SetText(Ui.Find<Control>(frm, "txtMemberKeyword"), tel);
+                Ui.ClickSync(Ui.Find<Control>(frm, "btnSearchMember"));
+                Ui.ClickSync(Ui.Find<Control>(frm, "btnGoodsSearch"));
+                var grid = Ui.Find<DataGridView>(frm, "dgvProductList");
+                var row = WaitRows(frm, "dgvProductList", r => Cell(r, 2) == "氟虫腈").First(r => Cell(r, 2) == "氟虫腈");
+                Assert.Equal(new[] { 3m, 0m, 3m }, new[] { 10, 11, 12 }.Select(i => Cell(row, i).ToDecimal()));
+                Action<string> recycle = qty => { Ui.Invoke(() => { grid.EndEdit(); grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[2].Value == "氟虫腈").Cells[16].Value = qty; }); Ui.ClickSync(Ui.Find<Control>(frm, "btnRecycle")); };
+                recycle("4");
+                Ui.WaitFor(() => Ui.Toasts.Contains("回收数量不允许超过销售数量，请重新录入回收数量！"), "超过未回收数被拒");
+                recycle("1");
+                Ui.WaitFor(() => Ui.Toasts.Any(t => t.StartsWith("回收成功！")), "回收成功");
+                Ui.WaitFor(() => Ui.Rows(grid).Any(r => Cell(r, 2) == "氟虫腈" && Cell(r, 11).ToDecimal() == 1m && Cell(r, 12).ToDecimal() == 2m), "已回收 1 件、未回收 2 件");
+                Assert.Equal("合计", Cell(Ui.Rows(grid).Last(), 1));
+                Assert.Empty(Ui.Messages);
+                Assert.Empty(Ui.Errors);
+            }
+            finally { OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = false; Ui.CloseAll(); }
         }
     }
 }
