@@ -187,7 +187,8 @@ namespace Client.Main.Tests
             Ui.WaitFor(() =>
             {
                 strip = strips.FirstOrDefault(s => s.Visible);
-                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.TopLevel && f is BaseForm && f.Visible);
+                // 对话框加载完（Load 中的 Waiting 等待框已关）才算打开：加载中关闭它，Mono 下关闭不生效，它随后又显示出来
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.TopLevel && f is BaseForm && f.Visible && Ui.Field<object>(f, "_waitingForm") == null);
                 what = dialog != null ? dialog.GetType().Name + "(对话框)" : SelectedTab(main) != tabBefore ? SelectedTab(main) : null;
                 return strip != null || what != null;
             }, label, 10000);
