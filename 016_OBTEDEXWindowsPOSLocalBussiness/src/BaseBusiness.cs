@@ -82,7 +82,13 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns>分页结果</returns>
         protected AjaxResult<PaginationResult<T>> PageList<T>(Pagination pagination, string sqlWhere) where T : class
         {
-            List<T> list = BaseManagerHelper.GetListWhere<T>(sqlWhere);
+            return PageList<T>(pagination, sqlWhere, null);
+        }
+
+        /// <param name="parameters">条件中 @name 占位符的值（键不带@）</param>
+        protected AjaxResult<PaginationResult<T>> PageList<T>(Pagination pagination, string sqlWhere, IDictionary<string, object> parameters) where T : class
+        {
+            List<T> list = BaseManagerHelper.GetListWhere<T>(sqlWhere, parameters);
             PropertyInfo sortProperty = string.IsNullOrEmpty(pagination.sidx) ? null : typeof(T).GetProperty(pagination.sidx);
             if (sortProperty != null)
             {

@@ -35,7 +35,13 @@ namespace OBTEDEX.Data
 
         T GetEntity<T>(long key) where T : class;
         List<T> GetListWhere<T>(string sqlWhere) where T : class;
+        /// <summary>
+        /// 条件中的 @name 占位符按 parameters 绑定（键不带@）
+        /// </summary>
+        List<T> GetListWhere<T>(string sqlWhere, IDictionary<string, object> parameters) where T : class;
         List<T1> GetListJoin<T1, T2>(string joinField, string sqlWhere) where T1 : class where T2 : class;
+        List<T1> GetListJoin<T1, T2>(string joinField, string sqlWhere, IDictionary<string, object> parameters) where T1 : class where T2 : class;
         DataTable Fill(string sql);
+        DataTable Fill(string sql, IDictionary<string, object> parameters);
     }
 }

@@ -148,8 +148,16 @@ namespace OBTEDEX.Data
         /// </summary>
         public List<T> GetListWhere<T>(string sqlWhere) where T : class
         {
+            return GetListWhere<T>(sqlWhere, null);
+        }
+
+        /// <summary>
+        /// 按where条件查询，条件中的 @name 占位符按 parameters 绑定（键不带@）
+        /// </summary>
+        public List<T> GetListWhere<T>(string sqlWhere, IDictionary<string, object> parameters) where T : class
+        {
             string sql = "SELECT * FROM [" + TableMapping.Get(typeof(T)).TableName + "]";
-            return Query<T>(string.IsNullOrWhiteSpace(sqlWhere) ? sql : sql + " WHERE " + sqlWhere);
+            return Query<T>(string.IsNullOrWhiteSpace(sqlWhere) ? sql : sql + " WHERE " + sqlWhere, parameters);
         }
 
         /// <summary>
@@ -157,16 +165,26 @@ namespace OBTEDEX.Data
         /// </summary>
         public List<T1> GetListJoin<T1, T2>(string joinField, string sqlWhere) where T1 : class where T2 : class
         {
+            return GetListJoin<T1, T2>(joinField, sqlWhere, null);
+        }
+
+        public List<T1> GetListJoin<T1, T2>(string joinField, string sqlWhere, IDictionary<string, object> parameters) where T1 : class where T2 : class
+        {
             string sql = string.Format("SELECT a.* FROM [{0}] a INNER JOIN [{1}] b ON a.[{2}] = b.[{2}]",
                 TableMapping.Get(typeof(T1)).TableName, TableMapping.Get(typeof(T2)).TableName, joinField);
-            return Query<T1>(string.IsNullOrWhiteSpace(sqlWhere) ? sql : sql + " WHERE " + sqlWhere);
+            return Query<T1>(string.IsNullOrWhiteSpace(sqlWhere) ? sql : sql + " WHERE " + sqlWhere, parameters);
         }
 
         public DataTable Fill(string sql)
         {
+            return Fill(sql, null);
+        }
+
+        public DataTable Fill(string sql, IDictionary<string, object> parameters)
+        {
             return SqlLiteConnection.Execute(_ConnectionString, cmd =>
             {
-                cmd.CommandText = sql;
+                SetParameters(cmd, sql, parameters);
                 DataTable dt = new DataTable();
                 using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
                 {
@@ -176,13 +194,22 @@ namespace OBTEDEX.Data
             });
         }
 
-        private List<T> Query<T>(string sql)
+        private List<T> Query<T>(string sql, IDictionary<string, object> parameters)
         {
             return SqlLiteConnection.Execute(_ConnectionString, cmd =>
             {
-                cmd.CommandText = sql;
+                SetParameters(cmd, sql, parameters);
                 return Read<T>(cmd);
             });
+        }
+
+        private static void SetParameters(SqliteCommand cmd, string sql, IDictionary<string, object> parameters)
+        {
+            cmd.Parameters.Clear();
+            cmd.CommandText = sql;
+            if (parameters == null) return;
+            foreach (var parameter in parameters)
+                cmd.Parameters.Add(new SqliteParameter("@" + parameter.Key, TableMapping.ToDbValue(parameter.Value)));
         }
 
         /// <summary>
