@@ -428,7 +428,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         }
 
         /// <summary>
-        /// 对比基础数据更新时间：返回创建或修改时间晚于LastUpdateTime的各类基础数据ID（键为实体类名）
+        /// 对比基础数据更新时间：返回创建或修改时间晚于LastUpdateTime的各类基础数据ID（键为实体类名；库存与门店价格为其商品ID，客户端按 goodsIds 取回）
         /// </summary>
         /// <param name="ShopID">门店ID（门店商品价格）</param>
         /// <param name="StockID">仓库ID（库存）</param>
@@ -446,8 +446,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 ContrastTime<base_rateEntity>(result, "rate_id", LastUpdateTime, string.Empty);
                 ContrastTime<GoodsEntity>(result, "goods_id", LastUpdateTime, string.Empty);
                 ContrastTime<GoodsMultiUnitsEntity>(result, "multi_units_id", LastUpdateTime, string.Empty);
-                ContrastTime<StockQtyEntity>(result, "stock_qty_id", LastUpdateTime, " and stock_id=" + StockID);
-                ContrastTime<ShopGoodsPriceEntity>(result, "shop_goods_price_id", LastUpdateTime, " and shop_id=" + ShopID);
+                ContrastTime<StockQtyEntity>(result, "goods_id", LastUpdateTime, " and stock_id=" + StockID);
+                ContrastTime<ShopGoodsPriceEntity>(result, "goods_id", LastUpdateTime, " and shop_id=" + ShopID);
                 ContrastTime<mb_cardEntity>(result, "card_id", LastUpdateTime, string.Empty);
                 ContrastTime<mb_member_level_infoEntity>(result, "member_level_id", LastUpdateTime, string.Empty);
                 ContrastTime<mb_member_infoEntity>(result, "member_id", LastUpdateTime, string.Empty);

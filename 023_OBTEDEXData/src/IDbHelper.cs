@@ -9,7 +9,7 @@ namespace OBTEDEX.Data
     public interface IDbHelper
     {
         /// <summary>
-        /// 批量插入，返回插入条数
+        /// 批量插入（主键相同的行替换），返回插入条数
         /// </summary>
         int BatchInsert<T>(IEnumerable<T> entities) where T : class;
 

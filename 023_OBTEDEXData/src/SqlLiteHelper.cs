@@ -26,19 +26,22 @@ namespace OBTEDEX.Data
         {
             // 与 BatchInsert 一样，空实体不插入（如商品保存时没有二维码）
             if (entity == null) return 0;
-            return SqlLiteConnection.Execute(_ConnectionString, cmd => Insert(cmd, entity));
+            return SqlLiteConnection.Execute(_ConnectionString, cmd => Insert(cmd, entity, "INSERT"));
         }
 
+        /// <summary>
+        /// 批量插入：主键相同的行已存在时替换（客户端按服务器的改动重新取回已有的行）
+        /// </summary>
         public int BatchInsert<T>(IEnumerable<T> entities) where T : class
         {
             if (entities == null) return 0;
-            return SqlLiteConnection.Execute(_ConnectionString, cmd => entities.Where(e => e != null).Sum(e => Insert(cmd, e)), true);
+            return SqlLiteConnection.Execute(_ConnectionString, cmd => entities.Where(e => e != null).Sum(e => Insert(cmd, e, "INSERT OR REPLACE")), true);
         }
 
         /// <summary>
         /// 插入一条；自增主键为0时由数据库生成并回写到实体
         /// </summary>
-        private static int Insert<T>(SqliteCommand cmd, T entity)
+        private static int Insert<T>(SqliteCommand cmd, T entity, string insert)
         {
             TableMapping mapping = TableMapping.Get(entity.GetType());
             bool autoKey = mapping.IsAutoIncrement && Convert.ToInt64(mapping.PrimaryKey.GetValue(entity, null)) == 0;
@@ -46,9 +49,9 @@ namespace OBTEDEX.Data
             cmd.Parameters.Clear();
             for (int i = 0; i < columns.Count; i++)
                 cmd.Parameters.Add(new SqliteParameter("@p" + i, TableMapping.ToDbValue(columns[i].GetValue(entity, null))));
-            cmd.CommandText = string.Format("INSERT INTO [{0}] ({1}) VALUES ({2})", mapping.TableName,
+            cmd.CommandText = string.Format("{3} INTO [{0}] ({1}) VALUES ({2})", mapping.TableName,
                 string.Join(", ", columns.Select(p => "[" + p.Name + "]")),
-                string.Join(", ", columns.Select((p, i) => "@p" + i)));
+                string.Join(", ", columns.Select((p, i) => "@p" + i)), insert);
             int count = cmd.ExecuteNonQuery();
             if (autoKey)
             {

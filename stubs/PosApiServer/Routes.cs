@@ -11,6 +11,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OBTEDEX.SqlLite;
 using OBTEDEX.Util;
+using OBTEDEX.Util.Extension;
+using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.WebBusiness;
 
 namespace OBTEDEX.Stubs.PosApiServer
@@ -87,6 +89,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                     args[i] = token.ToObject(type, serializer);
             }
             if (IsNew(route.Web.Name)) AssignKeys(args);
+            if (IsNew(route.Web.Name) || route.Web.Name.StartsWith("Edit")) Stamp(args);
             object instance;
             if (!_Instances.TryGetValue(route.LocalType, out instance))
                 _Instances[route.LocalType] = instance = Activator.CreateInstance(route.LocalType, true);
@@ -160,6 +163,24 @@ namespace OBTEDEX.Stubs.PosApiServer
                 }
             }
         }
+
+        /// <summary>
+        /// 服务器记下客户端同步的基础资料（016 ContrastBaseDataTime 所比的表）的保存时间：没有创建时间的记创建时间，已有的记修改时间；
+        /// 客户端每分钟的更新按此取回改动
+        /// </summary>
+        static void Stamp(object[] args)
+        {
+            long now = DateTime.Now.ToTimestamp();
+            foreach (object entity in args.SelectMany(Entities).Where(e => Synced.Contains(e.GetType())))
+            {
+                PropertyInfo created = entity.GetType().GetProperty("created_time");
+                PropertyInfo p = Convert.ToInt64(created.GetValue(entity) ?? 0L) == 0 ? created : entity.GetType().GetProperty("modified_time");
+                p.SetValue(entity, Convert.ChangeType(now, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+            }
+        }
+
+        static readonly HashSet<Type> Synced = new HashSet<Type> { typeof(BaseAccountEntity), typeof(base_brandEntity), typeof(sys_unitEntity), typeof(sys_goods_categoryEntity), typeof(base_rateEntity),
+            typeof(GoodsEntity), typeof(GoodsMultiUnitsEntity), typeof(StockQtyEntity), typeof(ShopGoodsPriceEntity), typeof(mb_cardEntity), typeof(mb_member_level_infoEntity), typeof(mb_member_infoEntity) };
 
         static IEnumerable<object> Entities(object arg)
         {

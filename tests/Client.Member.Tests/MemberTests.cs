@@ -122,6 +122,7 @@ namespace Client.Member.Tests
             Ui.SetText(Ui.Find<Control>(recharge, "txtAmount"), "100");
             Ui.Click(Ui.Find<Button>(recharge, "btnOK"));
             Ui.WaitFor(() => Ui.Toasts.Contains("充值成功！"), "充值");
+            Ui.WaitFor(() => recharge.IsDisposed || !recharge.Visible, "充值窗口关闭");
             Assert.Contains("你正在为赵农户充值 [ 100 ] 元", Ui.Messages);
 
             FindInList(main, "13922223333", out var rows);

@@ -150,6 +150,27 @@ namespace Client.Sale.Tests
         }
 
         [Fact]
+        public void GoodsOnServer_ReachSecondFreshTillAtLogin_ServerEditArrivesWithMinuteUpdate()
+        {
+            s.LoginAsAdmin();
+            var seed = Seed();
+            // 另一台收银机：新的本地库，登录时从后台下载商品、单位、库存与门店价格
+            OBTEDEX.SqlLite.Datainitializate.DataBaseFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "client-test-" + Guid.NewGuid().ToString("N") + ".db");
+            var main = s.LoginAsAdmin();
+            FrmRetail retail = OpenRetailWithGoods(main, seed.code);
+            Assert.Equal("12.5", Ui.Invoke(() => Ui.Find<DataGridView>(retail, "dgvProductList").Rows[0].Cells["UnitPrice"].Value + ""));
+            var local = GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single();
+            Assert.Equal(10m, local.stockQty.int_qty);
+            Assert.Contains(LocalBussiness.Instance.BaseDataBusiness.GetGoodsUnitList(null).resultdata, u => u.unit_id == local.multiUnits.Single().unit_id);
+            // 后台改商品名（只改后台，如第三台收银机编辑）：每分钟的更新把改动写进本地库
+            local.goods.goods_name += "改";
+            Assert.Equal(ResultType.success, WebBussiness.Instance.GoodsBusiness.EditGoods(local.goods, local.multiUnits, local.shopGoodsPrice, new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).type);
+            Ui.WaitFor(() => GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single().goods.goods_name == local.goods.goods_name, "每分钟的基础数据更新", 90000);
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void HoldTwoOrders_RecallOneThroughFrmGetOrder()
         {
             var main = s.LoginAsAdmin();

@@ -136,9 +136,8 @@ namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
                                     SystemNoticeEvent.Notice("正在获取商品列表……");
                                     var ids = new { goodsIds = item.Value.ToJson() }.ToJson();
                                     var ajax = WebBussiness.Instance.BaseDataBusiness.GetGoodsList(ids);
-                                    // Goods and goods codes are fetched and counted, but their
-                                    // results are not written to the local database here.
                                     SystemNoticeEvent.Notice(string.Format("获取商品列表【{0}】条，正在插入本地数据库……", ajax.resultdata.Count()));
+                                    DataBusiness.Instance.BatchInsert(ajax.resultdata);
                                 }
                                 #endregion
 
