@@ -207,7 +207,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         }
 
         /// <summary>
-        /// 组装门店商品：多单位、门店价格、图片、二维码、库存
+        /// 组装门店商品：多单位、门店价格、图片、二维码、药品信息、库存
         /// </summary>
         private SearchGoodsReturnParam ShopGoods(GoodsEntity goods, long shopID)
         {
@@ -219,6 +219,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 shopGoodsPrice = BaseManagerHelper.GetListWhere<ShopGoodsPriceEntity>(string.Format("goods_id={0} and shop_id={1}", goods.goods_id, shopID)),
                 GoodsImages = BaseManagerHelper.GetListWhere<GoodsImageEntity>(string.Format("goods_id={0}", goods.goods_id)),
                 GoodsQRCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(string.Format("goods_id={0}", goods.goods_id)).FirstOrDefault(),
+                goodsMedinfos = BaseManagerHelper.GetListWhere<GoodsMedicalinfo>("goods_id=@goods_id", new Dictionary<string, object> { { "goods_id", goods.goods_id } }),
                 stockQty = BaseManagerHelper.GetListWhere<StockQtyEntity>(string.Format("goods_id={0}", goods.goods_id)).FirstOrDefault(),
             };
         }

@@ -44,6 +44,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
             { "Goods/AddGoods", AddGoods },
             { "base_supplier/AddBaseSupplier", AddSupplier },
+            { "base_supplier/EditBaseSupplier", EditSupplier },
             { "base_supplier/StopBaseSupplier", b => SupplierStatus(b, 0) },
             { "base_supplier/StartBaseSupplier", b => SupplierStatus(b, 1) },
             { "SysSmsSendRecord/MessageTemplateList", b => Ok((Store.DataFile["message_templates"] ?? new JArray()).ToObject<List<messageTemplateEntity>>()) },
@@ -147,6 +148,20 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (supplier != null)
                 Store.Db.AddEntity(new fc_ys_balanceEntity { payment_id = IdWorker.Instance.CreateID(), org_id = supplier.org_id, cust_offer_id = supplier.supplier_id, payables_total = 0, receivable_total = 0 });
             return result;
+        }
+
+        /// <summary>修改供应商：客户端只传联系人姓名，后台改的是该供应商的主联系人（编号、供应商、主联系人标记照旧），再经 016 同名方法保存</summary>
+        static object EditSupplier(JObject body)
+        {
+            var linkman = body["SupplierLinkman"] as JObject;
+            var primary = Store.Db.GetListWhere<base_supplier_linkmanEntity>("supplier_id=@supplier_id and is_primary=1 and is_deleted=0",
+                new Dictionary<string, object> { { "supplier_id", (long)body["BaseSupplier"]["supplier_id"] } }).FirstOrDefault();
+            if (linkman != null && primary != null)
+            {
+                primary.linkman_name = (string)linkman["linkman_name"];
+                body["SupplierLinkman"] = JObject.FromObject(primary);
+            }
+            return Routes.InvokeLocal(Routes.Find("base_supplier/EditBaseSupplier", body), body);
         }
 
         /// <summary>门店设置（OSS 等）：数据文件中组织的 shop_setting，按客户端的约定 DES 加密</summary>

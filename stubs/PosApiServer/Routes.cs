@@ -121,13 +121,14 @@ namespace OBTEDEX.Stubs.PosApiServer
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
+        /// <summary>建新行的接口；修改商品时客户端重建的单位、价格、药品信息等行（主键为 0）也由服务器编号</summary>
         static bool IsNew(string name)
         {
-            return name.StartsWith("Save") || name.StartsWith("Add") || name.StartsWith("Import") || name.StartsWith("Sava");
+            return name.StartsWith("Save") || name.StartsWith("Add") || name.StartsWith("Import") || name.StartsWith("Sava") || name == "EditGoods";
         }
 
         /// <summary>
-        /// 服务器给新实体编号：主键为 0 的表实体取新 ID（未填 is_deleted 的记为 0）；同一请求中其他实体里同名、为 0 的外键随之填上
+        /// 服务器给新实体编号：主键为 0 的表实体取新 ID（未填 is_deleted 的记为 0、未填 status 的记为 1）；同一请求中其他实体里同名、为 0 的外键随之填上
         /// </summary>
         static void AssignKeys(object[] args)
         {
@@ -140,9 +141,10 @@ namespace OBTEDEX.Stubs.PosApiServer
                     if (key == null || key.PropertyType != typeof(long) || (long)key.GetValue(entity) != 0) continue;
                     long id = IdWorker.Instance.CreateID();
                     key.SetValue(entity, id);
-                    // 新建的行未删除（客户端如商品导入建品牌/分类/单位/毒性时不传 is_deleted）
-                    PropertyInfo deleted = entity.GetType().GetProperty("is_deleted");
+                    // 新建的行未删除、启用（客户端如商品导入建品牌/分类/单位/毒性时不传 is_deleted、status）
+                    PropertyInfo deleted = entity.GetType().GetProperty("is_deleted"), status = entity.GetType().GetProperty("status");
                     if (deleted != null && deleted.GetValue(entity) == null) deleted.SetValue(entity, Convert.ChangeType(0, Nullable.GetUnderlyingType(deleted.PropertyType)));
+                    if (status != null && status.GetValue(entity) == null) status.SetValue(entity, Convert.ChangeType(1, Nullable.GetUnderlyingType(status.PropertyType)));
                     if (!(arg is System.Collections.IEnumerable) && !assigned.ContainsKey(key.Name)) assigned[key.Name] = id;
                 }
             }

@@ -115,7 +115,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (Db.GetListWhere<StubOrganization>("1=1").Count == 0) Seed();
         }
 
-        /// <summary>首次启动：按数据文件建组织、门店、操作员、门店账户和用户名</summary>
+        /// <summary>首次启动：按数据文件建组织、门店、操作员、门店账户和用户名，及组织的会员级别、税率、毒性等级</summary>
         static void Seed()
         {
             foreach (JObject area in DataFile["areas"] ?? new JArray()) Db.AddEntity(area.ToObject<OBTEDEXAreaEntity>());
@@ -139,6 +139,18 @@ namespace OBTEDEX.Stubs.PosApiServer
                     var levelEntity = level.ToObject<mb_member_level_infoEntity>();
                     levelEntity.org_id = orgEntity.org_id;
                     Db.AddEntity(levelEntity);
+                }
+                foreach (JObject rate in org["rates"] ?? new JArray())
+                {
+                    var rateEntity = rate.ToObject<base_rateEntity>();
+                    rateEntity.org_id = orgEntity.org_id;
+                    Db.AddEntity(rateEntity);
+                }
+                foreach (JObject grade in org["toxicity_grades"] ?? new JArray())
+                {
+                    var gradeEntity = grade.ToObject<base_toxicity_gradeEntity>();
+                    gradeEntity.org_id = orgEntity.org_id;
+                    Db.AddEntity(gradeEntity);
                 }
                 foreach (JObject op in org["operators"])
                 {

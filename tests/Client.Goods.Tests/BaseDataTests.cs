@@ -80,13 +80,13 @@ namespace Client.Goods.Tests
 
             var rates = Ui.Invoke(() => { var f = new FrmRateManage(); SystemNoticeEvent.NoticeShowForm(f); return f; });
             Ui.ClickSync(Ui.Find<Control>(rates, "btnAdd"));
-            Ui.SetText(Ui.Find<Control>(rates, "txtRateName"), "增值税");
+            Ui.SetText(Ui.Find<Control>(rates, "txtRateName"), "消费税"); // 数据文件中已有农业、增值税
             Ui.SetText(Ui.Find<Control>(rates, "txtRateSize"), "-1");
             Ui.ClickSync(Ui.Find<Control>(rates, "btnSave"));
             Ui.WaitFor(() => Ui.Toasts.Contains("税率请输入不小于0的数字！"), "负税率被拒");
             Ui.SetText(Ui.Find<Control>(rates, "txtRateSize"), "9");
             Ui.ClickSync(Ui.Find<Control>(rates, "btnSave"));
-            Ui.WaitFor(() => Column(rates, "dgvRateList", "RateName").Contains("增值税"), "新增的税率在列表中");
+            Ui.WaitFor(() => Column(rates, "dgvRateList", "RateName").Contains("消费税"), "新增的税率在列表中");
             Ui.CloseAll();
         }
 

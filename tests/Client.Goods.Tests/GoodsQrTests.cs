@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Client.Goods.Tests
 {
-    /// <summary>扫码新增商品（二维码显示在商品窗体中）、按登记证号查商品；换基本单位后价格按新基本单位</summary>
+    /// <summary>扫码新增商品（二维码显示在商品窗体中）、按登记证号查商品、修改时载入二维码；换基本单位后价格按新基本单位</summary>
     public partial class GoodsJobsTests
     {
         /// <summary>BaseData 再加一个分类（商品编号前缀与其他测试的分类不同）</summary>
@@ -62,6 +62,17 @@ namespace Client.Goods.Tests
             var found = Ui.WaitForm<FrmGoodsSearchList>();
             Assert.Equal(new[] { "扫码草甘膦" }, Column(found, "dgvGoodsList", "GoodsProductName"));
             Ui.Click(Ui.Find<Control>(found, "btnCancel"));
+
+            // 修改该商品：窗体载入其二维码
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsList"));
+            Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), "扫码草甘膦");
+            Ui.Click(Ui.Find<Control>(list, "btnSearch"));
+            var rows = Ui.Find<DataGridView>(list, "dgvProductList");
+            Ui.WaitFor(() => rows.Rows.Count == 1 && "扫码草甘膦".Equals(rows.Rows[0].Cells[1].Value), "商品列表按名称找到");
+            Select(list, "dgvProductList", 0);
+            Ui.Click(Ui.Find<Control>(list, "btnEdit"));
+            var edit = Forms.Wait<FrmGoodsOpreation>(f => f.Text == "商品-修改");
+            Assert.Equal(url, new ZXing.BarcodeReader().Decode(Ui.Invoke(() => (System.Drawing.Bitmap)Ui.Find<PictureBox>(edit, "picQRCode").BackgroundImage)).Text);
             Ui.CloseAll();
         }
 

@@ -13,13 +13,13 @@ using Xunit;
 
 namespace Client.Goods.Tests
 {
-    /// <summary>商品：新增（两个单位）后在商品列表与开单的商品搜索中按编号找到；必填项为空被拒</summary>
+    /// <summary>商品：新增（两个单位、数据文件中的税率与毒性）后在商品列表中按编号找到，修改名称与价格后两个单位仍在，开单的商品搜索中找到；必填项为空被拒</summary>
     public partial class GoodsJobsTests : IClassFixture<ClientSession>
     {
         
         
 
-        /// <summary>基础数据：单位 瓶/桶/箱、品牌、分类、毒性、税率（经 001 门面，同各基础数据窗体所存）</summary>
+        /// <summary>基础数据：单位 瓶/桶/箱、品牌、分类（经 001 门面，同各基础数据窗体所存）</summary>
         static Dictionary<string, long> BaseData()
         {
             long org = GlobalData.LoginMessage.OrganizationID;
@@ -28,8 +28,7 @@ namespace Client.Goods.Tests
                 ids[name] = UnitBusiness.Instance.SaveUnit(new sys_unitEntity { unit_name = name, org_id = org, status = 1, is_deleted = 0 }).resultdata.unit.unit_id;
             ids["brand"] = BrandBusiness.Instance.SaveBrand(new base_brandEntity { brand_name = "丰收", org_id = org, status = 1, is_deleted = 0 }).resultdata.brand.brand_id;
             ids["cat"] = GoodsCategoryBusiness.Instance.SaveGoodsCategory(new sys_goods_categoryEntity { goods_category_name = "杀虫剂", org_id = org, status = 1, is_deleted = 0 }, null).resultdata.category.goods_category_id;
-            ids["tox"] = ToxicityGradeBusiness.Instance.SaveToxicityGrade(new base_toxicity_gradeEntity { toxicity_grade_name = "低毒", org_id = org, is_deleted = 0 }).resultdata.toxicity.toxicity_grade_id;
-            RateBusiness.Instance.SaveRate(new base_rateEntity { ratename = "农业", ratesize = "0.0", org_id = org, status = 1, is_deleted = 0 });
+            ids["tox"] = 8104; // 毒性、税率是后台数据文件中的（低毒；农业 0.0 等）
             return ids;
         }
 
@@ -69,6 +68,7 @@ namespace Client.Goods.Tests
             Assert.Equal(2, saved.multiUnits.Count);
             Assert.Equal(10m, saved.multiUnits.Single(u => u.unit_id == ids["箱"]).conversion_rate);
             Assert.Equal(125m, saved.shopGoodsPrice.Single(p => p.unit_id == ids["箱"]).retail_price);
+            Assert.Equal(8001, saved.goods.purchase_tax_rate_defult); // 数据文件中的“农业-0.0”
 
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsList"));
             var list = Ui.WaitForm<FrmGoodsManage>();
@@ -78,12 +78,30 @@ namespace Client.Goods.Tests
             Ui.WaitFor(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells[0].Value == code, "商品列表按编号找到");
             Assert.Equal("吡虫啉可湿性粉剂", Ui.Invoke(() => grid.Rows[0].Cells[1].Value));
 
+            // 修改：窗体带出品牌，改名称与瓶的零售价后两个单位仍在（本地与后台）
+            Ui.Invoke(() => grid.Rows[0].Selected = true);
+            Ui.Click(Ui.Find<Control>(list, "btnEdit"));
+            var edit = Forms.Wait<FrmGoodsOpreation>(f => f.Text == "商品-修改");
+            Assert.Equal("丰收", Ui.Invoke(() => Ui.Find<ComboBox>(edit, "cmbGoodsBrand").Text));
+            Ui.SetText(Ui.Find<Control>(edit, "txtGoodsName"), "吡虫啉粉剂");
+            var units = Ui.Find<DataGridView>(edit, "dgvMulUnit");
+            Ui.Invoke(() => { units.CurrentCell = units.Rows[0].Cells[4]; units.Rows[0].Cells[4].Value = 13.5m; });
+            Ui.Click(Ui.Find<Control>(edit, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("修改成功！"), "修改成功");
+            foreach (var edited in new[] { GoodsBusiness.Instance.SearchGoodsByKeyWords(code).Single(), WebBussiness.Instance.GoodsBusiness.ShopGoodsGet(GlobalData.LoginMessage.ShopID, saved.goods.goods_id).resultdata })
+            {
+                Assert.Equal("吡虫啉粉剂", edited.goods.goods_name);
+                Assert.Equal(new[] { ids["瓶"], ids["箱"] }, edited.multiUnits.Where(u => u.goods_id == saved.goods.goods_id).Select(u => u.unit_id).OrderBy(x => x != ids["瓶"]));
+                Assert.Equal(13.5m, edited.shopGoodsPrice.Single(p => p.unit_id == ids["瓶"]).retail_price);
+            }
+            Ui.WaitFor(() => grid.Rows.Count == 1 && "吡虫啉粉剂".Equals(grid.Rows[0].Cells[1].Value), "列表中为修改后的名称");
+
             main.GetType().GetMethod("OrderSale").Invoke(main, null);
             var retail = Ui.WaitForm<FrmRetail>();
             Ui.SetText(Ui.Find<Control>(retail, "txtProductKeyWords"), code);
             Ui.Click(Ui.Find<Control>(retail, "btnSearchGoods"));
             var order = Ui.Find<DataGridView>(retail, "dgvProductList");
-            Ui.WaitFor(() => order.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "吡虫啉可湿性粉剂".Equals(c.Value))), "开单中加入该商品");
+            Ui.WaitFor(() => order.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "吡虫啉粉剂".Equals(c.Value))), "开单中加入该商品");
             Ui.CloseAll();
         }
     }

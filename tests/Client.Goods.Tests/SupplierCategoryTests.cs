@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Client.Goods.Tests
 {
-    /// <summary>供应商按联系人查找、停用/启用、收款/付款改变应付；分类下加子分类；毒性等级新增</summary>
+    /// <summary>供应商按联系人查找、改联系人后按新联系人查找、停用/启用、收款/付款改变应付；分类下加子分类；毒性等级新增</summary>
     public partial class GoodsJobsTests
     {
         [Fact]
@@ -26,6 +26,21 @@ namespace Client.Goods.Tests
             Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), "王青禾");
             Ui.ClickSync(Ui.Find<Control>(list, "btnSearch"));
             Assert.Equal(new[] { "青禾农资" }, Column(list, "dgvSupplierList", "SupplierName"));
+
+            // 编辑：改联系人后按新联系人找到、旧联系人找不到
+            Select(list, "dgvSupplierList", 0);
+            Ui.Click(Ui.Find<Control>(list, "btnEdit"));
+            var edit = Forms.Wait<FrmSupplierOpreation>(f => f.Text == "供应商-编辑");
+            Assert.Equal("王青禾", Ui.Invoke(() => Ui.Find<Control>(edit, "txtLinkMan").Text));
+            Ui.SetText(Ui.Find<Control>(edit, "txtLinkMan"), "李青禾");
+            Ui.Click(Ui.Find<Control>(edit, "btnOK"));
+            Ui.WaitFor(() => !edit.Visible, "编辑保存");
+            foreach (var name in new[] { "王青禾", "李青禾" })
+            {
+                Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), name);
+                Ui.ClickSync(Ui.Find<Control>(list, "btnSearch"));
+                Assert.Equal(name == "李青禾" ? new[] { "青禾农资" } : new string[0], Column(list, "dgvSupplierList", "SupplierName"));
+            }
 
             foreach (var status in new[] { "停用", "启用" })
             {
@@ -81,9 +96,9 @@ namespace Client.Goods.Tests
             Ui.SetText(Ui.Find<Control>(setting, "txtToxicityGradeName"), ""); // 表格选中行的名称会填入输入框
             Ui.ClickSync(btnAdd);
             Ui.WaitFor(() => Ui.Toasts.Contains("毒性等级名称不能为空！"), "空毒性等级名被拒");
-            Ui.SetText(Ui.Find<Control>(setting, "txtToxicityGradeName"), "剧毒");
+            Ui.SetText(Ui.Find<Control>(setting, "txtToxicityGradeName"), "未定级"); // 数据文件中已有剧毒至微毒
             Ui.ClickSync(btnAdd);
-            Assert.Contains("剧毒", Column(setting, "dgvToxicityGrade", "ToxicityGradeName"));
+            Assert.Contains("未定级", Column(setting, "dgvToxicityGrade", "ToxicityGradeName"));
             Ui.CloseAll();
         }
     }

@@ -353,6 +353,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                 if (unit_id > 0)
                 {
                     GoodsMultiUnitsEntity multiUnit = new GoodsMultiUnitsEntity();
+                    multiUnit.goods_id = goodsEntity.goods_id;
                     multiUnit.unit_id = unit_id;
                     multiUnit.conversion_rate = row.Cells[1].Value.ToDecimal();
                     multiUnit.purchase_price = ConvertHelper.RoundDecimal(row.Cells[2].Value.ToDecimal());

@@ -273,7 +273,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 			cmbGoodsBrand.ValueMember = "brand_id";
 			cmbGoodsBrand.DisplayMember = "brand_name";
 			cmbGoodsBrand.DataSource = brandData;
-			if (!string.IsNullOrEmpty(brandID)) cmbGoodsBrand.SelectedValue = brandID;
+			if (!string.IsNullOrEmpty(brandID)) cmbGoodsBrand.SelectedValue = brandID.ToLong();
 			return true;
 		}
 
