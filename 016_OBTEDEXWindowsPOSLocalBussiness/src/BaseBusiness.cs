@@ -53,25 +53,36 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// 查询条件：queryJson中的orgId、keyword（在给定列中模糊匹配），其余条件由调用方追加
         /// </summary>
         /// <param name="queryJson">查询条件</param>
+        /// <param name="parameters">where部分中 @orgId、@keyword 的值（调用方可再加入自己条件的值）</param>
         /// <param name="keywordColumns">关键字匹配的列</param>
         /// <returns>SQL where部分</returns>
-        protected string QueryWhere(string queryJson, params string[] keywordColumns)
+        protected string QueryWhere(string queryJson, out Dictionary<string, object> parameters, params string[] keywordColumns)
         {
             string whereSql = "1=1";
+            parameters = new Dictionary<string, object>();
             var query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
             if (query != null)
             {
                 if (query["orgId"] != null && query["orgId"].ToLong() > 0)
                 {
-                    whereSql += string.Format(" and org_id = {0}", query["orgId"].ToLong());
+                    whereSql += " and org_id = @orgId";
+                    parameters["orgId"] = query["orgId"].ToLong();
                 }
                 if (query["keyword"] != null && query["keyword"].ToString() != "" && keywordColumns.Length > 0)
                 {
-                    string keyword = query["keyword"].ToString().Replace("'", "''");
-                    whereSql += " and (" + string.Join(" or ", keywordColumns.Select(c => string.Format("{0} like '%{1}%'", c, keyword))) + ")";
+                    parameters["keyword"] = "%" + query["keyword"].ToString() + "%";
+                    whereSql += " and (" + string.Join(" or ", keywordColumns.Select(c => c + " like @keyword")) + ")";
                 }
             }
             return whereSql;
+        }
+
+        /// <summary>
+        /// IN 列表：每项一个占位符（@name0、@name1…），其值加入 parameters
+        /// </summary>
+        protected static string InList(IDictionary<string, object> parameters, string name, IEnumerable<object> values)
+        {
+            return string.Join(",", values.Select((v, i) => { parameters[name + i] = v; return "@" + name + i; }));
         }
 
         /// <summary>

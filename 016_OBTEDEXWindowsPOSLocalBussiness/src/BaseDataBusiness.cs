@@ -446,8 +446,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 ContrastTime<base_rateEntity>(result, "rate_id", LastUpdateTime, string.Empty);
                 ContrastTime<GoodsEntity>(result, "goods_id", LastUpdateTime, string.Empty);
                 ContrastTime<GoodsMultiUnitsEntity>(result, "multi_units_id", LastUpdateTime, string.Empty);
-                ContrastTime<StockQtyEntity>(result, "stock_qty_id", LastUpdateTime, " and stock_id=" + StockID);
-                ContrastTime<ShopGoodsPriceEntity>(result, "shop_goods_price_id", LastUpdateTime, " and shop_id=" + ShopID);
+                ContrastTime<StockQtyEntity>(result, "stock_qty_id", LastUpdateTime, " and stock_id=@id", StockID);
+                ContrastTime<ShopGoodsPriceEntity>(result, "shop_goods_price_id", LastUpdateTime, " and shop_id=@id", ShopID);
                 ContrastTime<mb_cardEntity>(result, "card_id", LastUpdateTime, string.Empty);
                 ContrastTime<mb_member_level_infoEntity>(result, "member_level_id", LastUpdateTime, string.Empty);
                 ContrastTime<mb_member_infoEntity>(result, "member_id", LastUpdateTime, string.Empty);
@@ -460,12 +460,12 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         }
 
         /// <summary>
-        /// 取出某类基础数据中创建或修改时间晚于lastUpdateTime的ID
+        /// 取出某类基础数据中创建或修改时间晚于lastUpdateTime的ID（where 中的 @id 取 id）
         /// </summary>
-        private void ContrastTime<T>(Dictionary<string, List<long>> result, string keyField, long lastUpdateTime, string where) where T : class
+        private void ContrastTime<T>(Dictionary<string, List<long>> result, string keyField, long lastUpdateTime, string where, long id = 0) where T : class
         {
             var key = typeof(T).GetProperty(keyField);
-            result[typeof(T).Name] = BaseManagerHelper.GetListWhere<T>(string.Format("(ifnull(created_time,0)>{0} or ifnull(modified_time,0)>{0}){1}", lastUpdateTime, where))
+            result[typeof(T).Name] = BaseManagerHelper.GetListWhere<T>("(ifnull(created_time,0)>@time or ifnull(modified_time,0)>@time)" + where, new Dictionary<string, object> { { "time", lastUpdateTime }, { "id", id } })
                 .Select(item => Convert.ToInt64(key.GetValue(item, null))).ToList();
         }
 

@@ -61,7 +61,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<base_brandEntity>> BrandPageList(Pagination pagination, string queryJson)
         {
-            return PageList<base_brandEntity>(pagination, QueryWhere(queryJson, "brand_name", "brand_code"));
+            return PageList<base_brandEntity>(pagination, QueryWhere(queryJson, out var parameters, "brand_name", "brand_code"), parameters);
         }
     }
 }

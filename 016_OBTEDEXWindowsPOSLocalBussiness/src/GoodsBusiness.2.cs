@@ -48,6 +48,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 string criteria = " ifnull(is_deleted,0)=0 ";
+                var parameters = new Dictionary<string, object>();
                 var jarr = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
                 if (jarr != null)
                 {
@@ -55,33 +56,36 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     Newtonsoft.Json.Linq.JToken keyWord = jarr["keyWord"] ?? jarr["keyWords"];
                     if (keyWord != null && keyWord.ToString() != "")
                     {
-                        criteria += string.Format(" and (goods_code like '%{0}%' or goods_name like '%{0}%' or goods_short_name like '%{0}%' or goods_pycode like '%{0}%' or barcode like '%{0}%')", EscapeSqlText(keyWord.ToString()));
+                        criteria += " and (goods_code like @keyWord or goods_name like @keyWord or goods_short_name like @keyWord or goods_pycode like @keyWord or barcode like @keyWord)";
+                        parameters["keyWord"] = "%" + keyWord.ToString() + "%";
                     }
                     // -1 表示全部状态
                     if (jarr["status"] != null && jarr["status"].ToString() != "" && jarr["status"].ToString() != "-1")
                     {
-                        criteria += string.Format(" and status={0}", jarr["status"].ToLong());
+                        criteria += " and status=@status";
+                        parameters["status"] = jarr["status"].ToLong();
                     }
                     // 品牌、毒性下拉框选“全部”时传 "0"，不作筛选
                     if (jarr["brand"] != null && jarr["brand"].ToString() != "" && jarr["brand"].ToString() != "0")
                     {
-                        criteria += string.Format(" and brand_id in ({0})", ToSqlInList(jarr["brand"].ToString()));
+                        criteria += string.Format(" and brand_id in ({0})", ToSqlInParameters(jarr["brand"].ToString(), "brand", parameters));
                     }
                     if (jarr["tox"] != null && jarr["tox"].ToString() != "" && jarr["tox"].ToString() != "0")
                     {
-                        criteria += string.Format(" and toxicity_grade_id in ({0})", ToSqlInList(jarr["tox"].ToString()));
+                        criteria += string.Format(" and toxicity_grade_id in ({0})", ToSqlInParameters(jarr["tox"].ToString(), "tox", parameters));
                     }
                     // 多个类别时用goodsClassIDs，单个类别用goodsClassID
                     if (jarr["goodsClassIDs"] != null && jarr["goodsClassIDs"].ToString() != "")
                     {
-                        criteria += string.Format(" and goods_class_id in ({0})", ToSqlInList(jarr["goodsClassIDs"].ToString()));
+                        criteria += string.Format(" and goods_class_id in ({0})", ToSqlInParameters(jarr["goodsClassIDs"].ToString(), "goodsClassIDs", parameters));
                     }
                     else if (jarr["goodsClassID"] != null && jarr["goodsClassID"].ToLong() > 0)
                     {
-                        criteria += string.Format(" and goods_class_id={0}", jarr["goodsClassID"].ToLong());
+                        criteria += " and goods_class_id=@goodsClassID";
+                        parameters["goodsClassID"] = jarr["goodsClassID"].ToLong();
                     }
                 }
-                var goodsPage = PageList<GoodsEntity>(pagination, criteria).resultdata;
+                var goodsPage = PageList<GoodsEntity>(pagination, criteria, parameters).resultdata;
                 return Success(new PaginationResult<SearchGoodsReturnParam>
                 {
                     data = goodsPage.data.Select(T => ShopGoods(T, ShopID)).ToList(),
@@ -106,10 +110,10 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 string code = ValidateUtil.IsQRCodeURL(QRCode) ? ValidateUtil.GetGoodsQRCodeInURL(QRCode) : QRCode;
-                var goods = BaseManagerHelper.GetListWhere<GoodsEntity>(string.Format("qrcode='{0}' and ifnull(is_deleted,0)=0", EscapeSqlText(code))).FirstOrDefault();
+                var goods = BaseManagerHelper.GetListWhere<GoodsEntity>("qrcode=@code and ifnull(is_deleted,0)=0", new Dictionary<string, object> { { "code", code } }).FirstOrDefault();
                 if (goods == null)
                 {
-                    var goodsQrCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(string.Format("qr_code='{0}' or qr_code='{1}'", EscapeSqlText(QRCode), EscapeSqlText(code))).FirstOrDefault();
+                    var goodsQrCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>("qr_code=@QRCode or qr_code=@code", new Dictionary<string, object> { { "QRCode", QRCode }, { "code", code } }).FirstOrDefault();
                     goods = goodsQrCode == null ? null : BaseManagerHelper.GetEntity<GoodsEntity>(goodsQrCode.goods_id);
                 }
                 if (goods == null)
@@ -136,7 +140,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                var goodsQrCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(string.Format("yun_goods_id={0}", QRCode.ToLong())).FirstOrDefault();
+                var goodsQrCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>("yun_goods_id=@id", new Dictionary<string, object> { { "id", QRCode.ToLong() } }).FirstOrDefault();
                 var goods = goodsQrCode == null ? null : BaseManagerHelper.GetEntity<GoodsEntity>(goodsQrCode.goods_id);
                 if (goods == null)
                 {
@@ -159,7 +163,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                var goodsList = BaseManagerHelper.GetListWhere<GoodsEntity>(string.Format("registration_number='{0}' and ifnull(is_deleted,0)=0", EscapeSqlText(QRCode)));
+                var goodsList = BaseManagerHelper.GetListWhere<GoodsEntity>("registration_number=@QRCode and ifnull(is_deleted,0)=0", new Dictionary<string, object> { { "QRCode", QRCode } });
                 return Success(new SearchGoodsMultiReturnParam { goods = goodsList.Select(ToGoodsMulti).ToList() });
             }
             catch (Exception e)
@@ -178,8 +182,9 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             try
             {
                 string code = ValidateUtil.IsQRCodeURL(QRCode) ? ValidateUtil.GetGoodsQRCodeInURL(QRCode) : QRCode;
-                var goodsIds = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(string.Format("qr_code='{0}' or qr_code='{1}'", EscapeSqlText(QRCode), EscapeSqlText(code))).Select(T => T.goods_id);
-                var goodsList = BaseManagerHelper.GetListWhere<GoodsEntity>(string.Format("qrcode='{0}' and ifnull(is_deleted,0)=0", EscapeSqlText(code)));
+                var parameters = new Dictionary<string, object> { { "QRCode", QRCode }, { "code", code } };
+                var goodsIds = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>("qr_code=@QRCode or qr_code=@code", parameters).Select(T => T.goods_id);
+                var goodsList = BaseManagerHelper.GetListWhere<GoodsEntity>("qrcode=@code and ifnull(is_deleted,0)=0", parameters);
                 goodsList.AddRange(goodsIds.Where(id => !goodsList.Exists(T => T.goods_id == id)).Select(id => BaseManagerHelper.GetEntity<GoodsEntity>(id)).Where(T => T != null));
                 return Success(new SearchGoodsMultiReturnParam { goods = goodsList.Select(ToGoodsMulti).ToList() });
             }
@@ -198,7 +203,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                return Success(BaseManagerHelper.GetListWhere<GoodsEntity>(string.Format("goods_code='{0}'", orgId)).FirstOrDefault());
+                return Success(BaseManagerHelper.GetListWhere<GoodsEntity>("goods_code=@orgId", new Dictionary<string, object> { { "orgId", orgId.ToString() } }).FirstOrDefault());
             }
             catch (Exception e)
             {
@@ -211,15 +216,16 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// </summary>
         private SearchGoodsReturnParam ShopGoods(GoodsEntity goods, long shopID)
         {
+            var parameters = new Dictionary<string, object> { { "goodsId", goods.goods_id }, { "shopId", shopID } };
             return new SearchGoodsReturnParam
             {
                 goods = goods,
                 QrCode = goods.qrcode,
-                multiUnits = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format("goods_id={0}", goods.goods_id)),
-                shopGoodsPrice = BaseManagerHelper.GetListWhere<ShopGoodsPriceEntity>(string.Format("goods_id={0} and shop_id={1}", goods.goods_id, shopID)),
-                GoodsImages = BaseManagerHelper.GetListWhere<GoodsImageEntity>(string.Format("goods_id={0}", goods.goods_id)),
-                GoodsQRCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(string.Format("goods_id={0}", goods.goods_id)).FirstOrDefault(),
-                stockQty = BaseManagerHelper.GetListWhere<StockQtyEntity>(string.Format("goods_id={0}", goods.goods_id)).FirstOrDefault(),
+                multiUnits = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goodsId", parameters),
+                shopGoodsPrice = BaseManagerHelper.GetListWhere<ShopGoodsPriceEntity>("goods_id=@goodsId and shop_id=@shopId", parameters),
+                GoodsImages = BaseManagerHelper.GetListWhere<GoodsImageEntity>("goods_id=@goodsId", parameters),
+                GoodsQRCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>("goods_id=@goodsId", parameters).FirstOrDefault(),
+                stockQty = BaseManagerHelper.GetListWhere<StockQtyEntity>("goods_id=@goodsId", parameters).FirstOrDefault(),
             };
         }
 
@@ -228,7 +234,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// </summary>
         private GoodsMultiEntity ToGoodsMulti(GoodsEntity goods)
         {
-            var goodsQrCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>(string.Format("goods_id={0}", goods.goods_id)).FirstOrDefault();
+            var goodsQrCode = BaseManagerHelper.GetListWhere<GoodsQrCodeEntity>("goods_id=@goodsId", new Dictionary<string, object> { { "goodsId", goods.goods_id } }).FirstOrDefault();
             var brand = BaseManagerHelper.GetEntity<base_brandEntity>(goods.brand_id);
             return new GoodsMultiEntity
             {
@@ -241,6 +247,16 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 total_capacity = goods.contents,
                 company_name = goods.registration_holder,
             };
+        }
+
+        /// <summary>
+        /// 逗号分隔的值（同 ToSqlInList：去掉外层单引号，整数按数值比较）作为 IN 列表的参数
+        /// </summary>
+        private static string ToSqlInParameters(string value, string name, IDictionary<string, object> parameters)
+        {
+            return InList(parameters, name, value.Split(',').Select(part => part.Trim())
+                .Select(item => item.Length >= 2 && item[0] == '\'' && item[item.Length - 1] == '\'' ? item.Substring(1, item.Length - 2).Replace("''", "'") : item)
+                .Select(item => { long number; return long.TryParse(item, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : item; }));
         }
 
         /// <summary>

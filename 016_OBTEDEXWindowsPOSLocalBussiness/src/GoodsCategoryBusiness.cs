@@ -83,7 +83,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<sys_goods_categoryEntity>> GoodsCategoryPageList(Pagination pagination, string queryJson)
         {
-            return PageList<sys_goods_categoryEntity>(pagination, QueryWhere(queryJson, "goods_category_name", "goods_category_code") + " and ifnull(is_deleted,0)=0");
+            return PageList<sys_goods_categoryEntity>(pagination, QueryWhere(queryJson, out var parameters, "goods_category_name", "goods_category_code") + " and ifnull(is_deleted,0)=0", parameters);
         }
     }
 }

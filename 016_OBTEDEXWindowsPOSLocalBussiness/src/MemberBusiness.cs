@@ -648,17 +648,17 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 {
                     throw new Exception("充值单不存在或为红冲单！");
                 }
-                if (BaseManagerHelper.GetListWhere<mb_rechargeEntity>("recharge_red_original=" + PrimaryKey).Count > 0)
+                if (BaseManagerHelper.GetListWhere<mb_rechargeEntity>("recharge_red_original=@id", new Dictionary<string, object> { { "id", PrimaryKey } }).Count > 0)
                 {
                     throw new Exception("该充值单已红冲！");
                 }
-                var cardEntity = BaseManagerHelper.GetListWhere<mb_cardEntity>("member_id=" + original.member_id).FirstOrDefault();
+                var cardEntity = BaseManagerHelper.GetListWhere<mb_cardEntity>("member_id=@memberId", new Dictionary<string, object> { { "memberId", original.member_id } }).FirstOrDefault();
                 if (cardEntity == null || cardEntity.remaining_value < original.recharge_amount)
                 {
                     throw new Exception("会员卡不存在或余额不足，不能红冲！");
                 }
                 long now = GlobalData.SystemDataNow.ToTimestamp();
-                var accounts = BaseManagerHelper.GetListWhere<mb_recharge_accountEntity>("recharge_id=" + PrimaryKey);
+                var accounts = BaseManagerHelper.GetListWhere<mb_recharge_accountEntity>("recharge_id=@id", new Dictionary<string, object> { { "id", PrimaryKey } });
                 var red = BaseManagerHelper.GetEntity<mb_rechargeEntity>(PrimaryKey);
                 using (TransactionScope scope = new TransactionScope())
                 {
@@ -709,14 +709,14 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                var memberPage = PageList<mb_member_infoEntity>(pagination, QueryWhere(queryJson, "member_name", "member_tel", "identification")).resultdata;
+                var memberPage = PageList<mb_member_infoEntity>(pagination, QueryWhere(queryJson, out var parameters, "member_name", "member_tel", "identification"), parameters).resultdata;
                 var list = new List<MemberInfoModel>();
                 foreach (var item in memberPage.data)
                 {
                     var model = Json.ToObject<MemberInfoModel>(Json.ToJson(item));
                     model.created_date = item.created_time;
                     model.modified_date = item.modified_time;
-                    var card = BaseManagerHelper.GetListWhere<mb_cardEntity>(" member_id=" + item.member_id).FirstOrDefault();
+                    var card = BaseManagerHelper.GetListWhere<mb_cardEntity>(" member_id=@memberId", new Dictionary<string, object> { { "memberId", item.member_id } }).FirstOrDefault();
                     if (card != null)
                     {
                         model.card_id = card.card_id;

@@ -61,7 +61,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<base_rateEntity>> RatePageList(Pagination pagination, string queryJson)
         {
-            return PageList<base_rateEntity>(pagination, QueryWhere(queryJson, "ratename", "ratesize"));
+            return PageList<base_rateEntity>(pagination, QueryWhere(queryJson, out var parameters, "ratename", "ratesize"), parameters);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
@@ -17,16 +18,18 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         public AjaxResult<PaginationResult<sys_sms_buy_recordEntity>> SysSmsBuyRecordPageList(Pagination pagination, string queryJson, long shopId)
         {
             JObject query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
-            string whereSql = "shop_id=" + shopId;
+            string whereSql = "shop_id=@shopId";
+            var parameters = new Dictionary<string, object> { { "shopId", shopId } };
             if (query != null)
             {
-                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "createdtime");
+                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "createdtime", parameters);
                 if (query["schemeType"] != null)
                 {
-                    whereSql += " and type=" + query["schemeType"].ToInt();
+                    whereSql += " and type=@schemeType";
+                    parameters["schemeType"] = query["schemeType"].ToInt();
                 }
             }
-            return PageList<sys_sms_buy_recordEntity>(pagination, whereSql);
+            return PageList<sys_sms_buy_recordEntity>(pagination, whereSql, parameters);
         }
     }
 }

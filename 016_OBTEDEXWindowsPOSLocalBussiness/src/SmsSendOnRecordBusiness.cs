@@ -51,26 +51,30 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         public AjaxResult<PaginationResult<sys_sms_send_on_recordEntity>> smsSendOnRecordPageList(Pagination pagination, string queryJson, long ShopId)
         {
             JObject query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
-            string whereSql = "shop_id=" + ShopId;
+            string whereSql = "shop_id=@shopId";
+            var parameters = new Dictionary<string, object> { { "shopId", ShopId } };
             if (query != null)
             {
-                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "on_time");
+                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "on_time", parameters);
                 if (query["fromPhone"] != null && query["fromPhone"].ToString() != "")
                 {
-                    whereSql += string.Format(" and send_cellphone>='{0}'", query["fromPhone"].ToString().Replace("'", "''"));
+                    whereSql += " and send_cellphone>=@fromPhone";
+                    parameters["fromPhone"] = query["fromPhone"].ToString();
                 }
                 if (query["toPhone"] != null && query["toPhone"].ToString() != "")
                 {
-                    whereSql += string.Format(" and send_cellphone<='{0}'", query["toPhone"].ToString().Replace("'", "''"));
+                    whereSql += " and send_cellphone<=@toPhone";
+                    parameters["toPhone"] = query["toPhone"].ToString();
                 }
                 if (query["membertype"] != null && query["membertype"].ToInt() >= 0)
                 {
-                    whereSql += " and membertype=" + query["membertype"].ToInt();
+                    whereSql += " and membertype=@membertype";
+                    parameters["membertype"] = query["membertype"].ToInt();
                 }
-                whereSql += SmsSendRecordBusiness.Keyword(query, "keyword", "content");
+                whereSql += SmsSendRecordBusiness.Keyword(query, "keyword", parameters, "content");
             }
             whereSql += " and send_id in (select min(send_id) from Sys_sms_send_on_record group by batch)";
-            return PageList<sys_sms_send_on_recordEntity>(pagination, whereSql);
+            return PageList<sys_sms_send_on_recordEntity>(pagination, whereSql, parameters);
         }
 
         /// <summary>
@@ -78,7 +82,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// </summary>
         public AjaxResult<PaginationResult<sys_sms_send_on_recordEntity>> OnMassSmsPageListByBatch(Pagination pagination, string queryJson, long ShopId)
         {
-            return PageList<sys_sms_send_on_recordEntity>(pagination, SmsSendRecordBusiness.BatchWhere(queryJson, ShopId));
+            return PageList<sys_sms_send_on_recordEntity>(pagination, SmsSendRecordBusiness.BatchWhere(queryJson, ShopId, out var parameters), parameters);
         }
 
         /// <summary>
@@ -88,7 +92,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                return Success<IEnumerable<sys_sms_send_on_recordEntity>>(BaseManagerHelper.GetListWhere<sys_sms_send_on_recordEntity>(SmsSendRecordBusiness.BatchWhere(queryJson, ShopId)));
+                return Success<IEnumerable<sys_sms_send_on_recordEntity>>(BaseManagerHelper.GetListWhere<sys_sms_send_on_recordEntity>(SmsSendRecordBusiness.BatchWhere(queryJson, ShopId, out var parameters), parameters));
             }
             catch (Exception ex)
             {

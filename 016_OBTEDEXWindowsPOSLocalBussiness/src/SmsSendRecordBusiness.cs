@@ -29,21 +29,24 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         public AjaxResult<PaginationResult<sys_sms_send_recordEntity>> SmsSendRecordPageList(Pagination pagination, string queryJson, long ShopId)
         {
             JObject query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
-            string whereSql = "shop_id=" + ShopId + " and is_notice=1";
+            string whereSql = "shop_id=@shopId and is_notice=1";
+            var parameters = new Dictionary<string, object> { { "shopId", ShopId } };
             if (query != null)
             {
-                whereSql += Range(query, "sendTimeBegin", "sendTimeEnd", "createtime");
+                whereSql += Range(query, "sendTimeBegin", "sendTimeEnd", "createtime", parameters);
                 if (query["sendTypeID"] != null && query["sendTypeID"].ToLong() > 0)
                 {
-                    whereSql += " and type_id=" + query["sendTypeID"].ToLong();
+                    whereSql += " and type_id=@sendTypeID";
+                    parameters["sendTypeID"] = query["sendTypeID"].ToLong();
                 }
                 if (query["memberID"] != null && query["memberID"].ToLong() > 0)
                 {
-                    whereSql += " and member_id=" + query["memberID"].ToLong();
+                    whereSql += " and member_id=@memberID";
+                    parameters["memberID"] = query["memberID"].ToLong();
                 }
-                whereSql += Keyword(query, "keyWord", "send_cellphone", "content");
+                whereSql += Keyword(query, "keyWord", parameters, "send_cellphone", "content");
             }
-            return PageList<sys_sms_send_recordEntity>(pagination, whereSql);
+            return PageList<sys_sms_send_recordEntity>(pagination, whereSql, parameters);
         }
 
         /// <summary>
@@ -67,23 +70,26 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         public AjaxResult<PaginationResult<sys_sms_send_recordEntity>> MassSmsPageList(Pagination pagination, string queryJson, long shopId)
         {
             JObject query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
-            string whereSql = "shop_id=" + shopId + " and ifnull(is_notice,0)=0";
+            string whereSql = "shop_id=@shopId and ifnull(is_notice,0)=0";
+            var parameters = new Dictionary<string, object> { { "shopId", shopId } };
             if (query != null)
             {
-                whereSql += Range(query, "sendTimeBeginL", "sendTimeEndL", "createtime");
-                whereSql += Range(query, "submitimeBeginL", "submitimeEndL", "submit_time");
+                whereSql += Range(query, "sendTimeBeginL", "sendTimeEndL", "createtime", parameters);
+                whereSql += Range(query, "submitimeBeginL", "submitimeEndL", "submit_time", parameters);
                 if (query["reciveType"] != null && query["reciveType"].ToInt() >= 0)
                 {
-                    whereSql += " and membertype=" + query["reciveType"].ToInt();
+                    whereSql += " and membertype=@reciveType";
+                    parameters["reciveType"] = query["reciveType"].ToInt();
                 }
                 if (query["sendType"] != null && query["sendType"].ToInt() >= 0)
                 {
-                    whereSql += " and is_sended=" + query["sendType"].ToInt();
+                    whereSql += " and is_sended=@sendType";
+                    parameters["sendType"] = query["sendType"].ToInt();
                 }
-                whereSql += Keyword(query, "keyWord", "content");
+                whereSql += Keyword(query, "keyWord", parameters, "content");
             }
             whereSql += " and send_id in (select min(send_id) from Sys_sms_send_record group by batch)";
-            return PageList<sys_sms_send_recordEntity>(pagination, whereSql);
+            return PageList<sys_sms_send_recordEntity>(pagination, whereSql, parameters);
         }
 
         /// <summary>
@@ -91,7 +97,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// </summary>
         public AjaxResult<PaginationResult<sys_sms_send_recordEntity>> MassSmsPageListByBatch(Pagination pagination, string queryJson, long shopId)
         {
-            return PageList<sys_sms_send_recordEntity>(pagination, BatchWhere(queryJson, shopId));
+            return PageList<sys_sms_send_recordEntity>(pagination, BatchWhere(queryJson, shopId, out var parameters), parameters);
         }
 
         /// <summary>
@@ -101,7 +107,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                return Success<IEnumerable<sys_sms_send_recordEntity>>(BaseManagerHelper.GetListWhere<sys_sms_send_recordEntity>(BatchWhere(queryJson, shopId)));
+                return Success<IEnumerable<sys_sms_send_recordEntity>>(BaseManagerHelper.GetListWhere<sys_sms_send_recordEntity>(BatchWhere(queryJson, shopId, out var parameters), parameters));
             }
             catch (Exception ex)
             {
@@ -112,53 +118,58 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <summary>
         /// 批次条件：batch、手机号key、发送状态state（-2为全部）
         /// </summary>
-        internal static string BatchWhere(string queryJson, long shopId)
+        internal static string BatchWhere(string queryJson, long shopId, out Dictionary<string, object> parameters)
         {
             JObject query = string.IsNullOrEmpty(queryJson) ? null : Json.ToJObject(queryJson);
-            string whereSql = "shop_id=" + shopId;
+            string whereSql = "shop_id=@shopId";
+            parameters = new Dictionary<string, object> { { "shopId", shopId } };
             if (query != null)
             {
                 if (query["batch"] != null)
                 {
-                    whereSql += " and batch=" + query["batch"].ToLong();
+                    whereSql += " and batch=@batch";
+                    parameters["batch"] = query["batch"].ToLong();
                 }
                 if (query["state"] != null && query["state"].ToInt() != -2)
                 {
-                    whereSql += " and is_sended=" + query["state"].ToInt();
+                    whereSql += " and is_sended=@state";
+                    parameters["state"] = query["state"].ToInt();
                 }
-                whereSql += Keyword(query, "key", "send_cellphone");
+                whereSql += Keyword(query, "key", parameters, "send_cellphone");
             }
             return whereSql;
         }
 
         /// <summary>
-        /// 时间范围条件
+        /// 时间范围条件（值按参数名 beginKey、endKey 加入 parameters）
         /// </summary>
-        internal static string Range(JObject query, string beginKey, string endKey, string column)
+        internal static string Range(JObject query, string beginKey, string endKey, string column, IDictionary<string, object> parameters)
         {
             string whereSql = string.Empty;
             if (query[beginKey] != null && query[beginKey].ToLong() > 0)
             {
-                whereSql += string.Format(" and {0}>={1}", column, query[beginKey].ToLong());
+                whereSql += string.Format(" and {0}>=@{1}", column, beginKey);
+                parameters[beginKey] = query[beginKey].ToLong();
             }
             if (query[endKey] != null && query[endKey].ToLong() > 0)
             {
-                whereSql += string.Format(" and {0}<={1}", column, query[endKey].ToLong());
+                whereSql += string.Format(" and {0}<=@{1}", column, endKey);
+                parameters[endKey] = query[endKey].ToLong();
             }
             return whereSql;
         }
 
         /// <summary>
-        /// 关键字模糊匹配条件
+        /// 关键字模糊匹配条件（值按参数名 key 加入 parameters）
         /// </summary>
-        internal static string Keyword(JObject query, string key, params string[] columns)
+        internal static string Keyword(JObject query, string key, IDictionary<string, object> parameters, params string[] columns)
         {
             if (query[key] == null || query[key].ToString().Trim() == "")
             {
                 return string.Empty;
             }
-            string keyword = query[key].ToString().Trim().Replace("'", "''");
-            return " and (" + string.Join(" or ", columns.Select(c => string.Format("{0} like '%{1}%'", c, keyword))) + ")";
+            parameters[key] = "%" + query[key].ToString().Trim() + "%";
+            return " and (" + string.Join(" or ", columns.Select(c => c + " like @" + key)) + ")";
         }
     }
 }

@@ -138,6 +138,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             // "1=1" is always true, so each optional filter below can simply append " and ..." no
             // matter which others are present.
             string whereSql = "1=1";
+            var parameters = new Dictionary<string, object>();
             if (query != null)
             {
                 if (query["orgId"] != null && query["orgId"].ToLong() > 0)
@@ -148,17 +149,18 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 if (query["keyword"] == null && query["keyWords"] != null) query["keyword"] = query["keyWords"];
                 if (query["keyword"] != null && query["keyword"].ToString() != "")
                 {
-                    // Single quotes are doubled so that the keyword stays inside the SQL string
-                    // literal. For example, O'Neil becomes O''Neil. The % signs make it a
-                    // contains-match.
+                    // The keyword is bound as a parameter (O'Neil is matched as written). The %
+                    // signs make it a contains-match.
                     // id：供应商列表按联系人查到的供应商编号，名称或联系人任一匹配即可
                     string ids = query["id"] == null ? string.Empty : query["id"].ToString();
-                    whereSql += string.Format(" and (supplier_name like '%{0}%'{1})", query["keyword"].ToString().Replace("'", "''"), ids == string.Empty ? "" : " or supplier_id in (" + string.Join(",", ids.Split(',').Select(T => T.ToLong())) + ")");
+                    whereSql += string.Format(" and (supplier_name like @keyword{0})", ids == string.Empty ? "" : " or supplier_id in (" + InList(parameters, "id", ids.Split(',').Select(T => (object)T.ToLong())) + ")");
+                    parameters["keyword"] = "%" + query["keyword"].ToString() + "%";
                 }
                 // status：供应商列表状态下拉框的序号（0 全部、1 启用、2 停用）
                 if (query["status"] != null && query["status"].ToLong() > 0)
                 {
-                    whereSql += string.Format(" and ifnull(status,1) = {0}", query["status"].ToLong() == 1 ? 1 : 0);
+                    whereSql += " and ifnull(status,1) = @status";
+                    parameters["status"] = query["status"].ToLong() == 1 ? 1 : 0;
                 }
                 if (query["tel"] != null && query["tel"].ToString() != "")
                 {
@@ -171,7 +173,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             }
             // Every matching row is loaded, and paging is then done in memory, so memory use grows
             // with the size of the filtered result.
-            List<base_supplierEntity> BaseSupplierList = BaseManagerHelper.GetListWhere<base_supplierEntity>(whereSql);
+            List<base_supplierEntity> BaseSupplierList = BaseManagerHelper.GetListWhere<base_supplierEntity>(whereSql, parameters);
             // The total is counted before slicing, so records is the full match count rather than
             // the page size.
             pagination.records = BaseSupplierList.Count();

@@ -108,7 +108,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<base_supplier_categoryEntity>> SupplierCategoryPageList(Pagination pagination, string queryJson)
         {
-            return PageList<base_supplier_categoryEntity>(pagination, QueryWhere(queryJson, "supplier_cat_name", "supplier_cat_code") + " and ifnull(is_deleted,0)=0");
+            return PageList<base_supplier_categoryEntity>(pagination, QueryWhere(queryJson, out var parameters, "supplier_cat_name", "supplier_cat_code") + " and ifnull(is_deleted,0)=0", parameters);
         }
     }
 }

@@ -130,6 +130,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // passed as is.
                 var query = Json.ToJObject(queryJson);
                 string whereSql = string.Empty;
+                var parameters = new Dictionary<string, object>();
                 if (query != null)
                 {
                     // ToLong keeps the value numeric, so only digits reach the SQL text. Ids of
@@ -143,10 +144,11 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     // 供应商列表按关键字查联系人（姓名或电话）
                     if (query["keyWords"] != null && query["keyWords"].ToString() != "")
                     {
-                        whereSql += string.Format("{0} (linkman_name like '%{1}%' or linkman_tel like '%{1}%')", whereSql == string.Empty ? "" : " and", query["keyWords"].ToString().Replace("'", "''"));
+                        whereSql += string.Format("{0} (linkman_name like @keyWords or linkman_tel like @keyWords)", whereSql == string.Empty ? "" : " and");
+                        parameters["keyWords"] = "%" + query["keyWords"].ToString() + "%";
                     }
                 }
-                List<base_supplier_linkmanEntity> BaseSupplierLinkmanList = BaseManagerHelper.GetListWhere<base_supplier_linkmanEntity>(whereSql);
+                List<base_supplier_linkmanEntity> BaseSupplierLinkmanList = BaseManagerHelper.GetListWhere<base_supplier_linkmanEntity>(whereSql, parameters);
                 return Success<IEnumerable<base_supplier_linkmanEntity>>(BaseSupplierLinkmanList);
             }
             catch (Exception)
@@ -163,13 +165,14 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<base_supplier_linkmanEntity>> BaseSupplierLinkmanPageList(Pagination pagination, string queryJson)
         {
-            string whereSql = QueryWhere(queryJson, "linkman_name", "linkman_tel");
+            string whereSql = QueryWhere(queryJson, out var parameters, "linkman_name", "linkman_tel");
             var query = Json.ToJObject(queryJson);
             if (query != null && query["supplier_id"] != null && query["supplier_id"].ToLong() > 0)
             {
-                whereSql += string.Format(" and supplier_id = {0}", query["supplier_id"].ToLong());
+                whereSql += " and supplier_id = @supplierId";
+                parameters["supplierId"] = query["supplier_id"].ToLong();
             }
-            return PageList<base_supplier_linkmanEntity>(pagination, whereSql);
+            return PageList<base_supplier_linkmanEntity>(pagination, whereSql, parameters);
         }
     }
 }

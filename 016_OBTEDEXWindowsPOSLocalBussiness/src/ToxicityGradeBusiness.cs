@@ -69,7 +69,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<base_toxicity_gradeEntity>> ToxicityGradePageList(Pagination pagination, string queryJson)
         {
-            return PageList<base_toxicity_gradeEntity>(pagination, QueryWhere(queryJson, "toxicity_grade_name"));
+            return PageList<base_toxicity_gradeEntity>(pagination, QueryWhere(queryJson, out var parameters, "toxicity_grade_name"), parameters);
         }
     }
 }

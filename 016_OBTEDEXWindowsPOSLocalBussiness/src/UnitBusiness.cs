@@ -61,7 +61,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         /// <returns></returns>
         public AjaxResult<PaginationResult<sys_unitEntity>> UnitPageList(Pagination pagination, string queryJson)
         {
-            return PageList<sys_unitEntity>(pagination, QueryWhere(queryJson, "unit_name"));
+            return PageList<sys_unitEntity>(pagination, QueryWhere(queryJson, out var parameters, "unit_name"), parameters);
         }
     }
 }

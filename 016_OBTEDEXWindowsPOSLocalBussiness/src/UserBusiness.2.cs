@@ -73,7 +73,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                var user = BaseManagerHelper.GetListWhere<UserNameModel>("user_id=" + Convert.ToInt64(entity.user_id)).FirstOrDefault();
+                var user = BaseManagerHelper.GetListWhere<UserNameModel>("user_id=@userId", new System.Collections.Generic.Dictionary<string, object> { { "userId", Convert.ToInt64(entity.user_id) } }).FirstOrDefault();
                 if (user == null)
                 {
                     return Error("用户不存在", 0, false);
