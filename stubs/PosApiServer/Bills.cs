@@ -57,7 +57,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             Table["RecycleRecord/DoRecycle"] = DoRecycle;
             Table["RecycleReport/SaveRecycleReportData"] = b => { var e = b["recycleEntity"].ToObject<RecycleReportEntity>(); Store.Save(new StubDoc { kind = Kinds.RecycleReport, org_id = e.org_id, shop_id = e.shop_id, member_id = e.member_id, doc_date = DateTime.Now.ToTimestamp(), data = JsonConvert.SerializeObject(e) }); return Ok(1); };
             Table["RecycleReport/RecycleReportPageListGet"] = RecycleReport;
-            Table["RecycleReport/GetGoodsUnitsConversion"] = b => Ok(Store.Db.GetListWhere<GoodsMultiUnitsEntity>(string.Format("goods_id={0} and unit_id={1}", (long)b["goods_id"], (long)b["units_id"])).FirstOrDefault());
+            Table["RecycleReport/GetGoodsUnitsConversion"] = b => Ok(Store.Db.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goods and unit_id=@unit", Store.Args("goods", (long)b["goods_id"], "unit", (long)b["units_id"])).FirstOrDefault());
             Table["Recycling/RecycleInPageListGet"] = b => Ok(Paged(RecyclingBills(Kinds.RecyclingIn, b).Select(d => RecyclingInView(d)).ToList(), b["pagination"].ToObject<Pagination>()));
             Table["Recycling/RecycleOutPageListGet"] = b => Ok(Paged(RecyclingBills(Kinds.RecyclingOut, b).Select(d => RecyclingOutView(d)).ToList(), b["pagination"].ToObject<Pagination>()));
             Table["Recycling/RecycleInDetailPageListGet"] = b => Ok(DocData(Kinds.RecyclingIn, (long)b["bill_id"])["listRecyclingDetail"].ToObject<IEnumerable<RecylingInDetailViewModel>>());
@@ -65,7 +65,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             foreach (var sms in SmsTemplates.Keys.ToList())
                 foreach (string suffix in new[] { "", "Ayns", "Async", "Asyn" }) Table["SysSmsSend/" + sms + suffix] = b => SendNotice(sms, b);
             Table["SysSmsSendRecord/SmsImmediatelySend"] = SmsImmediatelySend;
-            Table["SysSmsSendOnRecord/SaveSmsSendOnRecordList"] = b => Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault(), (int)b["messageNumber"], () =>
+            Table["SysSmsSendOnRecord/SaveSmsSendOnRecordList"] = b => Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", (long)b["ShopId"])).FirstOrDefault(), (int)b["messageNumber"], () =>
             {
                 // 与立即发送相同：短信服务成功时 code 为 0（FrmSms 定时发送以 result.code == 0 判断成功并重置）
                 var r = (AjaxResult<bool>)Routes.InvokeLocal(Routes.Find("SysSmsSendOnRecord/SaveSmsSendOnRecordList", b), b);
@@ -180,7 +180,7 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         static JObject DocData(int kind, long id)
         {
-            var doc = Store.Docs(kind, "doc_id=" + id).FirstOrDefault();
+            var doc = Store.Docs(kind, "doc_id=@id", Store.Args("id", id)).FirstOrDefault();
             if (doc == null) throw new Exception("单据不存在");
             return JObject.Parse(doc.data);
         }
@@ -188,7 +188,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>红冲：原单标为已红冲(1)，另存红冲单(2)，库存经 016 反向调整</summary>
         static object RedBill<T>(int kind, JObject body, Func<JToken, object> reverse, Func<JToken, T> details)
         {
-            var doc = Store.Docs(kind, "doc_id=" + Long(body["originalBillId"])).FirstOrDefault();
+            var doc = Store.Docs(kind, "doc_id=@id", Store.Args("id", Long(body["originalBillId"]))).FirstOrDefault();
             if (doc == null) return Fail<T>("单据不存在");
             if (doc.red != 0) return Fail<T>("单据已撤销");
             var bill = BillRoutes.Values.First(b => b.Kind == kind);
@@ -211,7 +211,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             if (bill.Partner == null || doc.partner_id == 0) return;
             decimal unpaid = doc.amount - Dec(JObject.Parse(doc.data)[bill.Main][bill.Paid]);
-            var balance = Store.Db.GetListWhere<fc_ys_balanceEntity>(string.Format("org_id={0} and cust_offer_id={1}", doc.org_id, doc.partner_id)).FirstOrDefault()
+            var balance = Store.Db.GetListWhere<fc_ys_balanceEntity>("org_id=@org and cust_offer_id=@partner", Store.Args("org", doc.org_id, "partner", doc.partner_id)).FirstOrDefault()
                 ?? new fc_ys_balanceEntity { payment_id = IdWorker.Instance.CreateID(), org_id = doc.org_id, cust_offer_id = doc.partner_id, payables_total = 0, receivable_total = 0 };
             balance.payables_total = (balance.payables_total ?? 0) + sign * (bill.Kind == 102 ? -unpaid : unpaid);
             Store.Db.Delete<fc_ys_balanceEntity>(balance.payment_id);
@@ -222,7 +222,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object SupplierBalance(JObject body)
         {
             long supplier = (long)body["supplierId"], org = Login().OrganizationID;
-            var balance = Store.Db.GetListWhere<fc_ys_balanceEntity>(string.Format("org_id={0} and cust_offer_id={1}", org, supplier)).FirstOrDefault() ?? new fc_ys_balanceEntity();
+            var balance = Store.Db.GetListWhere<fc_ys_balanceEntity>("org_id=@org and cust_offer_id=@partner", Store.Args("org", org, "partner", supplier)).FirstOrDefault() ?? new fc_ys_balanceEntity();
             var s = Store.Db.GetEntity<base_supplierEntity>(supplier);
             return Ok(new SupplierBalance { payment_id = balance.payment_id, org_id = org, cust_offer_id = supplier, cust_offer_Name = s == null ? null : s.supplier_name, payables_total = balance.payables_total ?? 0, receivable_total = balance.receivable_total ?? 0 });
         }
@@ -234,7 +234,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             long memberId = (long)b["memberId"], now = DateTime.Now.ToTimestamp(), id = IdWorker.Instance.CreateID();
             decimal money = Dec(b["repayment_money"]), left = money;
-            var owings = Store.Db.GetListWhere<OwingInfoEntity>("member_id=" + memberId).Where(o => (o.owing_money ?? 0) > 0 && (bills == null || bills.Contains(o.bill_id))).OrderBy(o => o.owing_date).ToList();
+            var owings = Store.Db.GetListWhere<OwingInfoEntity>("member_id=@member", Store.Args("member", memberId)).Where(o => (o.owing_money ?? 0) > 0 && (bills == null || bills.Contains(o.bill_id))).OrderBy(o => o.owing_date).ToList();
             if (money <= 0 || money > owings.Sum(o => o.owing_money ?? 0)) return Fail<bool>("还款金额须大于0且不超过欠款金额");
             var paid = new JArray();
             foreach (var o in owings.TakeWhile(o => left > 0))
@@ -254,7 +254,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>还款红冲：欠款加回所还单据与会员卡</summary>
         static object RepaymentRed(JObject b)
         {
-            var doc = Store.Docs(999, "doc_id=" + (long)b["PrimaryKey"]).FirstOrDefault();
+            var doc = Store.Docs(999, "doc_id=@id", Store.Args("id", (long)b["PrimaryKey"])).FirstOrDefault();
             if (doc == null || doc.red != 0) return Fail<OBTEDEX.WindowsPOS.Model.ParameterModel.MemberRepaymentBillDataGetParam>(doc == null ? "单据不存在" : "单据已撤销");
             foreach (var p in JObject.Parse(doc.data)["paid"])
             {
@@ -268,13 +268,13 @@ namespace OBTEDEX.Stubs.PosApiServer
             Store.Save(doc);
             long redId = IdWorker.Instance.CreateID();
             Store.Save(new StubDoc { doc_id = redId, kind = 999, org_id = doc.org_id, shop_id = doc.shop_id, member_id = doc.member_id, doc_date = DateTime.Now.ToTimestamp(), code = doc.code + "-R", red = 2, amount = -doc.amount, data = doc.data });
-            var card = Store.Db.GetListWhere<mb_cardEntity>("member_id=" + doc.member_id).FirstOrDefault();
+            var card = Store.Db.GetListWhere<mb_cardEntity>("member_id=@member", Store.Args("member", doc.member_id)).FirstOrDefault();
             return Ok(new OBTEDEX.WindowsPOS.Model.ParameterModel.MemberRepaymentBillDataGetParam { memberValueChangeLog = new MemberValueChangeLogEntity { bill_id = redId, bill_type = 999, member_id = doc.member_id, org_id = doc.org_id, owing_value_change = doc.amount, owing_value = card == null ? 0 : card.owing_value } });
         }
 
         static object RepaymentDetail(JObject b)
         {
-            var doc = Store.Docs(999, "doc_id=" + (long)b["bill_id"]).FirstOrDefault();
+            var doc = Store.Docs(999, "doc_id=@id", Store.Args("id", (long)b["bill_id"])).FirstOrDefault();
             if (doc == null) return Fail<MemberRepaymentDetail>("单据不存在");
             var data = JObject.Parse(doc.data);
             var rep = data["repayment"].ToObject<MemberRepaymentEntity>();
@@ -286,7 +286,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 memberRepaymentDetail = data["paid"].Select(p =>
                 {
                     var retail = Store.Db.GetEntity<RetailEntity>((long)p["bill_id"]);
-                    return new MemberRepaymentDetailRow { bill_code = retail == null ? null : retail.bill_code, bill_date = retail == null ? 0 : retail.bill_date, bill_money = retail == null ? 0 : retail.real, pay_money = (decimal)p["pay"], owing_money = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + (long)p["bill_id"]).Sum(o => o.owing_money ?? 0) };
+                    return new MemberRepaymentDetailRow { bill_code = retail == null ? null : retail.bill_code, bill_date = retail == null ? 0 : retail.bill_date, bill_money = retail == null ? 0 : retail.real, pay_money = (decimal)p["pay"], owing_money = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", (long)p["bill_id"])).Sum(o => o.owing_money ?? 0) };
                 }).ToList()
             });
         }
@@ -295,9 +295,9 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object OwingLog(JObject b)
         {
             long memberId = (long)b["memberId"], start = ((DateTime)b["startTime"]).ToTimestamp(), end = ((DateTime)b["endTime"]).ToTimestamp();
-            var repayments = Store.Docs(999, "member_id=" + memberId);
+            var repayments = Store.Docs(999, "member_id=@member", Store.Args("member", memberId));
             Func<long, decimal> repaid = bill => repayments.Where(d => d.red == 0).SelectMany(d => JObject.Parse(d.data)["paid"]).Where(p => (long)p["bill_id"] == bill).Sum(p => (decimal)p["pay"]);
-            var rows = Store.Db.GetListWhere<OwingInfoEntity>("member_id=" + memberId).Select(o =>
+            var rows = Store.Db.GetListWhere<OwingInfoEntity>("member_id=@member", Store.Args("member", memberId)).Select(o =>
             {
                 var retail = Store.Db.GetEntity<RetailEntity>(o.bill_id);
                 return new JObject { ["bill_id"] = o.bill_id, ["bill_code"] = retail == null ? null : retail.bill_code, ["bill_date"] = o.owing_date ?? 0, ["bill_type"] = 666, ["owing_money"] = (o.owing_money ?? 0) + repaid(o.bill_id), ["repayment_money"] = 0m };
@@ -320,7 +320,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             string command = ((string)body["command"] ?? "").ToLower(), content = (string)body["commandConent"] ?? "";
             long org = Login().OrganizationID, now = DateTime.Now.ToTimestamp();
             // 组织资料（统一社会信用代码等，FrmSocialCreditCode）：每个组织一份，回答其 JSON，未填时回答空串
-            var orgDesc = command.EndsWith("orgdesc") ? Store.Docs(Kinds.OrgDesc, "org_id=" + org).FirstOrDefault() : null;
+            var orgDesc = command.EndsWith("orgdesc") ? Store.Docs(Kinds.OrgDesc, "org_id=@org", Store.Args("org", org)).FirstOrDefault() : null;
             if (command == "getorgdesc") return Ok(orgDesc == null ? "" : orgDesc.data);
             if (command == "createorupdateorgdesc")
             {
@@ -349,7 +349,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             {
                 var args = command.StartsWith("delete") ? null : JObject.Parse(content);
                 long id = args == null ? long.Parse(content) : Long(args[what == "company" ? "recyclingCompanyId" : "recyclingPackingId"]);
-                var doc = Store.Docs(kind, "doc_id=" + id).FirstOrDefault();
+                var doc = Store.Docs(kind, "doc_id=@id", Store.Args("id", id)).FirstOrDefault();
                 if (doc == null) return Fail<string>("档案不存在");
                 var e = JObject.Parse(doc.data);
                 if (args == null) e["is_deleted"] = 1; else e["status"] = (int)args["status"];
@@ -398,13 +398,13 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         static List<JObject> Catalog(int kind, long org)
         {
-            return Store.Docs(kind, "org_id=" + org).Select(d => JObject.Parse(d.data)).Where(x => Long(x["is_deleted"]) == 0).ToList();
+            return Store.Docs(kind, "org_id=@org", Store.Args("org", org)).Select(d => JObject.Parse(d.data)).Where(x => Long(x["is_deleted"]) == 0).ToList();
         }
 
         /// <summary>包装物库存：回收入库数量 − 交售数量</summary>
         static decimal PackingStock(long org, long packingId)
         {
-            Func<int, decimal> sum = kind => Store.Docs(kind, "org_id=" + org).SelectMany(d => JObject.Parse(d.data)["listRecyclingDetail"]).Where(d => Long(d["recycling_packing_id"]) == packingId).Sum(d => Dec(d["qty"]));
+            Func<int, decimal> sum = kind => Store.Docs(kind, "org_id=@org", Store.Args("org", org)).SelectMany(d => JObject.Parse(d.data)["listRecyclingDetail"]).Where(d => Long(d["recycling_packing_id"]) == packingId).Sum(d => Dec(d["qty"]));
             return sum(Kinds.RecyclingIn) - sum(Kinds.RecyclingOut);
         }
 
@@ -414,7 +414,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             var q = Parse((string)b["queryJson"]);
             long from = Long(q["startDate"] ?? q["from_date"] ?? q["date_start"]), to = Long(q["endDate"] ?? q["to_date"] ?? q["date_end"]);
             string key = (string)(q["keyWord"] ?? q["keywords"]);
-            return Store.Docs(kind, string.Format("org_id={0} and shop_id={1}", Long(b["org_id"]), Long(b["shop_id"])))
+            return Store.Docs(kind, "org_id=@org and shop_id=@shop", Store.Args("org", Long(b["org_id"]), "shop", Long(b["shop_id"])))
                 .Where(d => d.doc_date >= from && (to == 0 || d.doc_date <= to) && (string.IsNullOrEmpty(key) || d.data.Contains(key))).OrderByDescending(d => d.doc_date).ToList();
         }
 
@@ -437,7 +437,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             var q = JObject.Parse(d.data);
             var main = q["recyclingOut"].ToObject<RecyclingOutEntity>();
-            var company = Store.Docs(Kinds.Company, "doc_id=" + main.recycling_company_id).Select(x => JsonConvert.DeserializeObject<RecyclingCompanyEntity>(x.data)).FirstOrDefault();
+            var company = Store.Docs(Kinds.Company, "doc_id=@id", Store.Args("id", main.recycling_company_id)).Select(x => JsonConvert.DeserializeObject<RecyclingCompanyEntity>(x.data)).FirstOrDefault();
             return new RecylingOutViewModel { recycling_out_id = d.doc_id, bill_date = d.doc_date, salesman = main.salesman, explain = main.explain, recycling_company_id = main.recycling_company_id, recycling_company_name = company == null ? null : company.recycling_company_name, area_name = company == null ? null : company.detail_address, link_man_name = company == null ? null : company.link_man_name, link_man_tel = company == null ? null : company.link_man_tel, weight_amount = q["listRecyclingDetail"].Sum(x => Dec(x["weight_amount"])) };
         }
 
@@ -447,13 +447,13 @@ namespace OBTEDEX.Stubs.PosApiServer
             var q = Parse(queryJson);
             int year = (int)Long(q["recycle_year"]);
             long customer = Long(q["customer_id"]), shop = Long(q["shop_id"]);
-            string who = (bool?)q["query_all"] == true ? "1=1" : "member_id=" + customer; // 查询所有：不按客户
+            string who = (bool?)q["query_all"] == true ? "1=1" : "member_id=@customer"; // 查询所有：不按客户
             var goods = Ids((string)q["goods_ids"]);
             long from = new DateTime(year, 1, 1).ToTimestamp(), to = new DateTime(year + 1, 1, 1).ToTimestamp();
-            var recycled = Store.Docs(Kinds.Recycle, string.Format("{0} and code='{1}'", who, year)).Where(d => d.red == 0)
+            var recycled = Store.Docs(Kinds.Recycle, who + " and code=@year", Store.Args("customer", customer, "year", year.ToString())).Where(d => d.red == 0)
                 .SelectMany(d => JObject.Parse(d.data)["listDetail"].ToObject<List<so_recycle_detailEntity>>()).ToList();
-            return Store.Db.GetListWhere<RetailEntity>(string.Format("shop_id={0} and {1} and red=0 and bill_date>={2} and bill_date<{3}", shop, who, from, to))
-                .SelectMany(r => Store.Db.GetListWhere<RetailDetailEntity>("bill_id=" + r.retail_id).Select(d => new { r, d }))
+            return Store.Db.GetListWhere<RetailEntity>("shop_id=@shop and " + who + " and red=0 and bill_date>=@from and bill_date<@to", Store.Args("shop", shop, "customer", customer, "from", from, "to", to))
+                .SelectMany(r => Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@id", Store.Args("id", r.retail_id)).Select(d => new { r, d }))
                 .Where(x => goods.Count == 0 || goods.Contains(x.d.goods_id))
                 .GroupBy(x => new { x.d.goods_id, x.d.unit_id })
                 .Select(g => new RecycleEntity { goods_id = g.Key.goods_id, unit_id = g.Key.unit_id, member_id = customer, is_member = customer > 0, org_id = g.First().r.org_id, shop_id = shop, bill_id = g.First().r.retail_id, bill_code = g.First().r.bill_code, bill_date = g.Max(x => x.r.bill_date), qty = g.Sum(x => x.d.qty), recycle_qty = recycled.Where(d => d.goods_id == g.Key.goods_id && d.unit_id == g.Key.unit_id).Sum(d => d.recycle_qty) })
@@ -484,7 +484,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             var q = Parse((string)b["queryJson"]);
             long from = Long(q["from_date"]), to = Long(q["to_date"]);
             string key = (string)q["keywords"];
-            var rows = Store.Docs(Kinds.RecycleReport, string.Format("org_id={0} and shop_id={1} and doc_date>={2}", Long(q["org_id"]), Long(q["shop_id"]), from)).Where(d => to == 0 || d.doc_date < to)
+            var rows = Store.Docs(Kinds.RecycleReport, "org_id=@org and shop_id=@shop and doc_date>=@from", Store.Args("org", Long(q["org_id"]), "shop", Long(q["shop_id"]), "from", from)).Where(d => to == 0 || d.doc_date < to)
                 .Select(d => JsonConvert.DeserializeObject<RecycleReportEntity>(d.data)).GroupBy(r => r.member_id)
                 .Select(g => { decimal rq = g.Sum(r => r.recycle_qty ?? 0), sq = g.Sum(r => r.sale_qty ?? 0); var last = g.Last(); return new OBTEDEX.WindowsPOS.Model.ViewModel.RecycleReportViewModel { report_id = g.Key, org_id = last.org_id, shop_id = last.shop_id, member_id = g.Key, member_name = last.member_name, member_tel = last.member_tel, recycle_qty = rq, sale_qty = sq, recycle_rate = sq == 0 ? 0 : Math.Round(rq / sq * 100, 2) }; })
                 .Where(r => string.IsNullOrEmpty(key) || (r.member_name ?? "").Contains(key) || (r.member_tel ?? "").Contains(key)).ToList();
@@ -535,12 +535,12 @@ namespace OBTEDEX.Stubs.PosApiServer
             var template = SmsTemplates[name];
             var member = (b["memberInfo"] ?? b["memberinfo"]).ToObject<mb_member_infoEntity>();
             long shopId = (long)b["shopId"];
-            var setting = Store.Db.GetListWhere<SmsSettingEntity>("shop_id=" + shopId).FirstOrDefault();
+            var setting = Store.Db.GetListWhere<SmsSettingEntity>("shop_id=@shop", Store.Args("shop", shopId)).FirstOrDefault();
             if (template.Item2 != null && setting != null && (int)typeof(SmsSettingEntity).GetProperty(template.Item2).GetValue(setting) == 0) return Fail<bool>("门店未开启该类短信");
             if (member == null || string.IsNullOrEmpty(member.member_tel)) return Fail<bool>("会员没有手机号");
             string content = string.Format(template.Item1, new object[] { member.member_name }.Concat(template.Item3.Select(p => (object)(string)b[p])).ToArray());
             var record = new sys_sms_send_recordEntity { send_cellphone = member.member_tel, member_id = member.member_id, content = content, type_id = Long(b["smsTypeId"]), membertype = 1, is_notice = 1 };
-            return Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + shopId).FirstOrDefault(), SmsFactory.GetSendNum(content.Length, 1, false), () => { AddSmsRecord(record, shopId, record.send_id); return Ok(true); });
+            return Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", shopId)).FirstOrDefault(), SmsFactory.GetSendNum(content.Length, 1, false), () => { AddSmsRecord(record, shopId, record.send_id); return Ok(true); });
         }
 
         static object SmsImmediatelySend(JObject b)
@@ -548,7 +548,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             long shopId = (long)b["ShopId"], batch = IdWorker.Instance.CreateID();
             var list = b["smsSendRecordList"].ToObject<List<sys_sms_send_recordEntity>>();
             if (list == null || list.Count == 0) return Fail<bool>("没有短信接收人");
-            return Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + shopId).FirstOrDefault(), (int)b["messageNumber"], () =>
+            return Charge(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", shopId)).FirstOrDefault(), (int)b["messageNumber"], () =>
             {
                 list.ForEach(r => { r.type_id = 0; AddSmsRecord(r, shopId, batch); }); // 群发记录的 type_id：0 立即发送（FrmSms SendTypeEnum）
                 // 短信服务成功时 code 为 0（FrmSms 以 result.code == 0 判断发送成功并刷新余额）
@@ -577,12 +577,12 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>订单付款（仅测试经 /test/smspaid 调用）：订单标为已付，门店短信余额加上套餐条数</summary>
         public static bool MarkSmsOrderPaid(string orderNo)
         {
-            var order = Store.Db.GetListWhere<sys_sms_buy_recordEntity>(string.Format("buy_order_id='{0}' and ifnull(state,0)=0", (orderNo ?? "").Replace("'", "''"))).FirstOrDefault();
+            var order = Store.Db.GetListWhere<sys_sms_buy_recordEntity>("buy_order_id=@order and ifnull(state,0)=0", Store.Args("order", orderNo ?? "")).FirstOrDefault();
             if (order == null) return false;
             order.state = 1; order.modifiedtime = DateTime.Now.ToTimestamp();
             Store.Db.Delete<sys_sms_buy_recordEntity>(order.buy_id);
             Store.Db.AddEntity(order);
-            var account = Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + order.shop_id).FirstOrDefault()
+            var account = Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", order.shop_id)).FirstOrDefault()
                 ?? new sys_sms_accountEntity { account_id = IdWorker.Instance.CreateID(), account_name = "短信账户", org_id = order.org_id ?? 0, shop_id = order.shop_id ?? 0, account_balance = 0, used_balance = 0, cumulative_balance = 0, createdTime = order.modifiedtime };
             account.account_balance = (account.account_balance ?? 0) + (order.qty ?? 0);
             account.cumulative_balance = (account.cumulative_balance ?? 0) + (order.qty ?? 0);
@@ -609,7 +609,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static List<GetLaybyStoreIDResponse> PolicyList()
         {
             return (OrgData()["policies"] ?? new JArray()).ToObject<List<GetLaybyStoreIDResponse>>()
-                .Concat(Store.Docs(Kinds.Gmp, "code='feedback' and shop_id=" + Login().ShopID).Select(d => JsonConvert.DeserializeObject<GetLaybyStoreIDResponse>(d.data))).ToList();
+                .Concat(Store.Docs(Kinds.Gmp, "code='feedback' and shop_id=@shop", Store.Args("shop", Login().ShopID)).Select(d => JsonConvert.DeserializeObject<GetLaybyStoreIDResponse>(d.data))).ToList();
         }
 
         static object Policies(JObject b)
@@ -660,7 +660,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static List<RetailCustomerEntity> Customers(string queryJson)
         {
             string key = (string)(Parse(queryJson)["keywords"] ?? Parse(queryJson)["keyword"]);
-            return Store.Docs(Kinds.Customer, "org_id=" + Login().OrganizationID).Select(d => JsonConvert.DeserializeObject<RetailCustomerEntity>(d.data))
+            return Store.Docs(Kinds.Customer, "org_id=@org", Store.Args("org", Login().OrganizationID)).Select(d => JsonConvert.DeserializeObject<RetailCustomerEntity>(d.data))
                 .Where(c => string.IsNullOrEmpty(key) || (c.identification ?? "") == key || (c.retail_customer_name ?? "").Contains(key) || (c.retail_customer_tel ?? "").Contains(key)).ToList();
         }
 
@@ -702,8 +702,8 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object ActivityByMainBill(JObject b)
         {
             long main = (long)b["mainBillId"];
-            var executed = Store.Docs(Kinds.ActivityExecute, "partner_id=" + main).Select(d => JObject.Parse(d.data)["activity"]).ToList();
-            return Ok(new PrtActivityPrintModel { rechargeValue = executed.Sum(a => Dec(a["give_recharge"])), integralValue = executed.Sum(a => Dec(a["give_integral"])), retailGoodsDetailList = Store.Db.GetListWhere<RetailDetailEntity>("is_gift=1 and bill_id=" + main) });
+            var executed = Store.Docs(Kinds.ActivityExecute, "partner_id=@main", Store.Args("main", main)).Select(d => JObject.Parse(d.data)["activity"]).ToList();
+            return Ok(new PrtActivityPrintModel { rechargeValue = executed.Sum(a => Dec(a["give_recharge"])), integralValue = executed.Sum(a => Dec(a["give_integral"])), retailGoodsDetailList = Store.Db.GetListWhere<RetailDetailEntity>("is_gift=1 and bill_id=@main", Store.Args("main", main)) });
         }
 
         #endregion

@@ -39,15 +39,15 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "ReportRecord/TradeDataGet", TodayTradeData },
             { "RetailBack/SavaRetailBackBillCheck", SaveRetailBack },
             { "RetailBack/SaRetailBackBillGet", GetRetailBack },
-            { "RetailDetail/SoRetailDetailListGet", b => Ok<IEnumerable<RetailDetailEntity>>(Store.Db.GetListWhere<RetailDetailEntity>(Where((string)b["queryJson"], "bill_id"))) },
-            { "OwingInfo/BillOwingGet", b => Ok(Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + (long)b["BillID"]).Sum(o => o.owing_money ?? 0)) },
-            { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=" + (long)b["ShopId"]).FirstOrDefault()) },
+            { "RetailDetail/SoRetailDetailListGet", b => Ok<IEnumerable<RetailDetailEntity>>(Store.Db.GetListWhere<RetailDetailEntity>(Where((string)b["queryJson"], out var p, "bill_id"), p)) },
+            { "OwingInfo/BillOwingGet", b => Ok(Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", (long)b["BillID"])).Sum(o => o.owing_money ?? 0)) },
+            { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", (long)b["ShopId"])).FirstOrDefault()) },
             { "Goods/AddGoods", AddGoods },
             { "base_supplier/AddBaseSupplier", AddSupplier },
             { "base_supplier/StopBaseSupplier", b => SupplierStatus(b, 0) },
             { "base_supplier/StartBaseSupplier", b => SupplierStatus(b, 1) },
             { "SysSmsSendRecord/MessageTemplateList", b => Ok((Store.DataFile["message_templates"] ?? new JArray()).ToObject<List<messageTemplateEntity>>()) },
-            { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=" + (long)b["shopId"]).FirstOrDefault()) },
+            { "SysSmsSigned/SearchSignedSingle", b => Ok(Store.Db.GetListWhere<sys_sms_signedEntity>("shop_id=@shop", Store.Args("shop", (long)b["shopId"])).FirstOrDefault()) },
             { "Member/Add", AddMember },
             { "Member/MemberListGet", MemberList },
             { "mb_card/MemberCardListGet", MemberCardList },
@@ -78,21 +78,22 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>queryJson 中给出的列按等值过滤（值为数字或字符串）</summary>
-        static string Where(string queryJson, params string[] columns)
+        static string Where(string queryJson, out Dictionary<string, object> parameters, params string[] columns)
         {
             string where = "1=1";
+            parameters = new Dictionary<string, object>();
             JObject query = string.IsNullOrEmpty(queryJson) ? new JObject() : JObject.Parse(queryJson);
             foreach (string c in columns)
-                if (query[c] != null) where += string.Format(" and {0}='{1}'", c, ((string)query[c]).Replace("'", "''"));
+                if (query[c] != null) { where += string.Format(" and {0}=@{0}", c); parameters[c] = (string)query[c]; }
             return where;
         }
 
         static object Login(JObject body)
         {
             string orgCode = (string)body["orgCode"], userCode = (string)body["userCode"], passWord = (string)body["passWord"] ?? "";
-            var org = Store.Db.GetListWhere<StubOrganization>(string.Format("org_code='{0}'", (orgCode ?? "").Replace("'", "''"))).FirstOrDefault();
+            var org = Store.Db.GetListWhere<StubOrganization>("org_code=@code", Store.Args("code", orgCode ?? "")).FirstOrDefault();
             if (org == null) return Fail<LoginReturnModel>("组织不存在");
-            var user = Store.Db.GetListWhere<StubOperator>(string.Format("org_id={0} and user_code='{1}'", org.org_id, (userCode ?? "").Replace("'", "''"))).FirstOrDefault();
+            var user = Store.Db.GetListWhere<StubOperator>("org_id=@org and user_code=@code", Store.Args("org", org.org_id, "code", userCode ?? "")).FirstOrDefault();
             if (user == null || !string.Equals(user.password_md5, Md5Helper.MD5(passWord, 32), StringComparison.OrdinalIgnoreCase))
                 return Fail<LoginReturnModel>("用户名或密码错误");
             if (Store.Shop(user.shop_id) == null) return Fail<LoginReturnModel>("操作员未绑定门店");
@@ -235,9 +236,9 @@ namespace OBTEDEX.Stubs.PosApiServer
             return row == null ? Fail<SaRetailBackBillGetParam>("退货单不存在") : Ok(JsonConvert.DeserializeObject<SaRetailBackBillGetParam>(row.data));
         }
 
-        static IEnumerable<RetailBackEntity> RetailBacks(string where)
+        static IEnumerable<RetailBackEntity> RetailBacks(string where, Dictionary<string, object> parameters)
         {
-            return Store.Db.GetListWhere<StubRetailBack>(where).Select(r => JsonConvert.DeserializeObject<SaRetailBackBillGetParam>(r.data).retailBack);
+            return Store.Db.GetListWhere<StubRetailBack>(where, parameters).Select(r => JsonConvert.DeserializeObject<SaRetailBackBillGetParam>(r.data).retailBack);
         }
 
         #region 报表
@@ -245,7 +246,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static string Name(long memberId, out string tel, out string cardNo)
         {
             var member = memberId > 0 ? Store.Db.GetEntity<mb_member_infoEntity>(memberId) : null;
-            var card = memberId > 0 ? Store.Db.GetListWhere<mb_cardEntity>("member_id=" + memberId).FirstOrDefault() : null;
+            var card = memberId > 0 ? Store.Db.GetListWhere<mb_cardEntity>("member_id=@member", Store.Args("member", memberId)).FirstOrDefault() : null;
             tel = member == null ? null : member.member_tel;
             cardNo = card == null ? null : card.card_no;
             return member == null ? null : member.member_name;
@@ -255,7 +256,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             var search = body["searchModel"].ToObject<ConsumeSearchModel>();
             var page = body["pagination"].ToObject<Pagination>();
-            var list = Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date between {2} and {3}", search.org_id, search.user_shop_id, search.date_start, search.date_end <= 0 ? long.MaxValue : search.date_end))
+            var list = Store.Db.GetListWhere<mb_rechargeEntity>("recharge_org_id=@org and user_shop_id=@shop and recharge_date between @start and @end", Store.Args("org", search.org_id, "shop", search.user_shop_id, "start", search.date_start, "end", search.date_end <= 0 ? long.MaxValue : search.date_end))
                 .Where(r => search.member_id <= 0 || r.member_id == search.member_id).OrderByDescending(r => r.recharge_date)
                 .Select(r =>
                 {
@@ -270,14 +271,14 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             var search = body["searchModel"].ToObject<ConsumeSearchModel>();
             var page = body["pagination"].ToObject<Pagination>();
-            var list = Store.Db.GetListWhere<RetailEntity>(string.Format("org_id={0} and shop_id={1} and bill_date between {2} and {3}", search.org_id, search.user_shop_id, search.date_start, search.date_end <= 0 ? long.MaxValue : search.date_end))
+            var list = Store.Db.GetListWhere<RetailEntity>("org_id=@org and shop_id=@shop and bill_date between @start and @end", Store.Args("org", search.org_id, "shop", search.user_shop_id, "start", search.date_start, "end", search.date_end <= 0 ? long.MaxValue : search.date_end))
                 .Where(r => search.member_id <= 0 || r.member_id == search.member_id).OrderByDescending(r => r.bill_date)
                 .Select(r =>
                 {
                     string tel, cardNo;
                     string name = Name(r.member_id, out tel, out cardNo);
-                    var accounts = Store.Db.GetListWhere<RetailAccountEntity>("bill_id=" + r.retail_id);
-                    var owing = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + r.retail_id).Sum(o => o.owing_money ?? 0);
+                    var accounts = Store.Db.GetListWhere<RetailAccountEntity>("bill_id=@id", Store.Args("id", r.retail_id));
+                    var owing = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", r.retail_id)).Sum(o => o.owing_money ?? 0);
                     return new RetailViewModel
                     {
                         retail_id = r.retail_id, retail_code = r.bill_code, retail_date = r.bill_date, retail_salesman = r.salesman, retail_currency = r.currency,
@@ -300,13 +301,14 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             long shopId = (long)body["shopID"];
             long start = DateTime.Today.ToTimestamp(), end = DateTime.Today.AddDays(1).ToTimestamp();
-            var retails = Store.Db.GetListWhere<RetailEntity>(string.Format("shop_id={0} and bill_date>={1} and bill_date<{2}", shopId, start, end));
+            var day = Store.Args("shop", shopId, "start", start, "end", end);
+            var retails = Store.Db.GetListWhere<RetailEntity>("shop_id=@shop and bill_date>=@start and bill_date<@end", day);
             return Ok(new TradeDataViewModel
             {
-                NewMemberNum = Store.Db.GetListWhere<mb_member_infoEntity>(string.Format("user_shop_id={0} and created_time>={1} and created_time<{2}", shopId, start, end)).Count,
-                RechargeTotal = Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("user_shop_id={0} and recharge_date>={1} and recharge_date<{2}", shopId, start, end)).Sum(r => r.recharge_amount),
+                NewMemberNum = Store.Db.GetListWhere<mb_member_infoEntity>("user_shop_id=@shop and created_time>=@start and created_time<@end", day).Count,
+                RechargeTotal = Store.Db.GetListWhere<mb_rechargeEntity>("user_shop_id=@shop and recharge_date>=@start and recharge_date<@end", day).Sum(r => r.recharge_amount),
                 SaleTotal = retails.Sum(r => r.paid_in),
-                OwingTotal = Store.Db.GetListWhere<OwingInfoEntity>(string.Format("shop_id={0} and owing_date>={1} and owing_date<{2}", shopId, start, end)).Sum(o => o.owing_money ?? 0),
+                OwingTotal = Store.Db.GetListWhere<OwingInfoEntity>("shop_id=@shop and owing_date>=@start and owing_date<@end", day).Sum(o => o.owing_money ?? 0),
                 bounty_value = retails.Sum(r => r.bounty),
             });
         }

@@ -54,22 +54,24 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object MemberList(JObject b)
         {
             var q = Parse((string)b["queryJson"]);
-            string where = "org_id=" + Login().OrganizationID;
+            string where = "org_id=@org";
             string id = Q(q, "ss", "id_card", "identification"), tel = Q(q, "yy", "tel", "member_tel");
-            if (id != null) where += string.Format(" and identification='{0}'", id.Replace("'", "''"));
-            if (tel != null) where += string.Format(" and member_tel='{0}'", tel.Replace("'", "''"));
-            if (q["memberIds"] != null) where += " and member_id in (" + string.Join(",", IdList(q["memberIds"]).DefaultIfEmpty(0)) + ")";
-            return Ok(Store.Db.GetListWhere<mb_member_infoEntity>(where));
+            var p = Store.Args("org", Login().OrganizationID, "id", id, "tel", tel);
+            if (id != null) where += " and identification=@id";
+            if (tel != null) where += " and member_tel=@tel";
+            if (q["memberIds"] != null) where += " and member_id in (" + Store.In(p, "member", IdList(q["memberIds"]).DefaultIfEmpty(0)) + ")";
+            return Ok(Store.Db.GetListWhere<mb_member_infoEntity>(where, p));
         }
 
         /// <summary>会员卡列表：本组织的会员卡，按 queryJson 中的卡编号或会员编号列表过滤</summary>
         static object MemberCardList(JObject b)
         {
             var q = Parse((string)b["queryJson"]);
-            string where = "org_id=" + Login().OrganizationID;
-            if (q["cardIds"] != null) where += " and card_id in (" + string.Join(",", IdList(q["cardIds"]).DefaultIfEmpty(0)) + ")";
-            if (q["memberIds"] != null) where += " and member_id in (" + string.Join(",", IdList(q["memberIds"]).DefaultIfEmpty(0)) + ")";
-            return Ok<IEnumerable<mb_cardEntity>>(Store.Db.GetListWhere<mb_cardEntity>(where));
+            string where = "org_id=@org";
+            var p = Store.Args("org", Login().OrganizationID);
+            if (q["cardIds"] != null) where += " and card_id in (" + Store.In(p, "card", IdList(q["cardIds"]).DefaultIfEmpty(0)) + ")";
+            if (q["memberIds"] != null) where += " and member_id in (" + Store.In(p, "member", IdList(q["memberIds"]).DefaultIfEmpty(0)) + ")";
+            return Ok<IEnumerable<mb_cardEntity>>(Store.Db.GetListWhere<mb_cardEntity>(where, p));
         }
 
         /// <summary>积分兑换：积分不足则拒绝；扣会员卡积分，记兑换单、明细与会员变动，按明细扣仓库库存（先进先出），经 016 同名方法存入替身库</summary>
@@ -78,7 +80,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             decimal integral = (decimal)b["integral"];
             long memberId = (long)b["member_id"], now = DateTime.Now.ToTimestamp();
             var details = b["MbIntegralDetailEntity"].ToObject<List<mb_integral_detailEntity>>() ?? new List<mb_integral_detailEntity>();
-            var card = Store.Db.GetListWhere<mb_cardEntity>("member_id=" + memberId).FirstOrDefault();
+            var card = Store.Db.GetListWhere<mb_cardEntity>("member_id=@member", Store.Args("member", memberId)).FirstOrDefault();
             if (card == null) return Fail<ExchangeMbIntegralStatusParam>(EnumHelper.GetDescription<ReturnCode>((int)ReturnCode.memberNotFound));
             if (integral <= 0 || card.integral_value < integral) return Fail<ExchangeMbIntegralStatusParam>("会员积分不足！");
             card.integral_value -= integral;
@@ -97,7 +99,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 d.integral_id = bill.integral_id;
                 d.org_id = Login().OrganizationID;
                 decimal qty = d.exchange_qty;
-                var rows = Store.Db.GetListWhere<StockQtyEntity>(string.Format("goods_id={0} and stock_id={1}", d.goods_id, d.stock_id)).OrderBy(s => s.ex_factory_time).ToList();
+                var rows = Store.Db.GetListWhere<StockQtyEntity>("goods_id=@goods and stock_id=@stock", Store.Args("goods", d.goods_id, "stock", d.stock_id)).OrderBy(s => s.ex_factory_time).ToList();
                 if (rows.Count == 0) rows.Add(new StockQtyEntity { stock_qty_id = IdWorker.Instance.CreateID(), goods_id = d.goods_id, stock_id = d.stock_id, org_id = Login().OrganizationID, creater = Login().UserID, created_time = now });
                 foreach (var row in rows)
                 {

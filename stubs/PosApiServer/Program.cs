@@ -79,9 +79,9 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (path.Equals("test/paid", StringComparison.OrdinalIgnoreCase))
             {
                 if (!test) { ctx.Response.StatusCode = 404; return; }
-                var org = Store.Db.GetListWhere<StubOrganization>(string.Format("org_code='{0}'", ((string)body["orgCode"] ?? "").Replace("'", "''"))).FirstOrDefault();
+                var org = Store.Db.GetListWhere<StubOrganization>("org_code=@code", Store.Args("code", (string)body["orgCode"] ?? "")).FirstOrDefault();
                 if (org == null) { ctx.Response.StatusCode = 404; return; }
-                foreach (var shop in Store.Db.GetListWhere<StubShop>("org_id=" + org.org_id)) Store.PaidShops.Add(shop.shop_id);
+                foreach (var shop in Store.Db.GetListWhere<StubShop>("org_id=@org", Store.Args("org", org.org_id))) Store.PaidShops.Add(shop.shop_id);
                 Write(ctx, new { paid = true });
                 return;
             }

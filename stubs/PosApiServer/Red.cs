@@ -37,7 +37,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>会员卡按 change 调整后存回</summary>
         static void ChangeCard(long memberId, Action<mb_cardEntity> change)
         {
-            var card = memberId > 0 ? Store.Db.GetListWhere<mb_cardEntity>("member_id=" + memberId).FirstOrDefault() : null;
+            var card = memberId > 0 ? Store.Db.GetListWhere<mb_cardEntity>("member_id=@member", Store.Args("member", memberId)).FirstOrDefault() : null;
             if (card == null) return;
             change(card);
             card.modifier = Login().UserID;
@@ -55,12 +55,12 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (retail.red != 0) return Fail<int>("单据已撤销");
             return Tracked(666, r => id, () =>
             {
-                var goods = Store.Db.GetListWhere<RetailDetailEntity>("bill_id=" + id).Where(d => (Store.Db.GetEntity<GoodsEntity>(d.goods_id) ?? new GoodsEntity()).goods_is_service != 1)
+                var goods = Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@id", Store.Args("id", id)).Where(d => (Store.Db.GetEntity<GoodsEntity>(d.goods_id) ?? new GoodsEntity()).goods_is_service != 1)
                     .Select(d => new po_back_receipt_detailEntity { goods_id = d.goods_id, unit_id = d.unit_id, qty = d.qty, price = d.cost_price }).ToList();
                 var stock = (AjaxResult<bool>)Routes.Local("UpdateLocalDataBusiness", "ReceilpBackRed", goods);
                 if (stock.type != ResultType.success) return Fail<int>(stock.message);
-                var owings = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + id);
-                var log = Store.Db.GetListWhere<MemberValueChangeLogEntity>(string.Format("bill_id={0} and bill_type=666", id)).FirstOrDefault() ?? new MemberValueChangeLogEntity();
+                var owings = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", id));
+                var log = Store.Db.GetListWhere<MemberValueChangeLogEntity>("bill_id=@id and bill_type=666", Store.Args("id", id)).FirstOrDefault() ?? new MemberValueChangeLogEntity();
                 ChangeCard(retail.member_id, card =>
                 {
                     card.give_value -= log.give_value_change;
@@ -126,9 +126,9 @@ namespace OBTEDEX.Stubs.PosApiServer
             if ((bill.integral_red ?? 0) != 0) return Fail<int>("单据已撤销");
             return Tracked(777, r => id, () =>
             {
-                foreach (var d in Store.Db.GetListWhere<mb_integral_detailEntity>("integral_id=" + id))
+                foreach (var d in Store.Db.GetListWhere<mb_integral_detailEntity>("integral_id=@id", Store.Args("id", id)))
                 {
-                    var row = Store.Db.GetListWhere<StockQtyEntity>(string.Format("goods_id={0} and stock_id={1}", d.goods_id, d.stock_id)).OrderByDescending(s => s.ex_factory_time).First();
+                    var row = Store.Db.GetListWhere<StockQtyEntity>("goods_id=@goods and stock_id=@stock", Store.Args("goods", d.goods_id, "stock", d.stock_id)).OrderByDescending(s => s.ex_factory_time).First();
                     row.int_qty += d.exchange_qty;
                     row.modifier = Login().UserID;
                     row.modified_time = now;

@@ -39,9 +39,9 @@ namespace OBTEDEX.Stubs.PosApiServer
             Table["ReportRecord/ReceiptRecordExportDataGet"] = b => Ok(ExportLines(b, new[] { 101, 102 }, null));
             Table["ReportRecord/OtherStockRecordExportDataGet"] = OtherStockExport;
             Table["ReportRecord/ReceiptPayRecordExportDataGet"] = b => RecordData(Search((long)b["shopID"], (long)b["startDate"], (long)b["endDate"], "103"));
-            Table["ReportRecord/MemberRepaymentExportDataGet"] = b => Ok(Store.Docs(999, ShopRange(b)).Where(d => d.red == 0).Select(d => { var r = JObject.Parse(d.data)["repayment"].ToObject<MemberRepaymentEntity>(); string tel, card; string name = Name(d.member_id, out tel, out card); return new MemberRepaymentView { bill_code = d.code, bill_date = d.doc_date, member_name = name, member_tel = tel, card_no = card, salesman = r.salesman, repayment_money = d.amount, explain = r.explain }; }).ToList());
-            Table["ReportRecord/MbRechargeExportDataGet"] = b => Ok(Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("user_shop_id={0} and recharge_date between {1} and {2}", (long)b["shopID"], (long)b["startDate"], (long)b["endDate"])).Select(r => { string tel, card; string name = Name(r.member_id, out tel, out card); return new MbRechargeView { recharge_code = r.recharge_code, recharge_date = r.recharge_date, member_name = name, member_tel = tel, card_no = card, recharge_man = r.recharge_man, recharge_amount = r.recharge_amount, recharge_explain = r.recharge_explain }; }).ToList());
-            Table["ReportRecord/IntegralExportDataGet"] = b => Ok(Store.Db.GetListWhere<mb_integralEntity>(string.Format("user_shop_id={0} and integral_date between {1} and {2}", (long)b["shopID"], (long)b["startDate"], (long)b["endDate"])).Select(i => { var v = JObject.FromObject(i).ToObject<MbIntegralView>(); string tel, card; v.member_name = Name(i.member_id ?? 0, out tel, out card); v.member_tel = tel; v.card_no = card; return v; }).ToList());
+            Table["ReportRecord/MemberRepaymentExportDataGet"] = b => Ok(Store.Docs(999, ShopRange(b, out var p), p).Where(d => d.red == 0).Select(d => { var r = JObject.Parse(d.data)["repayment"].ToObject<MemberRepaymentEntity>(); string tel, card; string name = Name(d.member_id, out tel, out card); return new MemberRepaymentView { bill_code = d.code, bill_date = d.doc_date, member_name = name, member_tel = tel, card_no = card, salesman = r.salesman, repayment_money = d.amount, explain = r.explain }; }).ToList());
+            Table["ReportRecord/MbRechargeExportDataGet"] = b => Ok(Store.Db.GetListWhere<mb_rechargeEntity>("user_shop_id=@shop and recharge_date between @start and @end", Store.Args("shop", (long)b["shopID"], "start", (long)b["startDate"], "end", (long)b["endDate"])).Select(r => { string tel, card; string name = Name(r.member_id, out tel, out card); return new MbRechargeView { recharge_code = r.recharge_code, recharge_date = r.recharge_date, member_name = name, member_tel = tel, card_no = card, recharge_man = r.recharge_man, recharge_amount = r.recharge_amount, recharge_explain = r.recharge_explain }; }).ToList());
+            Table["ReportRecord/IntegralExportDataGet"] = b => Ok(Store.Db.GetListWhere<mb_integralEntity>("user_shop_id=@shop and integral_date between @start and @end", Store.Args("shop", (long)b["shopID"], "start", (long)b["startDate"], "end", (long)b["endDate"])).Select(i => { var v = JObject.FromObject(i).ToObject<MbIntegralView>(); string tel, card; v.member_name = Name(i.member_id ?? 0, out tel, out card); v.member_tel = tel; v.card_no = card; return v; }).ToList());
         }
 
         static JObject Parse(string json) { return string.IsNullOrWhiteSpace(json) ? new JObject() : JObject.Parse(json); }
@@ -68,9 +68,10 @@ namespace OBTEDEX.Stubs.PosApiServer
             return new JObject { ["searchModel"] = JObject.FromObject(new ConsumeSearchModel { org_id = Login().OrganizationID, user_shop_id = shopId, date_start = start, date_end = end, billTypes = billTypes }), ["pagination"] = JObject.FromObject(new Pagination()) };
         }
 
-        static string ShopRange(JObject b)
+        static string ShopRange(JObject b, out Dictionary<string, object> parameters)
         {
-            return string.Format("shop_id={0} and doc_date between {1} and {2}", (long)b["shopID"], (long)b["startDate"], (long)b["endDate"]);
+            parameters = Store.Args("shop", (long)b["shopID"], "start", (long)b["startDate"], "end", (long)b["endDate"]);
+            return "shop_id=@shop and doc_date between @start and @end";
         }
 
         #region 库存
@@ -87,10 +88,11 @@ namespace OBTEDEX.Stubs.PosApiServer
             long stockId = Ids(Q(q, "stockID", "stock_id", "storageID")).FirstOrDefault();
             int status = (int)Ids(Q(q, "status") ?? "-1").DefaultIfEmpty(-1).First();
             long end = string.IsNullOrEmpty(date) ? long.MaxValue : DateTime.Parse(date).AddDays(1).ToTimestamp();
-            var stock = Store.Db.GetListWhere<StockQtyEntity>("org_id=" + org + (stockId > 0 ? " and stock_id=" + stockId : "")).ToLookup(s => s.goods_id);
-            var later = Store.Db.GetListWhere<StubStockMove>(string.Format("org_id={0} and move_date>={1}", org, end)).ToLookup(m => m.goods_id);
+            var p = Store.Args("org", org, "stock", stockId, "end", end);
+            var stock = Store.Db.GetListWhere<StockQtyEntity>("org_id=@org" + (stockId > 0 ? " and stock_id=@stock" : ""), p).ToLookup(s => s.goods_id);
+            var later = Store.Db.GetListWhere<StubStockMove>("org_id=@org and move_date>=@end", p).ToLookup(m => m.goods_id);
             var codeList = (codes ?? "").Split(',', ';').Where(c => c.Trim() != "").Select(c => c.Trim()).ToList();
-            return Store.Db.GetListWhere<GoodsEntity>("org_id=" + org)
+            return Store.Db.GetListWhere<GoodsEntity>("org_id=@org", p)
                 .Where(g => stock.Contains(g.goods_id) && (g.is_deleted ?? 0) == 0)
                 .Where(g => string.IsNullOrEmpty(key) || (g.goods_name ?? "").Contains(key) || (g.goods_code ?? "").Contains(key) || (g.goods_pycode ?? "").Contains(key.ToUpper()) || (g.barcode ?? "") == key)
                 .Where(g => (brands.Count == 0 || brands.Contains(g.brand_id)) && (categories.Count == 0 || categories.Contains(g.goods_class_id)) && (toxicity.Count == 0 || toxicity.Contains(g.toxicity_grade_id ?? 0)))
@@ -107,7 +109,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             var brand = Store.Db.GetEntity<base_brandEntity>(s.brand_id);
             var category = Store.Db.GetEntity<sys_goods_categoryEntity>(s.goods_category_id);
             Func<long, string> unit = id => { var u = Store.Db.GetEntity<sys_unitEntity>(id); return u == null ? null : u.unit_name; };
-            var rate = Store.Db.GetListWhere<GoodsMultiUnitsEntity>(string.Format("goods_id={0} and unit_id={1}", s.goods_id, s.stockunit_id)).Select(m => m.conversion_rate ?? 1).FirstOrDefault();
+            var rate = Store.Db.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goods and unit_id=@unit", Store.Args("goods", s.goods_id, "unit", s.stockunit_id)).Select(m => m.conversion_rate ?? 1).FirstOrDefault();
             return new RptStockEntity { goods_id = s.goods_id, goods_code = s.goods_code, goods_name = s.goods_name, goods_spec = s.goods_spec, brand_name = brand == null ? null : brand.brand_name, goods_category_name = category == null ? null : category.goods_category_name, int_qty = s.int_qty, unit_name = unit(s.unit_id), stockunitname = unit(s.stockunit_id), stockunitnameqty = rate > 0 ? (s.int_qty / rate).ToString("0.##") : null, int_price = s.int_price, int_amout = s.int_amout, unit_id = s.unit_id, stockunit_id = s.stockunit_id };
         }
 
@@ -120,10 +122,10 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>销售明细行：未红冲的零售单为正，零售退货单为负；客户为会员或零售客户</summary>
         static IEnumerable<SaleLine> SaleLines(long shopId)
         {
-            foreach (var r in Store.Db.GetListWhere<RetailEntity>("red=0 and shop_id=" + shopId))
-                foreach (var d in Store.Db.GetListWhere<RetailDetailEntity>("bill_id=" + r.retail_id))
+            foreach (var r in Store.Db.GetListWhere<RetailEntity>("red=0 and shop_id=@shop", Store.Args("shop", shopId)))
+                foreach (var d in Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@id", Store.Args("id", r.retail_id)))
                     yield return Line(r.retail_id, d.retail_detail_id, r.bill_code, 666, r.bill_date, r.member_id, r.salesman, d.goods_id, d.unit_id, d.qty, d.sale_price, d.sale_amount != 0 ? d.sale_amount : d.qty * d.discount_price, d.cost_amount != 0 ? d.cost_amount : d.qty * d.cost_price, r);
-            foreach (var row in Store.Db.GetListWhere<StubRetailBack>("shop_id=" + shopId).Where(x => BackRed(x) == 0))
+            foreach (var row in Store.Db.GetListWhere<StubRetailBack>("shop_id=@shop", Store.Args("shop", shopId)).Where(x => BackRed(x) == 0))
             {
                 var back = JsonConvert.DeserializeObject<OBTEDEX.WindowsPOS.Model.ParameterModel.SaRetailBackBillGetParam>(row.data);
                 foreach (var d in back.listRetailBackDetail ?? new List<RetailBackDetailEntity>())
@@ -193,21 +195,22 @@ namespace OBTEDEX.Stubs.PosApiServer
             var search = body["searchModel"].ToObject<ConsumeSearchModel>();
             var page = body["pagination"].ToObject<Pagination>();
             long end = search.date_end <= 0 ? long.MaxValue : search.date_end;
-            string range = string.Format(" between {0} and {1}", search.date_start, end);
+            string range = " between @start and @end";
+            var p = Store.Args("org", search.org_id, "shop", search.user_shop_id, "start", search.date_start, "end", end);
             var rows = new List<ConsumeRecordDetail>();
-            foreach (var r in Store.Db.GetListWhere<RetailEntity>(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
+            foreach (var r in Store.Db.GetListWhere<RetailEntity>("org_id=@org and shop_id=@shop and bill_date" + range, p))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.retail_id, bill_code = r.bill_code, bill_date = r.bill_date, amount = r.paid_in, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售, red = r.red.ToString(), operatorID = r.salesman, explain = r.explain });
-            foreach (var row in Store.Db.GetListWhere<StubRetailBack>(string.Format("org_id={0} and shop_id={1} and bill_date{2}", search.org_id, search.user_shop_id, range)))
+            foreach (var row in Store.Db.GetListWhere<StubRetailBack>("org_id=@org and shop_id=@shop and bill_date" + range, p))
             {
                 var r = JsonConvert.DeserializeObject<OBTEDEX.WindowsPOS.Model.ParameterModel.SaRetailBackBillGetParam>(row.data).retailBack;
                 rows.Add(new ConsumeRecordDetail { bill_id = r.retail_back_id, bill_code = r.code, bill_date = r.bill_date, amount = r.real_pay, bounty = r.bounty, member_id = r.member_id, bill_type = (int)BillType.零售退货, red = BackRed(row).ToString(), operatorID = r.salesman, explain = r.explain });
             }
-            foreach (var r in Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date{2}", search.org_id, search.user_shop_id, range)))
+            foreach (var r in Store.Db.GetListWhere<mb_rechargeEntity>("recharge_org_id=@org and user_shop_id=@shop and recharge_date" + range, p))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.recharge_id, bill_code = r.recharge_code, bill_date = r.recharge_date, amount = r.recharge_amount, member_id = r.member_id, bill_type = r.recharge_red == 1 ? 998 : (int)BillType.充值, red = (r.recharge_red ?? 0).ToString(), operatorID = r.posted_man, explain = r.recharge_explain });
-            foreach (var r in Store.Db.GetListWhere<po_pay_receiptEntity>(string.Format("org_id={0} and ifnull(user_shop_id,{1})={1} and pay_date{2}", search.org_id, search.user_shop_id, range)))
+            foreach (var r in Store.Db.GetListWhere<po_pay_receiptEntity>("org_id=@org and ifnull(user_shop_id,@shop)=@shop and pay_date" + range, p))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.pay_id, bill_code = r.pay_code, bill_date = r.pay_date, amount = r.pay_actucal_pay, supplier_id = r.offer_id, bill_type = (int)BillType.RECEIPTPAY, red = (r.red ?? 0).ToString(), operatorID = r.posted_man, explain = r.pay_explain });
             foreach (int kind in new[] { 101, 102, 201, 202, 999 })
-                foreach (var d in Store.Docs(kind, string.Format("org_id={0} and shop_id={1} and doc_date{2}", search.org_id, search.user_shop_id, range)))
+                foreach (var d in Store.Docs(kind, "org_id=@org and shop_id=@shop and doc_date" + range, p))
                 {
                     var data = JObject.Parse(d.data);
                     var main = kind == 999 ? data["repayment"] : data[BillRoutes.Values.First(x => x.Kind == kind).Main];
@@ -249,7 +252,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static IEnumerable<ReportReceiptViewModel> ReceiptLines(long from, long to)
         {
             foreach (int kind in new[] { 101, 102 })
-                foreach (var d in Store.Docs(kind, string.Format("org_id={0} and shop_id={1} and red=0 and doc_date between {2} and {3}", Login().OrganizationID, Login().ShopID, from, to)))
+                foreach (var d in Store.Docs(kind, "org_id=@org and shop_id=@shop and red=0 and doc_date between @from and @to", Store.Args("org", Login().OrganizationID, "shop", Login().ShopID, "from", from, "to", to)))
                 {
                     var bill = BillRoutes.Values.First(x => x.Kind == kind);
                     var data = JObject.Parse(d.data);
@@ -296,13 +299,14 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             var s = b["searchModel"].ToObject<ConsumeSearchModel>();
             var shop = Store.Shop(s.user_shop_id);
-            string range = string.Format("shop_id={0} and bill_date between {1} and {2}", s.user_shop_id, s.date_start, s.date_end);
-            var retails = Store.Db.GetListWhere<RetailEntity>(range + " and red=0").Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
-            var accounts = retails.SelectMany(r => Store.Db.GetListWhere<RetailAccountEntity>("bill_id=" + r.retail_id)).ToList();
-            var backs = RetailBacks(range + " and retail_back_id not in (" + string.Join(",", Store.Db.GetListWhere<StubRetailBack>(range).Where(x => BackRed(x) != 0).Select(x => x.retail_back_id).DefaultIfEmpty(0)) + ")").Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
-            var recharges = Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("user_shop_id={0} and ifnull(recharge_red,0)=0 and recharge_date between {1} and {2}", s.user_shop_id, s.date_start, s.date_end)).Where(r => s.sale_man_id <= 0 || r.recharge_man == s.sale_man_id).ToList();
-            var repayments = Store.Docs(999, string.Format("shop_id={0} and red=0 and doc_date between {1} and {2}", s.user_shop_id, s.date_start, s.date_end)).Where(d => s.sale_man_id <= 0 || Long(JObject.Parse(d.data)["repayment"]["salesman"]) == s.sale_man_id).ToList();
-            decimal owing = retails.Sum(r => Store.Db.GetListWhere<OwingInfoEntity>("bill_id=" + r.retail_id).Sum(o => o.owing_money ?? 0) + Store.Docs(999, "red=0").SelectMany(d => JObject.Parse(d.data)["paid"]).Where(p => (long)p["bill_id"] == r.retail_id).Sum(p => (decimal)p["pay"]));
+            string range = "shop_id=@shop and bill_date between @start and @end";
+            var p = Store.Args("shop", s.user_shop_id, "start", s.date_start, "end", s.date_end);
+            var retails = Store.Db.GetListWhere<RetailEntity>(range + " and red=0", p).Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
+            var accounts = retails.SelectMany(r => Store.Db.GetListWhere<RetailAccountEntity>("bill_id=@id", Store.Args("id", r.retail_id))).ToList();
+            var backs = RetailBacks(range + " and retail_back_id not in (" + Store.In(p, "red", Store.Db.GetListWhere<StubRetailBack>(range, p).Where(x => BackRed(x) != 0).Select(x => x.retail_back_id).DefaultIfEmpty(0)) + ")", p).Where(r => s.sale_man_id <= 0 || r.salesman == s.sale_man_id).ToList();
+            var recharges = Store.Db.GetListWhere<mb_rechargeEntity>("user_shop_id=@shop and ifnull(recharge_red,0)=0 and recharge_date between @start and @end", p).Where(r => s.sale_man_id <= 0 || r.recharge_man == s.sale_man_id).ToList();
+            var repayments = Store.Docs(999, "shop_id=@shop and red=0 and doc_date between @start and @end", p).Where(d => s.sale_man_id <= 0 || Long(JObject.Parse(d.data)["repayment"]["salesman"]) == s.sale_man_id).ToList();
+            decimal owing = retails.Sum(r => Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", r.retail_id)).Sum(o => o.owing_money ?? 0) + Store.Docs(999, "red=0").SelectMany(d => JObject.Parse(d.data)["paid"]).Where(p => (long)p["bill_id"] == r.retail_id).Sum(p => (decimal)p["pay"]));
             return Ok(new JObject
             {
                 ["retail_num"] = retails.Count, ["retail_amount"] = retails.Sum(r => r.receivable), ["retail_real"] = retails.Sum(r => r.paid_in),
@@ -330,7 +334,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static SingleRetailViewModel SingleRetail(long billId, string keyWord)
         {
             var head = ((AjaxResult<PaginationResult<RetailViewModel>>)RetailRecordData(Search(Login().ShopID, 0, 0))).resultdata.data.FirstOrDefault(r => r.retail_id == billId);
-            var details = Store.Db.GetListWhere<RetailDetailEntity>("bill_id=" + billId).Select(d =>
+            var details = Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@id", Store.Args("id", billId)).Select(d =>
             {
                 GoodsEntity g;
                 string name = GoodsName(d.goods_id, out g);
@@ -363,14 +367,14 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(new SingleIntegralViewModel
             {
                 integralHead = new IntegralViewModel { integral_code = i.integral_code, card_no = card, member_name = name, member_tel = tel, integral_amount = i.integral_amount ?? 0, integral_man = i.integral_man ?? 0, posted_man = i.posted_man },
-                integralDetailList = Store.Db.GetListWhere<mb_integral_detailEntity>("integral_id=" + i.integral_id).Select(d => { GoodsEntity g; string gn = GoodsName(d.goods_id, out g); return new IntegralDetailViewModel { goods_name = gn, goods_spec = g == null ? null : g.goods_spec, brand_name = BrandName(g), unit_name = UnitName(d.unit_id), exchange_qty = d.exchange_qty, integral_amount = d.integral_amount, cost_price = d.cost_price, cost_amount = d.cost_price * d.exchange_qty }; }).ToList()
+                integralDetailList = Store.Db.GetListWhere<mb_integral_detailEntity>("integral_id=@id", Store.Args("id", i.integral_id)).Select(d => { GoodsEntity g; string gn = GoodsName(d.goods_id, out g); return new IntegralDetailViewModel { goods_name = gn, goods_spec = g == null ? null : g.goods_spec, brand_name = BrandName(g), unit_name = UnitName(d.unit_id), exchange_qty = d.exchange_qty, integral_amount = d.integral_amount, cost_price = d.cost_price, cost_amount = d.cost_price * d.exchange_qty }; }).ToList()
             });
         }
 
         /// <summary>采购入库/退货、其他入库/出库单详情：表头为所存表头（带供应商名、合计），明细带商品名、品牌、单位</summary>
         static object SingleBill(int kind, JObject b)
         {
-            var doc = Store.Docs(kind, "doc_id=" + (long)b["bill_id"]).FirstOrDefault();
+            var doc = Store.Docs(kind, "doc_id=@id", Store.Args("id", (long)b["bill_id"])).FirstOrDefault();
             if (doc == null) return Fail<object>("单据不存在");
             var bill = BillRoutes.Values.First(x => x.Kind == kind);
             var data = JObject.Parse(doc.data);
@@ -405,7 +409,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             var list = new List<BillOtherStockExportViewModel>();
             foreach (int kind in new[] { 201, 202 })
-                foreach (var d in Store.Docs(kind, ShopRange(b) + " and red=0"))
+                foreach (var d in Store.Docs(kind, ShopRange(b, out var p) + " and red=0", p))
                 {
                     var data = JObject.Parse(d.data);
                     var main = data["main"];

@@ -164,9 +164,25 @@ namespace OBTEDEX.Stubs.PosApiServer
             Db.AddEntity(doc);
         }
 
-        public static List<StubDoc> Docs(int kind, string where = null)
+        public static List<StubDoc> Docs(int kind, string where = null, Dictionary<string, object> parameters = null)
         {
-            return Db.GetListWhere<StubDoc>("kind=" + kind + (string.IsNullOrEmpty(where) ? "" : " and " + where));
+            parameters = parameters ?? new Dictionary<string, object>();
+            parameters["kind"] = kind;
+            return Db.GetListWhere<StubDoc>("kind=@kind" + (string.IsNullOrEmpty(where) ? "" : " and " + where), parameters);
+        }
+
+        /// <summary>查询条件中 @name 占位符的值：名、值交替（名不带@）</summary>
+        public static Dictionary<string, object> Args(params object[] namesAndValues)
+        {
+            var parameters = new Dictionary<string, object>();
+            for (int i = 0; i + 1 < namesAndValues.Length; i += 2) parameters[(string)namesAndValues[i]] = namesAndValues[i + 1];
+            return parameters;
+        }
+
+        /// <summary>IN 列表：每项一个占位符（@name0、@name1…），其值加入 parameters</summary>
+        public static string In<T>(Dictionary<string, object> parameters, string name, IEnumerable<T> values)
+        {
+            return string.Join(",", values.Select((v, i) => { parameters[name + i] = v; return "@" + name + i; }));
         }
 
         public static OrganizationEntity Organization(long orgId)
