@@ -59,7 +59,7 @@ namespace Client.Goods.Tests
             var main = Login();
             var ids = BaseData();
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsAdd"));
-            var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "吡虫啉可湿性粉剂");
+            var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "O'Neil吡虫啉可湿性粉剂");
             string code = Ui.Invoke(() => Ui.Find<Control>(frm, "txtGoodsCode").Text);
             Assert.Equal("SCJ00001", code);
             Ui.Click(Ui.Find<Control>(frm, "btnOK"));
@@ -76,14 +76,21 @@ namespace Client.Goods.Tests
             Ui.Click(Ui.Find<Control>(list, "btnSearch"));
             var grid = Ui.Find<DataGridView>(list, "dgvProductList");
             Ui.WaitFor(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells[0].Value == code, "商品列表按编号找到");
-            Assert.Equal("吡虫啉可湿性粉剂", Ui.Invoke(() => grid.Rows[0].Cells[1].Value));
+            Assert.Equal("O'Neil吡虫啉可湿性粉剂", Ui.Invoke(() => grid.Rows[0].Cells[1].Value));
+            // 关键字带单引号也按名称找到
+            Ui.Reset();
+            Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), "O'Neil");
+            Ui.Click(Ui.Find<Control>(list, "btnSearch"));
+            Idle(list);
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(code, Ui.Invoke(() => grid.Rows.Count == 1 ? grid.Rows[0].Cells[0].Value : null));
 
             main.GetType().GetMethod("OrderSale").Invoke(main, null);
             var retail = Ui.WaitForm<FrmRetail>();
             Ui.SetText(Ui.Find<Control>(retail, "txtProductKeyWords"), code);
             Ui.Click(Ui.Find<Control>(retail, "btnSearchGoods"));
             var order = Ui.Find<DataGridView>(retail, "dgvProductList");
-            Ui.WaitFor(() => order.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "吡虫啉可湿性粉剂".Equals(c.Value))), "开单中加入该商品");
+            Ui.WaitFor(() => order.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "O'Neil吡虫啉可湿性粉剂".Equals(c.Value))), "开单中加入该商品");
             Ui.CloseAll();
         }
     }

@@ -66,7 +66,7 @@ namespace Client.System.Tests
             Ui.Invoke(() =>
             {
                 Ui.Find<RadioButton>(sms, "rb_Immediately").Checked = true;
-                Ui.Find<TextBox>(sms, "txtSmsComment").Text = "春耕农资到货欢迎选购";
+                Ui.Find<TextBox>(sms, "txtSmsComment").Text = "春耕O'Neil农资到货欢迎选购";
             });
             Ui.Reset();
             Ui.Click(Ui.Find<Button>(sms, "btn_Submit"));
@@ -75,11 +75,11 @@ namespace Client.System.Tests
             Assert.Equal("发送成功", Ui.Messages[0]);
             Assert.Equal(498, Balance(sms));
 
-            // 群发记录（切到该页签后查询）
-            Ui.Invoke(() => { var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_BatchSmsRecord"]; });
+            // 群发记录（切到该页签后按带单引号的关键字查询）
+            Ui.Invoke(() => { var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_BatchSmsRecord"]; Ui.Find<Control>(sms, "txt_GroupSms_KeyWords").Text = "O'Neil"; });
             Ui.ClickSync(Ui.Find<Control>(sms, "cb_GroupSms_Search"));
             var rows = Ui.Rows(Ui.Find<DataGridView>(sms, "dgv_GroupSms_Record"));
-            Assert.Contains(rows, r => r.Values.Any(v => (v?.ToString() ?? "").Contains("春耕农资到货欢迎选购")));
+            Assert.Contains(rows, r => r.Values.Any(v => (v?.ToString() ?? "").Contains("春耕O'Neil农资到货欢迎选购")));
 
             // 点接收人列查看该批次接收人（FrmSmsSearchPeople）
             var groupGrid = Ui.Find<DataGridView>(sms, "dgv_GroupSms_Record");
