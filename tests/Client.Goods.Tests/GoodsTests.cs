@@ -58,7 +58,7 @@ namespace Client.Goods.Tests
             var main = Login();
             var ids = BaseData();
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsAdd"));
-            var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "吡虫啉可湿性粉剂");
+            var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "O'Neil吡虫啉可湿性粉剂");
             string code = Ui.Invoke(() => Ui.Find<Control>(frm, "txtGoodsCode").Text);
             Assert.Equal("SCJ00001", code);
             Ui.Click(Ui.Find<Control>(frm, "btnOK"));
@@ -76,32 +76,39 @@ namespace Client.Goods.Tests
             Ui.Click(Ui.Find<Control>(list, "btnSearch"));
             var grid = Ui.Find<DataGridView>(list, "dgvProductList");
             Ui.WaitFor(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells[0].Value == code, "商品列表按编号找到");
-            Assert.Equal("吡虫啉可湿性粉剂", Ui.Invoke(() => grid.Rows[0].Cells[1].Value));
+            Assert.Equal("O'Neil吡虫啉可湿性粉剂", Ui.Invoke(() => grid.Rows[0].Cells[1].Value));
+            // 关键字带单引号也按名称找到
+            Ui.Reset();
+            Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), "O'Neil");
+            Ui.Click(Ui.Find<Control>(list, "btnSearch"));
+            Idle(list);
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(code, Ui.Invoke(() => grid.Rows.Count == 1 ? grid.Rows[0].Cells[0].Value : null));
 
             // 修改：窗体带出品牌，改名称与瓶的零售价后两个单位仍在（本地与后台）
             Ui.Invoke(() => grid.Rows[0].Selected = true);
             Ui.Click(Ui.Find<Control>(list, "btnEdit"));
             var edit = Forms.Wait<FrmGoodsOpreation>(f => f.Text == "商品-修改");
             Assert.Equal("丰收", Ui.Invoke(() => Ui.Find<ComboBox>(edit, "cmbGoodsBrand").Text));
-            Ui.SetText(Ui.Find<Control>(edit, "txtGoodsName"), "吡虫啉粉剂");
+            Ui.SetText(Ui.Find<Control>(edit, "txtGoodsName"), "O'Neil吡虫啉粉剂");
             var units = Ui.Find<DataGridView>(edit, "dgvMulUnit");
             Ui.Invoke(() => { units.CurrentCell = units.Rows[0].Cells[4]; units.Rows[0].Cells[4].Value = 13.5m; });
             Ui.Click(Ui.Find<Control>(edit, "btnOK"));
             Ui.WaitFor(() => Ui.Toasts.Contains("修改成功！"), "修改成功");
             foreach (var edited in new[] { GoodsBusiness.Instance.SearchGoodsByKeyWords(code).Single(), WebBussiness.Instance.GoodsBusiness.ShopGoodsGet(GlobalData.LoginMessage.ShopID, saved.goods.goods_id).resultdata })
             {
-                Assert.Equal("吡虫啉粉剂", edited.goods.goods_name);
+                Assert.Equal("O'Neil吡虫啉粉剂", edited.goods.goods_name);
                 Assert.Equal(new[] { ids["瓶"], ids["箱"] }, edited.multiUnits.Where(u => u.goods_id == saved.goods.goods_id).Select(u => u.unit_id).OrderBy(x => x != ids["瓶"]));
                 Assert.Equal(13.5m, edited.shopGoodsPrice.Single(p => p.unit_id == ids["瓶"]).retail_price);
             }
-            Ui.WaitFor(() => grid.Rows.Count == 1 && "吡虫啉粉剂".Equals(grid.Rows[0].Cells[1].Value), "列表中为修改后的名称");
+            Ui.WaitFor(() => grid.Rows.Count == 1 && "O'Neil吡虫啉粉剂".Equals(grid.Rows[0].Cells[1].Value), "列表中为修改后的名称");
 
             main.GetType().GetMethod("OrderSale").Invoke(main, null);
             var retail = Ui.WaitForm<FrmRetail>();
             Ui.SetText(Ui.Find<Control>(retail, "txtProductKeyWords"), code);
             Ui.Click(Ui.Find<Control>(retail, "btnSearchGoods"));
             var order = Ui.Find<DataGridView>(retail, "dgvProductList");
-            Ui.WaitFor(() => order.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "吡虫啉粉剂".Equals(c.Value))), "开单中加入该商品");
+            Ui.WaitFor(() => order.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "O'Neil吡虫啉粉剂".Equals(c.Value))), "开单中加入该商品");
             Ui.CloseAll();
         }
     }
