@@ -259,7 +259,7 @@ namespace OBTEDEX.WindowsPOS.Client
             this.lblProtectTimeout.Font = new System.Drawing.Font("微软雅黑", 10.5F);
             this.lblProtectTimeout.Location = new System.Drawing.Point(200, 32);
             this.lblProtectTimeout.Name = "lblProtectTimeout";
-            this.lblProtectTimeout.Text = "无操作时长(秒)：";
+            this.lblProtectTimeout.Text = "无操作时长(分钟)：";
             // 
             // numProtectTimeout
             // 

@@ -72,7 +72,7 @@ namespace OBTEDEX.WindowsPOS.Client
                 IDCardModel idCard = Json.GetJsonObject<IDCardModel>();
                 cmbIDCard.SelectedIndex = Math.Max(0, Array.IndexOf(_IDCardTypes, idCard == null ? IDCardType.KR : (IDCardType)idCard.IDCardName));
                 ProtectSetModel protect = Json.GetJsonObject<ProtectSetModel>();
-                //未设置时：启用锁屏，60秒（主窗体计时器每秒计一次）
+                //未设置时：启用锁屏，60分钟
                 chkProtect.Checked = protect == null || protect.IsEnableProtect == 1;
                 numProtectTimeout.Value = protect == null || protect.ProtectTimeout < 1 ? 60 : Math.Min(numProtectTimeout.Maximum, protect.ProtectTimeout);
             }

@@ -61,8 +61,10 @@ namespace Client.System.Tests
         {
             var main = session.LoginAsAdmin();
             var timer = Ui.Field<Timer>(main, "timer");
-            Ui.Invoke(() => { GlobalData.IsEnableProtect = 1; GlobalData.ProtectTimeout = 1; timer.Interval = 100; timer.Start(); });
+            int ticks = 0; // 锁屏时长 1 分钟：计时器每次计 1 秒，第 61 次才锁屏（此处每 0.1 秒一次）
+            Ui.Invoke(() => { GlobalData.IsEnableProtect = 1; GlobalData.ProtectTimeout = 1; Ui.IdleFilter.iOperCount = 0; timer.Tick += (s, e) => ticks++; timer.Interval = 100; timer.Start(); });
             var screen = Ui.WaitForm<FrmScreen>();
+            Assert.True(ticks >= 60, "锁屏前计时 " + ticks + " 次");
             Ui.SetText(Ui.Find<Control>(screen, "txtPassword"), "888888"); // 另一操作员 sy01 的密码
             Ui.ClickSync(Ui.Find<Button>(screen, "btnUnlock"));
             Assert.Contains("密码错误，请重新输入！", Ui.Messages);
@@ -87,6 +89,7 @@ namespace Client.System.Tests
                 var main = session.LoginAsAdmin();
                 Ui.Click(Ui.Field<ToolStripMenuItem>(main, "ToolStripMenuItemSystemSetting"));
                 var f = Ui.WaitForm<FrmSystemSet>();
+                Assert.Equal("无操作时长(分钟)：", Ui.Invoke(() => Ui.Find<Label>(f, "lblProtectTimeout").Text));
                 Ui.SetText(Ui.Find<Control>(f, "txtCompanyName"), "");
                 Ui.ClickSync(Ui.Find<Button>(f, "btnSave"));
                 Assert.Contains("请输入小票抬头！", Ui.Messages);
