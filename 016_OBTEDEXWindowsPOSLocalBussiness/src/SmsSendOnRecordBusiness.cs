@@ -54,7 +54,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             string whereSql = "shop_id=" + ShopId;
             if (query != null)
             {
-                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "on_time");
+                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "createtime");
                 if (query["fromPhone"] != null && query["fromPhone"].ToString() != "")
                 {
                     whereSql += string.Format(" and send_cellphone>='{0}'", query["fromPhone"].ToString().Replace("'", "''"));

@@ -21,7 +21,7 @@ namespace Client.System.Tests
         public SmsTests(ClientSession session) { this.session = session; }
 
         /// <summary>“可用短信数量：N 条”中的条数</summary>
-        static decimal Balance(FrmSms sms) { return decimal.Parse(Ui.Invoke(() => Ui.Find<Label>(sms, "lb_BanlanceQty").Text).Replace("可用短信数量：", "").Replace(" 条", "")); }
+        static int Balance(FrmSms sms) { return int.Parse(Ui.Invoke(() => Ui.Find<Label>(sms, "lb_BanlanceQty").Text).Replace("可用短信数量：", "").Replace(" 条", "")); }
 
         [Fact]
         public void BuyPackage_PaidByTest_ThenSendToTwoChosenMembers_LowersBalanceByTwo()
@@ -113,8 +113,7 @@ namespace Client.System.Tests
             Ui.WaitFor(() => Balance(sms) == 498 - all, "余额减少 " + all);
             Ui.Invoke(() =>
             {
-                var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_OnTimeSms"];
-                Ui.Find<DateTimePicker>(sms, "dtp_Send_To").Value = GlobalData.SystemDataNow.Date.AddDays(1);
+                var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_OnTimeSms"]; // 默认日期范围（创建时间）：近一个月至今天
             });
             Ui.ClickSync(Ui.Find<Control>(sms, "cb_Search"));
             Assert.Contains(Ui.Rows(Ui.Find<DataGridView>(sms, "dgv_OnTime_Record")), r => r.Values.Any(v => (v?.ToString() ?? "").Contains("明日复合肥特价")));

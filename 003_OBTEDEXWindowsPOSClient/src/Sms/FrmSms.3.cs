@@ -422,11 +422,12 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
         {
             var result = SysSmsAccountBusiness.Instance.ReceiveSmsAccountInfoByShop(org_id, ShopId);
             // A missing result, missing data or missing balance all show a balance of 0.
-            this.smsCount = result == null ? 0 : result.resultdata == null ? 0 : result.resultdata.account_balance.HasValue ? result.resultdata.account_balance.Value : 0;
+            this.smsCount = result == null ? 0 : result.resultdata == null ? 0 : result.resultdata.account_balance.HasValue ? (int)result.resultdata.account_balance.Value : 0;
             this.lb_BanlanceQty.Text = string.Format("可用短信数量：{0} 条", smsCount);
             this.lb_SmsQty_CurrentQty.Text = smsCount.ToString();
-            // 余额以 decimal 返回（JSON 中为 500.0 这样的写法），取整数条数；原写 int.Parse(smsCount.ToString()) 对 "500.0" 抛异常，可用条数一直为 0
-            _smsCount = (int)smsCount;
+            // The decimal balance goes through its string form and int.Parse. A balance with a
+            // fractional part, such as 5.5, would throw here.
+            _smsCount = int.Parse(smsCount.ToString());
             lb_SmsQty_Used_Qty.Text = (result == null ? 0 : result.resultdata == null ? 0 : result.resultdata.used_balance.HasValue ? result.resultdata.used_balance : 0).ToString();
         }
 
@@ -493,7 +494,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
             this.smsCount = default(decimal);
             if (result != null && result.resultdata != null && result.resultdata.account_balance.HasValue)
             {
-                this.smsCount = result.resultdata.account_balance.Value;
+                this.smsCount = (int)result.resultdata.account_balance.Value;
             }
             this.lb_BanlanceQty.Text = string.Format("可用短信数量：{0} 条", smsCount);
 
