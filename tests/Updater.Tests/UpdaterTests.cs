@@ -35,6 +35,7 @@ namespace Updater.Tests
             var root = Run(broken: true);
             Assert.Equal("old", File.ReadAllText(Path.Combine(root, "app", "a.txt")));
             Assert.Equal("keep", File.ReadAllText(Path.Combine(root, "app", "b.txt")));
+            Assert.False(File.Exists(Path.Combine(root, "app", "c.txt"))); // 升级包新增、解压了一半的文件不留下
             Assert.False(Directory.Exists(Path.Combine(root, "BackUp")));
             Assert.True(File.Exists(Path.Combine(root, "app", "started.txt")));
             Directory.Delete(root, true);
@@ -51,17 +52,17 @@ namespace Updater.Tests
             File.WriteAllText(Path.Combine(app, "Client.exe"), "#!/bin/sh\necho started > \"$(dirname \"$0\")/started.txt\"\n");
             Process.Start("chmod", "+x " + Path.Combine(app, "Client.exe")).WaitForExit();
 
-            // 新版本升级包：a.txt 改变；损坏包的第二个条目数据无法解压
+            // 新版本升级包：a.txt 改变；损坏包的第二个条目（新增的 c.txt）数据无法解压
             var zip = Path.Combine(pkg, "client.zip");
             using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
             {
                 using (var w = new StreamWriter(archive.CreateEntry("a.txt").Open())) w.Write("new");
-                if (broken) using (var w = new StreamWriter(archive.CreateEntry("b.txt").Open())) w.Write(new string('x', 200));
+                if (broken) using (var w = new StreamWriter(archive.CreateEntry("c.txt").Open())) w.Write(new string('x', 200));
             }
             if (broken)
             {
                 var bytes = File.ReadAllBytes(zip);
-                int name = Encoding.ASCII.GetString(bytes).IndexOf("b.txt");
+                int name = Encoding.ASCII.GetString(bytes).IndexOf("c.txt");
                 bytes[name + 5 + BitConverter.ToUInt16(bytes, name - 2)] = 0xFF; // 压缩数据首字节：无效的块类型
                 File.WriteAllBytes(zip, bytes);
             }

@@ -202,6 +202,8 @@ namespace OBTEDEX.Updater
         #region 回滚
         private void RollBack(Exception e = null)
         {
+            //升级包新增的文件不在备份中：先清空主目录
+            FilesHelper.Instance.Clear(MainApplicationPath);
             //复制备份目录的文件到主目录文件中
             if (FilesHelper.Instance.CopyFiles(MainApplicationBackupPath, MainApplicationPath))
             {

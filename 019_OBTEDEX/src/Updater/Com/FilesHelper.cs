@@ -116,7 +116,7 @@ namespace OBTEDEX.Updater.Com
                                 continue;
                             }
                             var destFile = Path.Combine(destPath, Path.GetFileName(file));
-                            // 覆盖已存在的文件（回滚时目标文件都已存在）
+                            // 覆盖已存在的文件
                             File.Copy(file, destFile, true);
                             Logger.Instance.Info(string.Format("复制一个文件【{0}】到【{1}】", Path.GetFileName(file), destPath));
                         }
@@ -204,7 +204,7 @@ namespace OBTEDEX.Updater.Com
             {
                 if (string.IsNullOrEmpty(mainApplicationPath)) return string.Empty;
                 if (!Directory.Exists(mainApplicationPath)) return string.Empty;
-                var tmpPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(mainApplicationPath).TrimEnd(Path.DirectorySeparatorChar)), tmpPathName);//主程序目录的上级目录（原为盘符根目录）
+                var tmpPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(mainApplicationPath).TrimEnd(Path.DirectorySeparatorChar)), tmpPathName);
                 if (!Directory.Exists(tmpPath))
                     Directory.CreateDirectory(tmpPath);
                 Logger.Instance.Info(string.Format("MainApplicationName:{0}", tmpPath));
