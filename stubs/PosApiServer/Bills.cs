@@ -37,7 +37,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static Handlers()
         {
             foreach (var pair in BillRoutes) { var bill = pair.Value; string path = pair.Key; Table[path] = b => SaveBill(path, bill, b); }
-            Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () => { SaveCustomer(b["retailCustomerInfo"]); return Uploaded(Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b), b["offlineUploadInfo"]); });
+            Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () => { SaveCustomer(b["retailCustomerInfo"]); CostPrices(b["listRetailDetail"]); return Uploaded(Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b), b["offlineUploadInfo"]); });
             // 011 按单号取零售单（1 个参数），016 同名方法多一个 isOnline：在替身库上取
             Table["Retail/RetailBillDataGet"] = b => Routes.Local("RetailBusiness", "RetailBillDataGet", (long)b["SoRetailID"], true);
             Table["RetailBack/SavaRetailBackBillCheck"] = b => Tracked(667, r => IdIn(r, "retail_back_id"), () => SaveRetailBack(b));
@@ -644,6 +644,14 @@ namespace OBTEDEX.Stubs.PosApiServer
                 Store.Db.Delete<UserNameModel>(user.user_id); Store.Db.AddEntity(user);
             }
             return Ok(true);
+        }
+
+        /// <summary>零售单各行的成本价由后台按商品（该单位）的采购价定（客户端 cost_price 传的是零售价，见 FrmRetail）</summary>
+        static void CostPrices(JToken details)
+        {
+            foreach (JObject d in details as JArray ?? new JArray())
+                d["cost_price"] = Store.Db.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goods and unit_id=@unit", new Dictionary<string, object> { { "goods", Long(d["goods_id"]) }, { "unit", Long(d["unit_id"]) } })
+                    .Select(u => u.purchase_price ?? 0).FirstOrDefault();
         }
 
         /// <summary>零售客户：零售单与回收单带来的客户信息，按身份证号/姓名/电话保存一份</summary>

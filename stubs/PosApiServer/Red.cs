@@ -9,6 +9,7 @@ using Newtonsoft.Json.Linq;
 using OBTEDEX.Util.Extension;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
+using OBTEDEX.WindowsPOS.Model.RecyclingManage;
 
 namespace OBTEDEX.Stubs.PosApiServer
 {
@@ -73,6 +74,12 @@ namespace OBTEDEX.Stubs.PosApiServer
                     card.bounty_consumption_amount -= retail.bounty;
                 });
                 foreach (var o in owings) { o.owing_money = 0; Store.Db.Delete<OwingInfoEntity>(o.owing_info_id); Store.Db.AddEntity(o); }
+                // 回收率统计：冲回结算时报告的销售数量（同 FrmAccount.SetRecycleReportData：各行数量 × 单位换算率），记在原单日期
+                string tel, cardNo, name = Name(retail.member_id, out tel, out cardNo);
+                decimal sold = Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@bill", new Dictionary<string, object> { { "bill", id } }).Sum(d => d.qty * Store.Db.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goods and unit_id=@unit",
+                    new Dictionary<string, object> { { "goods", d.goods_id }, { "unit", d.unit_id } }).Select(u => u.conversion_rate ?? 0).FirstOrDefault());
+                Store.Save(new StubDoc { kind = Kinds.RecycleReport, org_id = retail.org_id, shop_id = retail.shop_id, member_id = retail.member_id, doc_date = retail.bill_date, data = JsonConvert.SerializeObject(new RecycleReportEntity
+                    { org_id = retail.org_id, shop_id = retail.shop_id, member_id = retail.member_id, member_name = name ?? "零售客户", member_tel = tel ?? "-", recycle_qty = 0, sale_qty = -sold }) });
                 retail.red = 1;
                 Store.Db.Delete<RetailEntity>(id);
                 Store.Db.AddEntity(retail);

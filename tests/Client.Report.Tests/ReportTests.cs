@@ -37,10 +37,11 @@ namespace Client.Report.Tests
             return goods;
         }
 
-        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0)
+        /// <summary>如 FrmAccount 结算：现金多付时 zase 为找零，现金账户记收下的金额</summary>
+        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0, decimal change = 0)
         {
             var login = GlobalData.LoginMessage;
-            var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100, member_id = member };
+            var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100, member_id = member, zase = change };
             var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = goods.base_unit_id, qty = qty, sale_price = price, cost_price = price / 2 } };
             var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = qty * price } };
             var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, null, null);
@@ -54,7 +55,7 @@ namespace Client.Report.Tests
         {
             var main = session.LoginAsAdmin();
             goods = Receipt(name, 10, 6m);
-            retail = Sale(goods, 3, 12.5m);
+            retail = Sale(goods, 3, 12.5m, 0, 12.5m); // 现金 50，找零 12.5
             return main;
         }
 
@@ -126,7 +127,7 @@ namespace Client.Report.Tests
             Assert.Equal(3m, line["Qty"].ToDecimal());
             Assert.Equal(37.5m, line["Amount"].ToDecimal());
             Assert.Equal("瓶", line["Unit"]);
-            Assert.Equal("37.5", Ui.Invoke(() => Ui.Find<Control>(ledger, "lblPayInBody").Text));
+            Assert.Equal("37.5|50.00|12.5", Ui.Invoke(() => string.Join("|", new[] { "lblPayInBody", "lblReceiptsMoney", "lblZaseBody" }.Select(n => Ui.Find<Control>(ledger, n).Text)))); // 应收|实收|找零
             Assert.True(Ui.Invoke(() => Ui.Find<Control>(ledger, "btnRevoke").Visible));
 
             var stats = Open<FrmGoodsSaleRecod>(main, "MenuItemGoodsSale");
@@ -243,6 +244,7 @@ namespace Client.Report.Tests
             var grid = Ui.Find<DataGridView>(customers, "gdv_memberGridView");
             var row = WaitRows(customers, "gdv_memberGridView", r => Cell(r, 10) == "详情").First(r => Cell(r, 10) == "详情");
             Assert.Equal("零售客户", Cell(row, 3));
+            Assert.Equal(Cell(row, 6).ToDecimal() * 6 / 12.5m, Cell(row, 7).ToDecimal()); // 成本按采购价 6 计（售价 12.5）
             ClickCell(grid, r => Convert.ToString(r.Cells[10].Value) == "详情", 10);
             var member = Ui.WaitForm<FrmMemberSaleDetail>();
             var bills = Ui.Find<DataGridView>(member, "dgvRetailList");
@@ -288,6 +290,7 @@ namespace Client.Report.Tests
             Assert.Equal(10m, row["SupplierQty"].ToDecimal());
             Assert.Equal(60m, row["DiscountAfterAmount"].ToDecimal());
             var grid = Ui.Find<DataGridView>(stats, "gdv_supplierGridView");
+            Assert.True(Ui.Invoke(() => grid.Visible), "供应商页显示");
             ClickCell(grid, r => (string)r.Cells["SupplierName"].Value == "啶虫脒供应商", Ui.Invoke(() => grid.Columns["SupplierReceiptOperate"].Index));
             var detail = Ui.WaitForm<FrmSupplierReceiptDetail>();
             var bill = WaitRows(detail, "dgvReceiptDetailList", r => Cell(r, 7) == "详情").Single(r => Cell(r, 7) == "详情");

@@ -170,10 +170,10 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             // Received money adds the recharge, bounty and cash labels as they were just
             // formatted, so it depends on the order of the three assignments above.
             lblReceiptsMoney.Text = (lblRechargeValueBody.Text.ToDecimal() + lblBountyMoney.Text.ToDecimal() + lblCashBody.Text.ToDecimal()).ToString("0.00");
-            // Amount due is the three paid parts plus credit. Example: member value 30, bounty 0,
-            // cash 50, owing 20 gives 100. The sum reads back the label texts set just above, so
-            // those lines must run first.
-            lblPayInBody.Text = (lblRechargeValueBody.Text.ToDecimal() + lblBountyMoney.Text.ToDecimal() + lblCashBody.Text.ToDecimal() + dataHead.owing.Value).ToString("0.##");
+            // Amount due is the three paid parts plus credit, less the change. Example: member value 30,
+            // bounty 0, cash 50, owing 20 gives 100; cash 100 with change 27.5 gives 72.5. The sum reads
+            // back the label texts set just above, so those lines must run first.
+            lblPayInBody.Text = (lblRechargeValueBody.Text.ToDecimal() + lblBountyMoney.Text.ToDecimal() + lblCashBody.Text.ToDecimal() + dataHead.owing.Value - (dataHead.retail_zase ?? 0)).ToString("0.##");
             if (dataHead.owing > 0)
             {
                 lblZaseHead.Text = "赊账：";
