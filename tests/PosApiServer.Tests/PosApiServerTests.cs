@@ -153,7 +153,7 @@ namespace PosApiServer.Tests
         long NewGoods(LoginReturnModel login, string name)
         {
             var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = 1, store_unit_id_defult = 1, status = 1 },
-                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = 1, org_id = login.OrganizationID, conversion_rate = 1, is_base_unit = 1 } }, new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>());
+                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = 1, org_id = login.OrganizationID, conversion_rate = 1, is_base_unit = 1, purchase_price = 8 } }, new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>());
             return goods.resultdata.goods.goods_id;
         }
 
