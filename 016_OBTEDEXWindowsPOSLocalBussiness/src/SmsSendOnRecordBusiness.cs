@@ -55,7 +55,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             var parameters = new Dictionary<string, object> { { "shopId", ShopId } };
             if (query != null)
             {
-                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "on_time", parameters);
+                whereSql += SmsSendRecordBusiness.Range(query, "startTime", "endTime", "createtime", parameters);
                 if (query["fromPhone"] != null && query["fromPhone"].ToString() != "")
                 {
                     whereSql += " and send_cellphone>=@fromPhone";
