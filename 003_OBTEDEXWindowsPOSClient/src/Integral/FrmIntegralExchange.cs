@@ -559,7 +559,6 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
                     dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = data.exchange_qty;
                     dgvProductList.Rows[e.RowIndex].Cells[8].Value = data.bill_tax_amount;
                     this.dgvProductList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductList_CellValueChanged);
-                    return;
                 }
             }
             CalculationTotal();
@@ -749,13 +748,13 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
                     var goodsData = _listGoodsDetail.Find(T => T.goods.goods_id == goodsID);
                     decimal costprice = 0;
                     decimal price = 0;
-                    if (goodsData.shopGoodsPrice != null && goodsData.shopGoodsPrice.Exists(T => T.unit_id == goodsData.goods.base_unit_id))
+                    if (goodsData != null && goodsData.shopGoodsPrice != null && goodsData.shopGoodsPrice.Exists(T => T.unit_id == goodsData.goods.base_unit_id))
                     {
                         var temp = goodsData.shopGoodsPrice.Find(T => T.unit_id == goodsData.goods.base_unit_id);
                         costprice = temp.retail_price.Value;
                         price = temp.member_price.Value;
                     }
-                    else
+                    else if (goodsData != null)
                     {
                         var temp = goodsData.multiUnits.Find(T => T.unit_id == goodsData.goods.base_unit_id);
                         costprice = temp.retail_price.Value;
