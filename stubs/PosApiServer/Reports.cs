@@ -185,7 +185,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         static readonly Dictionary<int, string> Partners = new Dictionary<int, string> { { 101, "supplier" }, { 102, "supplier" } };
 
         /// <summary>
-        /// 单据记录（消费、采购、其他出入库共用）：该门店时间段内的零售、零售退货、充值、会员还款、采购入库/退货、
+        /// 单据记录（消费、采购、其他出入库共用）：该门店时间段内的零售、零售退货、充值、积分兑换、会员还款、采购入库/退货、
         /// 采购付款、其他入库/出库单，按单据类型、会员、供应商、业务员、单号过滤，按日期倒序分页，合计按类型计
         /// </summary>
         static object RecordData(JObject body)
@@ -204,6 +204,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             }
             foreach (var r in Store.Db.GetListWhere<mb_rechargeEntity>(string.Format("recharge_org_id={0} and user_shop_id={1} and recharge_date{2}", search.org_id, search.user_shop_id, range)))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.recharge_id, bill_code = r.recharge_code, bill_date = r.recharge_date, amount = r.recharge_amount, member_id = r.member_id, bill_type = r.recharge_red == 1 ? 998 : (int)BillType.充值, red = (r.recharge_red ?? 0).ToString(), operatorID = r.posted_man, explain = r.recharge_explain });
+            foreach (var r in Store.Db.GetListWhere<mb_integralEntity>("integral_org_id=@org and user_shop_id=@shop and integral_date between @from and @to", new Dictionary<string, object> { { "org", search.org_id }, { "shop", search.user_shop_id }, { "from", search.date_start }, { "to", end } }))
+                rows.Add(new ConsumeRecordDetail { bill_id = r.integral_id, bill_code = r.integral_code, bill_date = r.integral_date ?? 0, amount = r.integral_amount, member_id = r.member_id ?? 0, bill_type = 777, red = (r.integral_red ?? 0).ToString(), operatorID = r.integral_man ?? 0, explain = r.integral_explain });
             foreach (var r in Store.Db.GetListWhere<po_pay_receiptEntity>(string.Format("org_id={0} and ifnull(user_shop_id,{1})={1} and pay_date{2}", search.org_id, search.user_shop_id, range)))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.pay_id, bill_code = r.pay_code, bill_date = r.pay_date, amount = r.pay_actucal_pay, supplier_id = r.offer_id, bill_type = (int)BillType.RECEIPTPAY, red = (r.red ?? 0).ToString(), operatorID = r.posted_man, explain = r.pay_explain });
             foreach (int kind in new[] { 101, 102, 201, 202, 999 })
@@ -235,6 +237,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 recharge_num = of(1).Count(), recharge_sum = of(1).Sum(r => r.amount ?? 0),
                 retail_num = of(666).Count(), retail_sum = of(666).Sum(r => r.amount ?? 0),
                 retailBack_num = of(667).Count(), retailBack_sum = of(667).Sum(r => r.amount ?? 0),
+                integral_sum = of(777).Sum(r => r.amount ?? 0),
                 receiptIn_num = of(101).Count(), receiptIn_sum = of(101).Sum(r => r.amount ?? 0),
                 receiptBack_num = of(102).Count(), receiptBack_sum = of(102).Sum(r => r.amount ?? 0),
                 receiptRepeal_num = rows.Count(r => new[] { 101, 102, 103 }.Contains(r.bill_type) && r.red == "1"),

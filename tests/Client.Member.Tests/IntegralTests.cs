@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ClientHarness;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client.Integral;
+using OBTEDEX.WindowsPOS.Client.Report;
 using OBTEDEX.WindowsPOS.Model;
 using Xunit;
 
@@ -38,9 +39,15 @@ namespace Client.Member.Tests
             Ui.Click(Ui.Find<Button>(exchange, "btnSearchGoods"));
             Ui.WaitFor(() => Ui.Find<DataGridView>(exchange, "dgvProductList").Rows.Count == 1, "加商品");
             Assert.Equal("金额：¥ 25", Ui.Invoke(() => Ui.Find<Control>(exchange, "lblCostDiscount").Text));
+            // 数量格上的“+”：数量 2，合计随之变
+            var grid = Ui.Find<DataGridView>(exchange, "dgvProductList");
+            Ui.Invoke(() => grid.CurrentCell = grid.Rows[0].Cells[7]);
+            Ui.ClickSync(Ui.Field<Control>(exchange, "_BtnAddGoods"));
+            Assert.Equal("商品数量：2 金额：¥ 50", Ui.Invoke(() => Ui.Find<Control>(exchange, "lblQtyDiscount").Text + " " + Ui.Find<Control>(exchange, "lblCostDiscount").Text));
 
             Ui.Click(Ui.Find<Button>(exchange, "btnAccount"));
             var op = Ui.WaitForm<FrmIntegralOpreation>();
+            Assert.Equal("2 50.00", Ui.Invoke(() => Ui.Find<Control>(op, "num").Text + " " + Ui.Find<Control>(op, "price").Text));
             Ui.Click(Ui.Find<Button>(op, "btnOK"));
             Ui.WaitFor(() => Ui.Messages.Contains("积分不能为空！"), "空积分被拒");
             Ui.SetText(Ui.Find<Control>(op, "txtIntegralExchang"), "501");
@@ -52,6 +59,12 @@ namespace Client.Member.Tests
 
             var card = WebBussiness.Instance.MemberBusiness.SearchMemberByMemberID(memberId).resultdata.MemeberCardInfo;
             Assert.Equal(380m, card.integral_value);
+            // 销售台账列出积分兑换单及其积分与数量
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemConsume"));
+            var ledger = Ui.WaitForm<FrmConsumeRecord>();
+            Ui.WaitFor(() => Ui.Rows(Ui.Find<DataGridView>(ledger, "dgvBillRecord")).Any(r => (string)r["clmBillType"] == "积分兑换单") && Ui.Find<Control>(ledger, "lblEraseHead").Text.StartsWith("兑换积分："), "销售台账兑换单");
+            Assert.Equal(120m, decimal.Parse(Ui.Invoke(() => Ui.Find<Control>(ledger, "lblEraseHead").Text).Substring(5)));
+            Assert.Equal(2m, Convert.ToDecimal(Ui.Rows(Ui.Find<DataGridView>(ledger, "dgvProductList")).Single()["Qty"]));
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
