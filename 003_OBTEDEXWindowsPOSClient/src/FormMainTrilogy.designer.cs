@@ -315,6 +315,7 @@ namespace OBTEDEX.WindowsPOS.Client
         #region 窗体展示滚动条相关方法
         private void vScrollBarPanelShow_Scroll(object sender, ScrollEventArgs e)
         {
+            // 按滚动条的值定位（内容起点为 0）：Mono 的 Scroll 事件 OldValue 为 -1
             if (e.OldValue == e.NewValue) return;
             var panels = panelFormShow.Controls.OfType<Panel>();
             foreach (var panel in panels)
@@ -322,13 +323,14 @@ namespace OBTEDEX.WindowsPOS.Client
                 if (panel.Dock == DockStyle.Fill) continue;
                 if (panel.Visible)
                 {
-                    panel.Location = new System.Drawing.Point(panel.Location.X, panel.Location.Y - e.NewValue + e.OldValue);
+                    panel.Location = new System.Drawing.Point(panel.Location.X, vScrollBarPanelShow.Minimum - e.NewValue);
                 }
             }
         }
 
         private void hScrollBarPanelShow_Scroll(object sender, ScrollEventArgs e)
         {
+            // 按滚动条的值定位（内容起点为 0）：Mono 的 Scroll 事件 OldValue 为 -1
             if (e.OldValue == e.NewValue) return;
             var panels = panelFormShow.Controls.OfType<Panel>();
             foreach (var panel in panels)
@@ -336,7 +338,7 @@ namespace OBTEDEX.WindowsPOS.Client
                 if (panel.Dock == DockStyle.Fill) continue;
                 if (panel.Visible)
                 {
-                    panel.Location = new System.Drawing.Point(panel.Location.X - e.NewValue + e.OldValue, panel.Location.Y);
+                    panel.Location = new System.Drawing.Point(hScrollBarPanelShow.Minimum - e.NewValue, panel.Location.Y);
                 }
             }
         }

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
@@ -11,6 +13,26 @@ namespace BaseControls.Tests
     public class BaseControlsTests
     {
         private class TestForm : BaseForm { }
+        private static readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> RealMessageBox = TXMessageBoxExtensions.ShowMessageBox;
+
+        [Fact]
+        public void DialogThatShowedAWarning_ClosedUndisposed_FinalizedAfterItsFonts()
+        {
+            // 如 FrmSocialCreditCode、锁屏：对话框弹出过提示，关闭后不释放，之后由终结器按任意顺序终结字体、对话框与消息框
+            TXMessageBoxExtensions.ShowMessageBox = RealMessageBox;
+            TestForm form = new TestForm();
+            form.Controls.Add(new TextBox { Font = new System.Drawing.Font("微软雅黑", 10.5F) });
+            Form box = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) => { Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Owner == form); if (shown != null) (box = shown).Close(); };
+            form.Shown += (s, e) => { timer.Start(); form.Warning("请输入法人姓名！"); form.Close(); };
+            form.ShowDialog();
+            timer.Dispose();
+            form.Controls[0].Font.Dispose();
+            MethodInfo dispose = typeof(Form).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null);
+            dispose.Invoke(form, new object[] { false });
+            dispose.Invoke(box, new object[] { false });
+        }
 
         [Fact]
         public void Waiting_RunsWorkOffUiThread_CrossThreadCallsAndQuestionComeBackToIt()

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClientHarness;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
@@ -37,7 +39,22 @@ namespace Client.Goods.Tests
         static FrmGoodsOpreation FillGoods(FrmGoodsOpreation frm, Dictionary<string, long> ids, string name)
         {
             Ui.SetText(Ui.Find<Control>(frm, "txtGoodsName"), name);
-            Ui.Invoke(() => Ui.Find<TXTreeComboBox>(frm, "treeCMBGoodsCategory").SelectedValue = ids["cat"].ToString());
+            // 如鼠标：展开分类下拉框，树显示在弹出层内，点其中的分类
+            var category = Ui.Find<TXTreeComboBox>(frm, "treeCMBGoodsCategory");
+            var tree = Ui.Field<TreeView>(category, "_tree");
+            Ui.Invoke(() => category.DroppedDown = true);
+            Ui.WaitFor(() => tree.Visible && tree.Parent != null && tree.Parent.Visible, "分类下拉框");
+            Ui.Invoke(() =>
+            {
+                Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+                all = ns => ns.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+                Rectangle node = all(tree.Nodes).Single(n => (string)n.Tag == ids["cat"].ToString()).Bounds;
+                Assert.True(tree.Parent.RectangleToScreen(tree.Parent.ClientRectangle).Contains(tree.RectangleToScreen(node)));
+                var args = new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.X + 5, node.Y + node.Height / 2, 0) };
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, args);
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, args);
+            });
+            Assert.Equal(ids["cat"].ToString(), Ui.Invoke(() => category.SelectedValue));
             Ui.Invoke(() => Ui.Find<ComboBox>(frm, "cmbGoodsBrand").SelectedValue = ids["brand"]);
             Ui.Invoke(() => Ui.Find<ComboBox>(frm, "cmbToxicityGrade").SelectedValue = ids["tox"]);
             Ui.SetText(Ui.Find<Control>(frm, "txtGoodsSpec"), "100g/瓶");

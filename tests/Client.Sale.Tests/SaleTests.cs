@@ -197,9 +197,21 @@ namespace Client.Sale.Tests
             long billId = ConsumeRows(0, 666).Single(r => !before.Contains(r.bill_id)).bill_id;
             Assert.Equal(6m, ServerStock(seed.code));
 
-            // 单据详情“部分退货”打开按原单退货的 FrmRetailBack：可退数量为原单数量，退 1 件
-            var detail = Ui.Invoke(() => { var f = new FrmBillDetail(billId, BillType.Retail); f.Show(); return f; });
-            Ui.Click(Ui.Find<Control>(detail, "btnPartBack"));
+            // 主窗体“销售台账”（页签铺满主窗体）选中该单，单据详情的“部分退货”打开按原单退货的 FrmRetailBack：可退数量为原单数量，退 1 件
+            Ui.Click(Ui.Field<ToolStripItem>(main, "MenuItemConsume"));
+            var ledger = Ui.WaitForm<FrmConsumeRecord>();
+            Assert.Equal(main.ClientSize.Width, Ui.Invoke(() => Ui.Find<Control>(main, "panelMain").Width));
+            var bills = Ui.Find<DataGridView>(ledger, "dgvBillRecord");
+            Ui.WaitFor(() => bills.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Tag) == billId), "台账列出该单");
+            Ui.Invoke(() =>
+            {
+                var row = bills.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Tag) == billId);
+                bills.ClearSelection();
+                row.Selected = true;
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bills, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+            });
+            Ui.WaitFor(() => Ui.Find<Control>(ledger, "btnPartBack").Visible, "部分退货按钮");
+            Ui.Click(Ui.Find<Control>(ledger, "btnPartBack"));
             var back = Ui.WaitForm<FrmRetailBack>();
             var backGrid = Ui.Find<DataGridView>(back, "dgvProductList");
             Assert.Equal("4", Ui.Invoke(() => backGrid.Rows[0].Cells["Qty"].Value + ""));

@@ -24,6 +24,8 @@ namespace OBTEDEX.WindowsPOS.BaseControls.Controls
         {
             Size = new Size(owner.Width, height);
             Items[0].Size = Size;
+            // Mono 的 ToolStripControlHost 按改大小前的项位置摆放内容（偏出弹出层，只见空白）：放回左上角
+            ((ToolStripControlHost)Items[0]).Control.Location = Point.Empty;
             Show(owner, new Point(0, owner.Height));
         }
 
