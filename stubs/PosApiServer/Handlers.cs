@@ -253,7 +253,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 if (back.retail_back_id == 0) back.retail_back_id = IdWorker.Instance.CreateID();
                 if (string.IsNullOrEmpty(back.code)) back.code = back.retail_back_id.ToString();
                 if (back.bill_date == 0) back.bill_date = DateTime.Now.ToTimestamp();
-                Store.Db.AddEntity(new StubRetailBack { retail_back_id = back.retail_back_id, org_id = back.org_id, shop_id = back.shop_id, bill_date = back.bill_date, data = JsonConvert.SerializeObject(result.resultdata) });
+                Store.Db.AddEntity(new StubRetailBack { retail_back_id = back.retail_back_id, org_id = back.org_id, shop_id = back.shop_id, bill_date = back.bill_date, posted_man = Login().UserID, data = JsonConvert.SerializeObject(result.resultdata) });
             }
             return result;
         }

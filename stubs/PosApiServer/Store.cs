@@ -56,6 +56,8 @@ namespace OBTEDEX.Stubs.PosApiServer
         public long org_id { get; set; }
         public long shop_id { get; set; }
         public long bill_date { get; set; }
+        /// <summary>记账人：保存退货单的操作员</summary>
+        public long posted_man { get; set; }
         public string data { get; set; }
     }
 

@@ -7,6 +7,7 @@ using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client;
+using OBTEDEX.WindowsPOS.Client.BaseData;
 using OBTEDEX.WindowsPOS.Client.OfflineUpload;
 using OBTEDEX.WindowsPOS.Client.Report;
 using OBTEDEX.WindowsPOS.Client.Sale;
@@ -223,14 +224,18 @@ namespace Client.Sale.Tests
             var ledger = Ui.WaitForm<FrmConsumeRecord>();
             Assert.Equal(main.ClientSize.Width, Ui.Invoke(() => Ui.Find<Control>(main, "panelMain").Width));
             var bills = Ui.Find<DataGridView>(ledger, "dgvBillRecord");
-            Ui.WaitFor(() => bills.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Tag) == billId), "台账列出该单");
-            Ui.Invoke(() =>
+            Action<long> pick = id =>
             {
-                var row = bills.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Tag) == billId);
-                bills.ClearSelection();
-                row.Selected = true;
-                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bills, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
-            });
+                Ui.WaitFor(() => bills.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Tag) == id), "台账列出该单");
+                Ui.Invoke(() =>
+                {
+                    var row = bills.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Tag) == id);
+                    bills.ClearSelection();
+                    row.Selected = true;
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bills, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+                });
+            };
+            pick(billId);
             Ui.WaitFor(() => Ui.Find<Control>(ledger, "btnPartBack").Visible, "部分退货按钮");
             Ui.Click(Ui.Find<Control>(ledger, "btnPartBack"));
             var back = Ui.WaitForm<FrmRetailBack>();
@@ -243,8 +248,14 @@ namespace Client.Sale.Tests
             Ui.Click(Ui.Find<Control>(account, "btnOK"));
             Ui.WaitFor(() => back.IsDisposed || !back.Visible, "退货完成");
             Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
-            Assert.Equal(12.5m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
+            var backRow = ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id));
+            Assert.Equal(12.5m, backRow.amount);
             Assert.Equal(7m, ServerStock(seed.code));
+            // 台账重新查询后选中退货单：详情显示记账人（保存退货单的操作员）
+            pick(backRow.bill_id);
+            string postMan = BaseDataHeper.Instance.GetUserName(GlobalData.LoginMessage.UserID);
+            Assert.NotEqual("", postMan);
+            Ui.WaitFor(() => Ui.Find<Label>(ledger, "lblPostManBody").Text == postMan, "退货单详情显示记账人");
             Ui.CloseAll();
         }
 
