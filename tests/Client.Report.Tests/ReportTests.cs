@@ -315,7 +315,8 @@ namespace Client.Report.Tests
         {
             var main = LoginAndSeed("嘧菌酯");
             var report = Open<FrmGoodsStockReport>(main, "MenuItemStock");
-            Assert.Equal(7m, WaitRows(report, "dgvGoodsStockList", r => (string)r["goods_name"] == "嘧菌酯").Single(r => (string)r["goods_name"] == "嘧菌酯")["int_qty"].ToDecimal());
+            // 表格由查询线程逐行填入：等该商品行显示库存 7（名称先于数量出现时读到的是空）
+            WaitRows(report, "dgvGoodsStockList", r => (string)r["goods_name"] == "嘧菌酯" && r["int_qty"].ToDecimal() == 7m);
             // 按所选日期回推：昨天（入库与销售之前）该商品库存为 0（等查询的等待框关闭，此前窗体不接受点击）
             Ui.WaitFor(() => Ui.Field<object>(report, "_waitingForm") == null, "等待框关闭");
             Ui.Invoke(() => Ui.Find<DateTimePicker>(report, "dtpDate").Value = DateTime.Today.AddDays(-1));
