@@ -26,9 +26,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             }
             if (ids != null && q[ids] != null)
             {
-                var list = IdList(q[ids]).ToList();
-                for (int i = 0; i < list.Count; i++) p["id" + i] = list[i];
-                where += string.Format(" and {0} in ({1})", idColumn, string.Join(",", list.Select((x, i) => "@id" + i).DefaultIfEmpty("null")));
+                string list = Store.In(p, "id", IdList(q[ids]));
+                where += string.Format(" and {0} in ({1})", idColumn, list == "" ? "null" : list);
             }
             JToken value = scope == null ? null : q[scope] ?? q[scopeKey];
             if (value != null)
