@@ -315,7 +315,7 @@ namespace Client.Report.Tests
         {
             var main = LoginAndSeed("嘧菌酯");
             var report = Open<FrmGoodsStockReport>(main, "MenuItemStock");
-            // 表格由查询线程逐行填入：等该商品行显示库存 7（名称先于数量出现时读到的是空）
+            // 表格由查询线程逐行填入：等该商品行显示库存 7（先读到的行数量可能还是 0）
             WaitRows(report, "dgvGoodsStockList", r => (string)r["goods_name"] == "嘧菌酯" && r["int_qty"].ToDecimal() == 7m);
             // 按所选日期回推：昨天（入库与销售之前）该商品库存为 0（等查询的等待框关闭，此前窗体不接受点击）
             Ui.WaitFor(() => Ui.Field<object>(report, "_waitingForm") == null, "等待框关闭");
