@@ -570,16 +570,16 @@ namespace OBTEDEX.Stubs.PosApiServer
             if (package == null) return Fail<string>("短信套餐不存在");
             if (string.IsNullOrEmpty(param.out_trade_no)) param.out_trade_no = IdWorker.Instance.CreateID().ToString();
             long now = DateTime.Now.ToTimestamp();
-            Store.Db.AddEntity(new sys_sms_buy_recordEntity { buy_id = IdWorker.Instance.CreateID(), shop_id = param.shop_id, org_id = param.org_id, package_id = package.package_id, user_id = param.user_id, qty = package.qty, price = package.price, type = 1, state = 0, buy_order_id = param.out_trade_no, buy_datetime = now, createdtime = now, creater = param.user_id });
+            Store.Db.AddEntity(new sys_sms_buy_recordEntity { buy_id = IdWorker.Instance.CreateID(), shop_id = param.shop_id, org_id = param.org_id, package_id = package.package_id, user_id = param.user_id, qty = package.qty, price = package.price, type = 1, state = 1, buy_order_id = param.out_trade_no, buy_datetime = now, createdtime = now, creater = param.user_id });
             return Ok("weixin://wxpay/bizpayurl?pr=" + param.out_trade_no);
         }
 
         /// <summary>订单付款（仅测试经 /test/smspaid 调用）：订单标为已付，门店短信余额加上套餐条数</summary>
         public static bool MarkSmsOrderPaid(string orderNo)
         {
-            var order = Store.Db.GetListWhere<sys_sms_buy_recordEntity>("buy_order_id=@order and ifnull(state,0)=0", Store.Args("order", orderNo ?? "")).FirstOrDefault();
+            var order = Store.Db.GetListWhere<sys_sms_buy_recordEntity>("buy_order_id=@order and state=1", Store.Args("order", orderNo ?? "")).FirstOrDefault();
             if (order == null) return false;
-            order.state = 1; order.modifiedtime = DateTime.Now.ToTimestamp();
+            order.state = 2; order.modifiedtime = DateTime.Now.ToTimestamp();
             Store.Db.Delete<sys_sms_buy_recordEntity>(order.buy_id);
             Store.Db.AddEntity(order);
             var account = Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", order.shop_id)).FirstOrDefault()

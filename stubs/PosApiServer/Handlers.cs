@@ -330,11 +330,11 @@ namespace OBTEDEX.Stubs.PosApiServer
             long shopId = (long)body["shopID"];
             long start = DateTime.Today.ToTimestamp(), end = DateTime.Today.AddDays(1).ToTimestamp();
             var day = Store.Args("shop", shopId, "start", start, "end", end);
-            var retails = Store.Db.GetListWhere<RetailEntity>("shop_id=@shop and bill_date>=@start and bill_date<@end", day);
+            var retails = Store.Db.GetListWhere<RetailEntity>("shop_id=@shop and bill_date>=@start and bill_date<@end and red=0", day);
             return Ok(new TradeDataViewModel
             {
                 NewMemberNum = Store.Db.GetListWhere<mb_member_infoEntity>("user_shop_id=@shop and created_time>=@start and created_time<@end", day).Count,
-                RechargeTotal = Store.Db.GetListWhere<mb_rechargeEntity>("user_shop_id=@shop and recharge_date>=@start and recharge_date<@end", day).Sum(r => r.recharge_amount),
+                RechargeTotal = Store.Db.GetListWhere<mb_rechargeEntity>("user_shop_id=@shop and recharge_date>=@start and recharge_date<@end", day).Sum(r => r.recharge_red == 1 ? -r.recharge_amount : r.recharge_amount), // 红冲单冲减充值
                 SaleTotal = retails.Sum(r => r.paid_in),
                 OwingTotal = Store.Db.GetListWhere<OwingInfoEntity>("shop_id=@shop and owing_date>=@start and owing_date<@end", day).Sum(o => o.owing_money ?? 0),
                 bounty_value = retails.Sum(r => r.bounty),

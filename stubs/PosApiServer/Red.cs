@@ -1,6 +1,6 @@
 // 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中单据撤销（红冲）的接口：
 // 011 BillBusiness.RedBill 按单据类型提交的零售单、零售退货单、积分兑换单、其他入库/出库单红冲。
-// 原单记为已红冲（再次撤销被拒），库存、会员储值/积分/欠款/奖励金按原单反向，回答 AjaxResult<int>（1 为撤销成功）。
+// 原单记为已红冲（再次撤销被拒，已有退货的零售单也被拒），库存、会员储值/积分/欠款/奖励金按原单反向，回答 AjaxResult<int>（1 为撤销成功）。
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,6 +54,9 @@ namespace OBTEDEX.Stubs.PosApiServer
             var retail = Store.Db.GetEntity<RetailEntity>(id);
             if (retail == null) return Fail<int>("单据不存在");
             if (retail.red != 0) return Fail<int>("单据已撤销");
+            // 已有（未撤销的）退货单冲着本单退货时不能撤销
+            if (Store.Db.GetListWhere<StubRetailBack>("org_id=@org", Store.Args("org", retail.org_id)).Any(x => BackRed(x) == 0 && JsonConvert.DeserializeObject<SaRetailBackBillGetParam>(x.data).retailBack.retail_bill_id == id))
+                return Fail<int>("单据已有退货，不能撤销");
             return Tracked(666, r => id, () =>
             {
                 var goods = Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@id", Store.Args("id", id)).Where(d => (Store.Db.GetEntity<GoodsEntity>(d.goods_id) ?? new GoodsEntity()).goods_is_service != 1)

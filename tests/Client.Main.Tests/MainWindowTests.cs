@@ -130,8 +130,19 @@ namespace Client.Main.Tests
             var added = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "赵农户", member_tel = "13900000009", user_shop_id = login.ShopID },
                 new mb_cardEntity { org_id = login.OrganizationID, card_no = "C20180001", user_shop_id = login.ShopID, remaining_value = 0 });
             Assert.Equal(ResultType.success, added.type);
+            // 充值 200 后撤销、再充值 300；一张 55 元的零售单撤销：撤销的都不计入
+            Func<decimal, long> recharge = amount => MemberBusiness.Instance.MemberRecharge(new mb_rechargeEntity { member_id = added.resultdata.mb_member_info.member_id, recharge_org_id = login.OrganizationID, user_shop_id = login.ShopID, recharge_amount = amount },
+                new List<mb_recharge_accountEntity> { new mb_recharge_accountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = amount } }, null).resultdata.rechargeEntity.recharge_id;
+            Assert.Equal(ResultType.success, MemberBusiness.Instance.MemberRechargeRed(recharge(200m)).type);
+            recharge(300m);
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = "植保服务", goods_code = "FW0001", goods_is_service = 1, base_unit_id = 1 },
+                new List<GoodsMultiUnitsEntity>(), new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>());
+            var sale = RetailBusiness.Instance.SaveRetailBillCheck(new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100 },
+                new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.resultdata.goods.goods_id, unit_id = 1, qty = 1, sale_price = 55, cost_price = 40 } },
+                new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = 55 } }, null, null, 0, null, null, null);
+            Assert.Equal(ResultType.success, WebBussiness.Instance.BillBusiness.RedBill(sale.resultdata.retail.retail_id, 666).type);
             Ui.ClickSync(Ui.Field<ToolStripMenuItem>(main, "toolStripMenuTodayTradeData"));
-            Ui.WaitFor(() => main.BottomStatusBarText.StartsWith("今日新增会员数：1 "), "今日交易统计");
+            Ui.WaitFor(() => main.BottomStatusBarText.StartsWith("今日新增会员数：1  销售总额：0  现金充值：300 "), "今日交易统计");
             Ui.CloseAll();
         }
 

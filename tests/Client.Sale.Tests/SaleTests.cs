@@ -256,6 +256,12 @@ namespace Client.Sale.Tests
             string postMan = BaseDataHeper.Instance.GetUserName(GlobalData.LoginMessage.UserID);
             Assert.NotEqual("", postMan);
             Ui.WaitFor(() => Ui.Find<Label>(ledger, "lblPostManBody").Text == postMan, "退货单详情显示记账人");
+            // 已有退货的原单撤销被拒，库存不变
+            pick(billId);
+            Ui.WaitFor(() => Ui.Find<Control>(ledger, "btnRevoke").Visible, "撤销按钮");
+            Ui.ClickSync(Ui.Find<Control>(ledger, "btnRevoke"));
+            Ui.WaitFor(() => Ui.Messages.Contains("撤销失败！单据已有退货，不能撤销"), "撤销被拒");
+            Assert.Equal(7m, ServerStock(seed.code));
             Ui.CloseAll();
         }
 

@@ -117,6 +117,12 @@ namespace Client.System.Tests
             });
             Ui.ClickSync(Ui.Find<Control>(sms, "cb_Search"));
             Assert.Contains(Ui.Rows(Ui.Find<DataGridView>(sms, "dgv_OnTime_Record")), r => r.Values.Any(v => (v?.ToString() ?? "").Contains("明日复合肥特价")));
+            // “短信数量”页签的购买记录：已付订单的状态（第 6 列）为“充值完成”
+            var buys = Ui.Find<DataGridView>(sms, "dgv_Buy");
+            Ui.Invoke(() => { var tabs = Ui.Find<TabControl>(sms, "tb_sms_control"); tabs.SelectedTab = tabs.TabPages["tp_SmsQty"]; });
+            Ui.ClickSync(Ui.Find<Control>(sms, "btn_SearchaBuy"));
+            Ui.WaitFor(() => Ui.Rows(buys).Count == 1, "购买记录");
+            Assert.Equal("充值完成", Ui.Invoke(() => buys.Rows[0].Cells[5].Value));
             Ui.CloseAll();
         }
     }
