@@ -37,7 +37,14 @@ namespace OBTEDEX.Stubs.PosApiServer
         static Handlers()
         {
             foreach (var pair in BillRoutes) { var bill = pair.Value; string path = pair.Key; Table[path] = b => SaveBill(path, bill, b); }
-            Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () => { SaveCustomer(b["retailCustomerInfo"]); CostPrices(b["listRetailDetail"]); return Uploaded(Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b), b["offlineUploadInfo"]); });
+            Table["Retail/SaveRetailBillCheck"] = b => Tracked(666, r => IdIn(r, "retail_id"), () =>
+            {
+                var customer = SaveCustomer(b["retailCustomerInfo"]); CostPrices(b["listRetailDetail"]);
+                var result = Uploaded(Routes.InvokeLocal(Routes.Find("Retail/SaveRetailBillCheck", b), b), b["offlineUploadInfo"]);
+                // 零售单的客户（单据详情表头显示），按零售单编号存一份
+                if (customer != null && Succeeded(result)) Store.Save(new StubDoc { doc_id = IdIn(result, "retail_id"), kind = Kinds.RetailCustomer, org_id = customer.org_id, shop_id = customer.shop_id, data = JsonConvert.SerializeObject(customer) });
+                return result;
+            });
             // 011 按单号取零售单（1 个参数），016 同名方法多一个 isOnline：在替身库上取
             Table["Retail/RetailBillDataGet"] = b => Routes.Local("RetailBusiness", "RetailBillDataGet", (long)b["SoRetailID"], true);
             Table["RetailBack/SavaRetailBackBillCheck"] = b => Tracked(667, r => IdIn(r, "retail_back_id"), () => SaveRetailBack(b));
@@ -646,23 +653,24 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(true);
         }
 
-        /// <summary>零售单各行的成本价由后台按商品（该单位）的采购价定（客户端 cost_price 传的是零售价，见 FrmRetail）</summary>
+        /// <summary>零售单各行的成本价由后台按该商品库存的成本均价（主单位，即商品库存统计的成本均价）乘该单位的换算率定（客户端 cost_price 传的是零售价，见 FrmRetail）</summary>
         static void CostPrices(JToken details)
         {
             foreach (JObject d in details as JArray ?? new JArray())
-                d["cost_price"] = Store.Db.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goods and unit_id=@unit", new Dictionary<string, object> { { "goods", Long(d["goods_id"]) }, { "unit", Long(d["unit_id"]) } })
-                    .Select(u => u.purchase_price ?? 0).FirstOrDefault();
+                d["cost_price"] = Store.Db.GetListWhere<StockQtyEntity>("goods_id=@goods", Store.Args("goods", Long(d["goods_id"]))).Select(s => s.int_price).FirstOrDefault()
+                    * Store.Db.GetListWhere<GoodsMultiUnitsEntity>("goods_id=@goods and unit_id=@unit", Store.Args("goods", Long(d["goods_id"]), "unit", Long(d["unit_id"]))).Select(u => u.conversion_rate ?? 1).FirstOrDefault();
         }
 
-        /// <summary>零售客户：零售单与回收单带来的客户信息，按身份证号/姓名/电话保存一份</summary>
-        static void SaveCustomer(JToken info)
+        /// <summary>零售客户：零售单与回收单带来的客户信息，按身份证号/姓名/电话保存一份；返回保存的客户（未填客户时为 null）</summary>
+        static RetailCustomerEntity SaveCustomer(JToken info)
         {
             var c = info == null || info.Type == JTokenType.Null ? null : info.ToObject<RetailCustomerEntity>();
-            if (c == null || string.IsNullOrEmpty(c.retail_customer_name) && string.IsNullOrEmpty(c.identification)) return;
+            if (c == null || string.IsNullOrEmpty(c.retail_customer_name) && string.IsNullOrEmpty(c.identification)) return null;
             var old = Customers(null).FirstOrDefault(x => x.retail_customer_id == c.retail_customer_id || !string.IsNullOrEmpty(c.identification) && x.identification == c.identification);
             if (c.retail_customer_id == 0) c.retail_customer_id = old != null ? old.retail_customer_id : IdWorker.Instance.CreateID();
             c.org_id = Login().OrganizationID; c.shop_id = Login().ShopID;
             Store.Save(new StubDoc { doc_id = c.retail_customer_id, kind = Kinds.Customer, org_id = c.org_id, shop_id = c.shop_id, code = c.identification, data = JsonConvert.SerializeObject(c) });
+            return c;
         }
 
         static List<RetailCustomerEntity> Customers(string queryJson)

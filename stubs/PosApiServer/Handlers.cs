@@ -125,10 +125,12 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(true);
         }
 
-        /// <summary>新增商品：后台把新商品记为启用、未删除（客户端不传这两项），再经 016 同名方法保存</summary>
+        /// <summary>新增商品：后台把新商品记为启用、未删除（客户端不传这两项），商品、单位与价格记为登录的组织（客户端不传），再经 016 同名方法保存</summary>
         static object AddGoods(JObject body)
         {
             var goods = body["goods"] as JObject;
+            foreach (var row in new JToken[] { goods }.Concat(body["multiUnits"] ?? new JArray()).Concat(body["shopGoodsPrice"] ?? new JArray()).OfType<JObject>())
+                row["org_id"] = Login().OrganizationID;
             if (goods != null && (goods["status"] == null || goods["status"].Type == JTokenType.Null)) goods["status"] = 1;
             if (goods != null && (goods["is_deleted"] == null || goods["is_deleted"].Type == JTokenType.Null)) goods["is_deleted"] = 0;
             // 商品导入不传图片与药品信息（null），后台按空列表保存并返回
@@ -307,12 +309,15 @@ namespace OBTEDEX.Stubs.PosApiServer
                     string name = Name(r.member_id, out tel, out cardNo);
                     var accounts = Store.Db.GetListWhere<RetailAccountEntity>("bill_id=@id", Store.Args("id", r.retail_id));
                     var owing = Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", r.retail_id)).Sum(o => o.owing_money ?? 0);
+                    // 结算时录入的零售客户（散客单）
+                    var customer = Store.Docs(Kinds.RetailCustomer, "doc_id=@id", Store.Args("id", r.retail_id)).Select(d => JsonConvert.DeserializeObject<RetailCustomerEntity>(d.data)).FirstOrDefault() ?? new RetailCustomerEntity();
                     return new RetailViewModel
                     {
                         retail_id = r.retail_id, retail_code = r.bill_code, retail_date = r.bill_date, retail_salesman = r.salesman, retail_currency = r.currency,
                         retail_receivable = r.receivable, retail_cash = accounts.Where(a => a.pay_method != 1).Sum(a => a.pay_amount), retail_memberValue = accounts.Where(a => a.pay_method == 1).Sum(a => a.pay_amount),
                         retail_erase = r.erase, retail_zase = r.zase, retail_real = r.real, state_id = r.state_id, member_id = r.member_id, member_name = name, member_tel = tel, card_no = cardNo,
-                        retail_discount = r.discount, retail_org_id = r.org_id, posted_man = r.creater, red = r.red, owing = owing, comment = r.explain, bounty = r.bounty
+                        retail_discount = r.discount, retail_org_id = r.org_id, posted_man = r.creater, red = r.red, owing = owing, comment = r.explain, bounty = r.bounty,
+                        retail_customer_name = customer.retail_customer_name, retail_customer_tel = customer.retail_customer_tel
                     };
                 }).ToList();
             return Ok(Paged(list, page));

@@ -188,7 +188,7 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         /// <summary>
         /// 单据记录（消费、采购、其他出入库共用）：该门店时间段内的零售、零售退货、充值、积分兑换、会员还款、采购入库/退货、
-        /// 采购付款、其他入库/出库单，按单据类型、会员、供应商、业务员、单号过滤，按日期倒序分页，合计按类型计
+        /// 采购付款（供应商收款的金额为负）、其他入库/出库单，按单据类型、会员、供应商、业务员、单号过滤，按日期倒序分页，合计按类型计
         /// </summary>
         static object RecordData(JObject body)
         {
@@ -210,7 +210,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             foreach (var r in Store.Db.GetListWhere<mb_integralEntity>("integral_org_id=@org and user_shop_id=@shop and integral_date" + range, p))
                 rows.Add(new ConsumeRecordDetail { bill_id = r.integral_id, bill_code = r.integral_code, bill_date = r.integral_date ?? 0, amount = r.integral_amount, member_id = r.member_id ?? 0, bill_type = 777, red = (r.integral_red ?? 0).ToString(), operatorID = r.integral_man ?? 0, explain = r.integral_explain });
             foreach (var r in Store.Db.GetListWhere<po_pay_receiptEntity>("org_id=@org and ifnull(user_shop_id,@shop)=@shop and pay_date" + range, p))
-                rows.Add(new ConsumeRecordDetail { bill_id = r.pay_id, bill_code = r.pay_code, bill_date = r.pay_date, amount = r.pay_actucal_pay, supplier_id = r.offer_id, bill_type = (int)BillType.RECEIPTPAY, red = (r.red ?? 0).ToString(), operatorID = r.posted_man, explain = r.pay_explain });
+                rows.Add(new ConsumeRecordDetail { bill_id = r.pay_id, bill_code = r.pay_code, bill_date = r.pay_date, amount = r.pay_summary == "收款" ? -r.pay_actucal_pay : r.pay_actucal_pay, supplier_id = r.offer_id, bill_type = (int)BillType.RECEIPTPAY, red = (r.red ?? 0).ToString(), operatorID = r.posted_man, explain = r.pay_explain });
             foreach (int kind in new[] { 101, 102, 201, 202, 999 })
                 foreach (var d in Store.Docs(kind, "org_id=@org and shop_id=@shop and doc_date" + range, p))
                 {
@@ -358,7 +358,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             var json = JArray.FromObject(accounts);
             head.memberValue_pay = json.Where(a => Long(a["pay_method"]) == 1).Sum(a => Dec(a["pay_amount"]));
             head.cash_pay = json.Where(a => Long(a["pay_method"]) != 1).Sum(a => Dec(a["pay_amount"]));
-            return Ok(new SingleRetailBackViewModel { retailBackHead = head, retailBackDetailList = (p.listRetailBackDetail ?? new List<RetailBackDetailEntity>()).Select(d => { GoodsEntity g; string name = GoodsName(d.goods_id, out g); return new RetailBackDetailViewModel { goods_code = g == null ? null : g.goods_code, goods_name = name, goods_spec = g == null ? null : g.goods_spec, brand_name = BrandName(g), unit_name = UnitName(d.unit_id), back_qty = d.back_qty, back_price = d.back_price, discount_rate = d.discount_rate, discount_price = d.discount_price, back_amount = d.back_amount }; }).ToList() });
+            return Ok(new SingleRetailBackViewModel { retailBackHead = head, retailBackAccountList = new RetailBackAccountViewModel { pay_amount = accounts.Sum(a => a.pay_amount) }, retailBackDetailList = (p.listRetailBackDetail ?? new List<RetailBackDetailEntity>()).Select(d => { GoodsEntity g; string name = GoodsName(d.goods_id, out g); return new RetailBackDetailViewModel { goods_code = g == null ? null : g.goods_code, goods_name = name, goods_spec = g == null ? null : g.goods_spec, brand_name = BrandName(g), unit_name = UnitName(d.unit_id), back_qty = d.back_qty, back_price = d.back_price, discount_rate = d.discount_rate, discount_price = d.discount_price, back_amount = d.back_amount }; }).ToList() });
         }
 
         static object SingleIntegral(JObject b)

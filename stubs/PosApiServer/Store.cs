@@ -97,7 +97,7 @@ namespace OBTEDEX.Stubs.PosApiServer
     /// <summary>StubDoc 中非单据的档案类型</summary>
     public static class Kinds
     {
-        public const int Packing = -1, Company = -2, RecycleReport = -3, SmsOrder = -4, Recycle = -5, RecyclingIn = -6, RecyclingOut = -7, Gmp = -8, Employee = -9, ActivityExecute = -10, Customer = -11, OrgDesc = -12;
+        public const int Packing = -1, Company = -2, RecycleReport = -3, SmsOrder = -4, Recycle = -5, RecyclingIn = -6, RecyclingOut = -7, Gmp = -8, Employee = -9, ActivityExecute = -10, Customer = -11, OrgDesc = -12, RetailCustomer = -13;
     }
 
     public static class Store

@@ -25,7 +25,7 @@ namespace Client.Report.Tests
             var login = GlobalData.LoginMessage;
             long unit = UnitBusiness.Instance.SaveUnit(new sys_unitEntity { org_id = login.OrganizationID, unit_name = "瓶", status = 1, is_deleted = 0 }).resultdata.unit.unit_id;
             var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = unit, toxicity_grade_id = 0 },
-                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unit, conversion_rate = 1, is_base_unit = 1, purchase_price = price, retail_price = 2 * price } },
+                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unit, conversion_rate = 1, is_base_unit = 1, retail_price = 2 * price } },
                 new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).resultdata.goods;
             var supplier = SupplierBusiness.Instance.AddBaseSupplier(new base_supplierEntity { org_id = login.OrganizationID, supplier_name = name + "供应商" }, new base_supplier_linkmanEntity { linkman_name = "王" }).resultdata.BaseSupplier;
             var main = new po_in_receiptEntity { in_id = OBTEDEX.Util.IdWorker.Instance.CreateID(), in_date = GlobalData.SystemDataNow.ToTimestamp(), in_org_id = login.OrganizationID, in_offer_id = supplier.supplier_id,
@@ -37,14 +37,15 @@ namespace Client.Report.Tests
             return goods;
         }
 
-        /// <summary>如 FrmAccount 结算：现金多付时 zase 为找零，现金账户记收下的金额</summary>
+        /// <summary>如 FrmAccount 结算：现金多付时 zase 为找零，现金账户记收下的金额；非会员单带结算时录入的客户</summary>
         static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0, decimal change = 0)
         {
             var login = GlobalData.LoginMessage;
             var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100, member_id = member, zase = change };
             var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = goods.base_unit_id, qty = qty, sale_price = price, cost_price = price / 2 } };
             var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = qty * price } };
-            var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, null, null);
+            var customer = member == 0 ? new RetailCustomerEntity { retail_customer_name = "钱散客", retail_customer_tel = "13900000009" } : null;
+            var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, customer, null);
             Assert.True(sale.type == ResultType.success, sale.message);
             return sale.resultdata.retail;
         }
@@ -128,6 +129,7 @@ namespace Client.Report.Tests
             Assert.Equal(37.5m, line["Amount"].ToDecimal());
             Assert.Equal("瓶", line["Unit"]);
             Assert.Equal("37.5|50.00|12.5", Ui.Invoke(() => string.Join("|", new[] { "lblPayInBody", "lblReceiptsMoney", "lblZaseBody" }.Select(n => Ui.Find<Control>(ledger, n).Text)))); // 应收|实收|找零
+            Assert.Equal("钱散客|13900000009", Ui.Invoke(() => Ui.Find<Control>(ledger, "lblMemberNameBody").Text + "|" + Ui.Find<Control>(ledger, "lblMemberTelBody").Text)); // 客户|手机号
             Assert.True(Ui.Invoke(() => Ui.Find<Control>(ledger, "btnRevoke").Visible));
 
             var stats = Open<FrmGoodsSaleRecod>(main, "MenuItemGoodsSale");
@@ -150,6 +152,14 @@ namespace Client.Report.Tests
             var line = WaitRows(record, "dgvReceiptDetail", r => (string)r["GoodsName"] == "草甘膦").Single(r => (string)r["GoodsName"] == "草甘膦");
             Assert.Equal(10m, line["Qty"].ToDecimal());
             Assert.Equal("瓶", line["UnitName"]);
+            // 向该供应商收款 4（如供应商管理“收款”）：台账中记为采购收款
+            var login = GlobalData.LoginMessage;
+            long supplierId = Ui.Invoke(() => Ui.Find<DataGridView>(record, "dgvBillRecord").Rows.Cast<DataGridViewRow>().Select(r => (ConsumeRecordDetail)r.Tag).First(r => r.supplier_name == "草甘膦供应商").supplier_id);
+            Assert.Equal(ResultType.success, ReceiptPayBusiness.Instance.SaveRecepitPayBillCheck(new po_pay_receiptEntity { org_id = login.OrganizationID, offer_id = supplierId, pay_summary = "收款", pay_actucal_pay = 4, user_shop_id = login.ShopID },
+                new po_pay_receipt_accountEntity { account_id = login.cash_id, org_id = login.OrganizationID, pay_amount = 4 }, -4, null).type);
+            Ui.ClickSync(Ui.Find<Button>(record, "btnSearch"));
+            Func<Dictionary<string, object>, bool> isCollect = r => (string)r["SupplierName"] == "草甘膦供应商" && (string)r["BillTypeName"] == "采购收款";
+            Assert.Equal(4m, WaitRows(record, "dgvBillRecord", isCollect).Single(isCollect)["BillAmount"].ToDecimal());
 
             var stats = Open<FrmGoodsReceiptRecod>(main, "MenuItemGoodsReceipt");
             var row = WaitRows(stats, "dgvProductList", r => (string)r["GoodsName"] == "草甘膦").Single(r => (string)r["GoodsName"] == "草甘膦");
@@ -244,7 +254,7 @@ namespace Client.Report.Tests
             var grid = Ui.Find<DataGridView>(customers, "gdv_memberGridView");
             var row = WaitRows(customers, "gdv_memberGridView", r => Cell(r, 10) == "详情").First(r => Cell(r, 10) == "详情");
             Assert.Equal("零售客户", Cell(row, 3));
-            Assert.Equal(Cell(row, 6).ToDecimal() * 6 / 12.5m, Cell(row, 7).ToDecimal()); // 成本按采购价 6 计（售价 12.5）
+            Assert.Equal(Cell(row, 6).ToDecimal() * 6 / 12.5m, Cell(row, 7).ToDecimal()); // 成本按入库的成本价 6 计（售价 12.5；商品未填采购价）
             ClickCell(grid, r => Convert.ToString(r.Cells[10].Value) == "详情", 10);
             var member = Ui.WaitForm<FrmMemberSaleDetail>();
             var bills = Ui.Find<DataGridView>(member, "dgvRetailList");

@@ -26,14 +26,14 @@ namespace Client.Sale.Tests
         readonly ClientSession s;
         public SaleTests(ClientSession s) { this.s = s; }
 
-        /// <summary>经 001 门面建商品（单位、零售价 12.5、会员价 10）、其他入库 10 件（stockIn 时）、会员（储值 100）</summary>
+        /// <summary>经 001 门面建商品（单位、零售价 12.5、会员价 10；如商品新增窗体，商品与单位不带组织）、其他入库 10 件（stockIn 时）、会员（储值 100）</summary>
         static (long goodsId, long memberId, string code, string tel) Seed(bool stockIn = true)
         {
             var login = GlobalData.LoginMessage;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             long unitId = UnitBusiness.Instance.SaveUnit(new sys_unitEntity { unit_name = "瓶" + tag, org_id = login.OrganizationID, status = 1, is_deleted = 0 }).resultdata.unit.unit_id;
-            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = "吡虫啉" + tag, goods_code = "BCL" + tag, base_unit_id = unitId, goods_restrictive = 0 },
-                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unitId, is_base_unit = 1, conversion_rate = 1, retail_price = 12.5m, member_price = 10m, org_id = login.OrganizationID } },
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { goods_name = "吡虫啉" + tag, goods_code = "BCL" + tag, base_unit_id = unitId, goods_restrictive = 0 },
+                new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unitId, is_base_unit = 1, conversion_rate = 1, retail_price = 12.5m, member_price = 10m } },
                 new List<ShopGoodsPriceEntity> { new ShopGoodsPriceEntity { shop_id = login.ShopID, unit_id = unitId, retail_price = 12.5m, member_price = 10m, org_id = login.OrganizationID } },
                 new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>());
             long goodsId = goods.resultdata.goods.goods_id;
@@ -256,6 +256,7 @@ namespace Client.Sale.Tests
             string postMan = BaseDataHeper.Instance.GetUserName(GlobalData.LoginMessage.UserID);
             Assert.NotEqual("", postMan);
             Ui.WaitFor(() => Ui.Find<Label>(ledger, "lblPostManBody").Text == postMan, "退货单详情显示记账人");
+            Assert.Equal("12.5", Ui.Invoke(() => Ui.Find<Control>(ledger, "labqkdkm").Text)); // 实退
             Ui.CloseAll();
         }
 

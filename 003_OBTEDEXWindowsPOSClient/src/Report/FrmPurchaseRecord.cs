@@ -98,9 +98,10 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             foreach (var record in data.consumeRecordDetailList)
             {
                 string typeName;
+                // 付款单金额为负的是供应商收款
                 int index = dgvBillRecord.Rows.Add(record.bill_date.ToDateTimeFromTimeStamp().ToString("yyyy-MM-dd HH:mm:ss"), record.bill_code,
-                    _dicBill.TryGetValue(record.bill_type, out typeName) ? typeName : record.bill_type.ToString(), record.supplier_name,
-                    (record.amount ?? 0).ToString("0.00"), IsRed(record) ? "已撤销" : string.Empty);
+                    record.bill_type == (int)BillType.RECEIPTPAY && record.amount < 0 ? "采购收款" : _dicBill.TryGetValue(record.bill_type, out typeName) ? typeName : record.bill_type.ToString(), record.supplier_name,
+                    Math.Abs(record.amount ?? 0).ToString("0.00"), IsRed(record) ? "已撤销" : string.Empty);
                 dgvBillRecord.Rows[index].Tag = record;
             }
             var total = data.consumeRecordTotal ?? new ConsumeRecordTotal();
