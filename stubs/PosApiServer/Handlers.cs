@@ -43,6 +43,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "OwingInfo/BillOwingGet", b => Ok(Store.Db.GetListWhere<OwingInfoEntity>("bill_id=@id", Store.Args("id", (long)b["BillID"])).Sum(o => o.owing_money ?? 0)) },
             { "SysSmsAccount/ReceiveSmsAccountInfoByShop", b => Ok(Store.Db.GetListWhere<sys_sms_accountEntity>("shop_id=@shop", Store.Args("shop", (long)b["ShopId"])).FirstOrDefault()) },
             { "Goods/AddGoods", AddGoods },
+            { "Goods/EditGoods", EditGoods },
             // 客户端基础数据同步（Sync.cs）
             { "Goods/GoodsListGet", b => SyncList<GoodsEntity>(b, "goodsIds", "goods_id") },
             { "StockQty/StStockQtyListGet", b => SyncList<StockQtyEntity>(b, "goodsIds", "goods_id", "stock_id", "stockId") },
@@ -129,14 +130,27 @@ namespace OBTEDEX.Stubs.PosApiServer
         static object AddGoods(JObject body)
         {
             var goods = body["goods"] as JObject;
-            foreach (var row in new JToken[] { goods }.Concat(body["multiUnits"] ?? new JArray()).Concat(body["shopGoodsPrice"] ?? new JArray()).OfType<JObject>())
-                row["org_id"] = Login().OrganizationID;
+            StampOrg(body);
             if (goods != null && (goods["status"] == null || goods["status"].Type == JTokenType.Null)) goods["status"] = 1;
             if (goods != null && (goods["is_deleted"] == null || goods["is_deleted"].Type == JTokenType.Null)) goods["is_deleted"] = 0;
             // 商品导入不传图片与药品信息（null），后台按空列表保存并返回
             foreach (var key in new[] { "goodsImages", "goodsMedinfos" })
                 if (body[key] == null || body[key].Type == JTokenType.Null) body[key] = new JArray();
             return Routes.InvokeLocal(Routes.Find("Goods/AddGoods", body), body);
+        }
+
+        /// <summary>修改商品：修改时新加的单位与价格行同样记为登录的组织，再经 016 同名方法保存</summary>
+        static object EditGoods(JObject body)
+        {
+            StampOrg(body);
+            return Routes.InvokeLocal(Routes.Find("Goods/EditGoods", body), body);
+        }
+
+        /// <summary>商品、单位与价格行记为登录的组织（客户端不传）</summary>
+        static void StampOrg(JObject body)
+        {
+            foreach (var row in new JToken[] { body["goods"] }.Concat(body["multiUnits"] ?? new JArray()).Concat(body["shopGoodsPrice"] ?? new JArray()).OfType<JObject>())
+                row["org_id"] = Login().OrganizationID;
         }
 
         /// <summary>停用/启用供应商：后台改供应商的状态（016 同名方法是客户端删去本地缓存的该供应商）</summary>
