@@ -13,8 +13,6 @@ namespace OBTEDEX.WindowsPOS.Client
         /// </summary>
         private void ShowHomePage()
         {
-            hScrollBarPanelShow.Visible = false;
-            vScrollBarPanelShow.Visible = false;
             btnHomePage.IsSelected = true;
             var btnCloseButtons = panelItemButtons.Controls.OfType<OBTEDEX.WindowsPOS.BaseControls.Controls.CircularCloseButton>();
             if (btnCloseButtons != null && btnCloseButtons.Any())
@@ -71,6 +69,9 @@ namespace OBTEDEX.WindowsPOS.Client
                 panel.Controls.Add(formHomePage);
                 formHomePage.Show();
             }
+            // 先隐藏页面再隐藏滚动条：页面仍显示时隐藏滚动条会使它重排、在布局中又显示滚动条（被盖住），再打开同一页面时滚动条不再显示
+            hScrollBarPanelShow.Visible = false;
+            vScrollBarPanelShow.Visible = false;
         }
         #endregion
         #region 显示出关闭按钮

@@ -39,7 +39,6 @@ namespace BaseControls.Tests
         {
             using (TestForm form = new TestForm())
             {
-                form.Show();
                 int ui = Thread.CurrentThread.ManagedThreadId, worker = 0, cross = 0, box = 0;
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 DialogResult answer = DialogResult.None;
@@ -50,17 +49,37 @@ namespace BaseControls.Tests
                     buttons = b;
                     return DialogResult.OK;
                 };
-                form.Waiting(() =>
+                MethodInvoker work = () => form.Waiting(() =>
                 {
                     worker = Thread.CurrentThread.ManagedThreadId;
                     form.CrossThreadCalls(form, () => cross = Thread.CurrentThread.ManagedThreadId);
                     answer = form.Question("是否继续？");
                 });
-                Assert.NotEqual(ui, worker);
-                Assert.Equal(ui, cross);
-                Assert.Equal(ui, box);
-                Assert.Equal(MessageBoxButtons.OKCancel, buttons);
-                Assert.Equal(DialogResult.OK, answer);
+                // 在 Load 中（如自动充值）与显示之后各等一次
+                foreach (bool inLoad in new[] { true, false })
+                {
+                    worker = cross = box = 0;
+                    if (inLoad) { form.Load += (s, e) => work(); form.Show(); } else work();
+                    Assert.NotEqual(ui, worker);
+                    Assert.Equal(ui, cross);
+                    Assert.Equal(ui, box);
+                    Assert.Equal(MessageBoxButtons.OKCancel, buttons);
+                    Assert.Equal(DialogResult.OK, answer);
+                }
+            }
+        }
+
+        [Fact]
+        public void AutoCloseMessage_LeavesTheFocusInTheField()
+        {
+            using (TestForm form = new TestForm())
+            {
+                TextBox box = new TextBox();
+                form.Controls.Add(box);
+                form.Show();
+                box.Focus();
+                form.ShowAutoCloseMessage("请输入正确的还款金额！");
+                Assert.True(box.Focused);
             }
         }
 

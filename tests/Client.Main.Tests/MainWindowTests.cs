@@ -97,6 +97,7 @@ namespace Client.Main.Tests
         public void HomePageTile_OpensRetailTabThroughNoticeShowForm_OnceOnly()
         {
             var main = session.LoginAsAdmin();
+            Ui.Invoke(() => main.Size = new System.Drawing.Size(1366, 768)); // 用户的屏幕：开单销售比显示区高
             var home = Ui.All<FormHomePage>(main).Single();
             Ui.ClickSync(Ui.Find<Control>(home, "labSale"));
             Ui.WaitFor(() => SelectedTab(main) == "FrmRetail", "开单销售标签页");
@@ -104,7 +105,13 @@ namespace Client.Main.Tests
             Ui.WaitFor(() => SelectedTab(main) == "FormHomePage", "首页");
             Ui.ClickSync(Ui.Find<Control>(home, "picSale"));
             Ui.WaitFor(() => SelectedTab(main) == "FrmRetail", "再次打开开单销售");
-            Assert.Single(Ui.All<CircularCloseButton>(main), b => b.ButtonFlag == "FrmRetail" && b.Visible);
+            var tab = Assert.Single(Ui.All<CircularCloseButton>(main), b => b.ButtonFlag == "FrmRetail" && b.Visible);
+            Assert.NotEqual(tab.SelectedBackColor.ToArgb(), tab.ForeColor.ToArgb()); // 标签页文字看得见
+            Assert.NotEqual(tab.BaseColor.ToArgb(), tab.ForeColor.ToArgb());
+            // 再次打开的页面（比显示区大）同首次一样有滚动条，显示区不盖住它
+            var show = Ui.Field<System.Windows.Forms.Panel>(main, "panelFormShow");
+            var bar = Ui.Field<VScrollBar>(main, "vScrollBarPanelShow");
+            Assert.True(Ui.Invoke(() => bar.Visible && show.Right <= bar.Left));
             Ui.CloseAll();
         }
 
