@@ -635,7 +635,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         }
 
         /// <summary>
-        /// 会员充值红冲：生成红冲单（recharge_red=1），并从会员卡扣回充值金额
+        /// 会员充值红冲：生成红冲单（recharge_red=1），从会员卡扣回充值金额并记录会员储值变更
         /// </summary>
         /// <param name="PrimaryKey">原充值单ID</param>
         /// <returns></returns>
@@ -660,6 +660,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 long now = GlobalData.SystemDataNow.ToTimestamp();
                 var accounts = BaseManagerHelper.GetListWhere<mb_recharge_accountEntity>("recharge_id=@id", new Dictionary<string, object> { { "id", PrimaryKey } });
                 var red = BaseManagerHelper.GetEntity<mb_rechargeEntity>(PrimaryKey);
+                MemberValueChangeLogEntity memberValueChangeLog;
                 using (TransactionScope scope = new TransactionScope())
                 {
                     red.recharge_id = IdWorker.Instance.CreateID();
@@ -685,12 +686,36 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     cardEntity.modified_time = now;
                     BaseManagerHelper.Delete<mb_cardEntity>(cardEntity.card_id);
                     BaseManagerHelper.AddEntity<mb_cardEntity>(cardEntity);
+
+                    //记录变更历史记录（同充值，充值金额为负）
+                    memberValueChangeLog = new MemberValueChangeLogEntity()
+                    {
+                        member_value_change_id = IdWorker.Instance.CreateID(),
+                        bill_id = red.recharge_id,
+                        bill_type = (int)CommomData.CommomEnumeration.MemberValueChangeBillType.会员充值,
+                        member_id = red.member_id,
+                        org_id = GlobalData.LoginMessage.OrganizationID,
+                        integral_value = cardEntity.integral_value_sum,
+                        integral_value_sum = cardEntity.integral_value_sum,
+                        give_value_sum = cardEntity.give_value_sum,
+                        recharge_value_sum = cardEntity.recharge_value_sum,
+                        give_value = cardEntity.give_value,
+                        recharge_value = cardEntity.recharge_value,
+                        remaining_value = cardEntity.remaining_value,
+                        recharge_value_change = -original.recharge_amount,
+                        owing_value = cardEntity.owing_value,
+                        owing_value_sum = cardEntity.owing_value_sum,
+                        creater = GlobalData.LoginMessage.UserID,
+                        created_date = now,
+                    };
+                    BaseManagerHelper.AddEntity<MemberValueChangeLogEntity>(memberValueChangeLog);
                     scope.Complete();
                 }
                 return base.Success(new Model.ParameterModel.RechargeBillDataGetParam()
                 {
                     rechargeEntity = red,
                     listAccountData = accounts,
+                    memberValueChangeLog = memberValueChangeLog,
                 });
             }
             catch (Exception ex)

@@ -116,6 +116,13 @@ namespace Client.Main.Tests
             Assert.Equal(ResultType.success, saved.type);
             Func<bool> local = () => LocalBussiness.Instance.BaseDataBusiness.GetBaseBrandList(null).resultdata.Any(b => b.brand_name == "同步品牌");
             Assert.False(local());
+            // 供应商采购统计（商品页已移除）打开、关闭、再打开（旧窗体被释放）后同步仍重设权限而不出错
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.ClickSync(Ui.Field<ToolStripItem>(main, "MenuItemSupplierReceipt"));
+                var tab = Ui.Invoke(() => Ui.Field<Control>(main, "panelItemButtons").Controls.OfType<CircularCloseButton>().Single(b => b.ButtonFlag == "FrmSupplierReceiptRecod"));
+                if (i == 0) Ui.Invoke(() => typeof(FormMainTrilogy).GetMethod("CloseButton_ClickCloseEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { tab, EventArgs.Empty }));
+            }
             Ui.Invoke(() => main.BottomStatusBarText = "");
             Ui.ClickSync(Ui.Field<Label>(main, "Synchronization"));
             Ui.WaitFor(() => main.BottomStatusBarText.StartsWith("今日") && local(), "数据同步");

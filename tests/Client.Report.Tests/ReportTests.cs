@@ -177,9 +177,22 @@ namespace Client.Report.Tests
         {
             var main = LoginAndSeed("多菌灵");
             AssertStock(main, "多菌灵", 7m);
+            // 会员充值 200 后在销售台账撤销该充值单：提示成功并刷新列出充值撤销单，余额回到 0
+            var login = GlobalData.LoginMessage;
+            string tel = "137" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            long memberId = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "充值农户", member_tel = tel, user_shop_id = login.ShopID },
+                new mb_cardEntity { org_id = login.OrganizationID, card_no = "Z" + tel, user_shop_id = login.ShopID }).resultdata.mb_member_info.member_id;
+            long rechargeId = MemberBusiness.Instance.MemberRecharge(new mb_rechargeEntity { member_id = memberId, recharge_org_id = login.OrganizationID, user_shop_id = login.ShopID, recharge_amount = 200m, recharge_man = login.EmployeeID },
+                new List<mb_recharge_accountEntity> { new mb_recharge_accountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = 200m } }, null).resultdata.rechargeEntity.recharge_id;
             var ledger = Open<FrmConsumeRecord>(main, "MenuItemConsume");
             var bills = Ui.Find<DataGridView>(ledger, "dgvBillRecord");
             WaitRows(ledger, "dgvBillRecord", r => true);
+            ClickRow(bills, r => r.Tag.ToLong() == rechargeId);
+            Ui.WaitFor(() => Ui.Find<Control>(ledger, "btnRevoke").Visible, "充值单撤销按钮");
+            Ui.ClickSync(Ui.Find<Control>(ledger, "btnRevoke"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("充值撤销成功！") && Ui.Rows(bills).Any(r => (string)r["clmBillType"] == "充值撤销单"), "充值撤销成功并刷新");
+            Assert.Equal(0m, MemberBusiness.Instance.SearchMemberByMemberID(memberId).resultdata.MemeberCardInfo.remaining_value);
+
             ClickRow(bills, r => r.Tag.ToLong() == retail.retail_id);
             Ui.WaitFor(() => Ui.Find<Control>(ledger, "btnRevoke").Visible, "撤销按钮");
             Ui.ClickSync(Ui.Find<Control>(ledger, "btnRevoke"));

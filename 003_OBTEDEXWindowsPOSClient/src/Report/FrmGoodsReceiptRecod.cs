@@ -26,7 +26,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             this.FormClosed += (s, e) => PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
         }
 
-        private void LoadPermission()
+        protected void LoadPermission()
         {
             PermissionCheck.Instance.SetPermissions(tabpGoodsReceiptRecord, tabpSupplierReceiptRecord, btnGoodsSearch, btnGoodsExport, btnSupplierSearch, btnSupplierExport,
                 ReceiptAVGPrice, Amount, operate, DiscountBeforeAmount, DiscountAfterAmount, SupplierReceiptOperate, this);

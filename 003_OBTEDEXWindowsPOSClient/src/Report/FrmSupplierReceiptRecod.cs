@@ -12,13 +12,15 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         }
 
         /// <summary>
-        /// 商品页在加载（权限设置要求标签页仍在 TabControl 中）之后移除；先选中末页即供应商页（移除选中的页后 Mono 不显示余下的页）
+        /// 商品页在加载（权限设置要求标签页仍在 TabControl 中）之后移除；先选中末页即供应商页（移除选中的页后 Mono 不显示余下的页）；
+        /// 移除后不再随数据同步重设权限（已移除的商品页 Parent 为空，且本窗体的控件不在权限表中）
         /// </summary>
         protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);
             tabReceiptRecord.SelectedIndex = tabReceiptRecord.TabPages.Count - 1;
             tabReceiptRecord.TabPages.Remove(tabpGoodsReceiptRecord);
+            OBTEDEX.WindowsPOS.Client.Common.PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
         }
     }
 }

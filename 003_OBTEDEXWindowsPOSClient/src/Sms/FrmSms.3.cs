@@ -425,8 +425,6 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
             this.smsCount = result == null ? 0 : result.resultdata == null ? 0 : result.resultdata.account_balance.HasValue ? (int)result.resultdata.account_balance.Value : 0;
             this.lb_BanlanceQty.Text = string.Format("可用短信数量：{0} 条", smsCount);
             this.lb_SmsQty_CurrentQty.Text = smsCount.ToString();
-            // The decimal balance goes through its string form and int.Parse. A balance with a
-            // fractional part, such as 5.5, would throw here.
             _smsCount = int.Parse(smsCount.ToString());
             lb_SmsQty_Used_Qty.Text = (result == null ? 0 : result.resultdata == null ? 0 : result.resultdata.used_balance.HasValue ? result.resultdata.used_balance : 0).ToString();
         }
