@@ -78,14 +78,31 @@ namespace Client.Goods.Tests
             var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "O'Neil吡虫啉可湿性粉剂");
             string code = Ui.Invoke(() => Ui.Find<Control>(frm, "txtGoodsCode").Text);
             Assert.Equal("SCJ00001", code);
+            // 箱行（非基本单位）另填零售价 120，销售税率选“增值税-13”
+            var mul = Ui.Find<DataGridView>(frm, "dgvMulUnit");
+            Ui.Invoke(() => { mul.CurrentCell = mul.Rows[1].Cells[4]; mul.Rows[1].Cells[4].Value = 120m; });
+            Ui.Invoke(() => Ui.Find<ComboBox>(frm, "cmbSaleTaxRateDefult").SelectedValue = 8003L);
             Ui.Click(Ui.Find<Control>(frm, "btnOK"));
             Ui.WaitFor(() => Ui.Toasts.Contains("添加成功！"), "添加成功");
 
             var saved = GoodsBusiness.Instance.SearchGoodsByKeyWords(code).Single();
             Assert.Equal(2, saved.multiUnits.Count);
             Assert.Equal(10m, saved.multiUnits.Single(u => u.unit_id == ids["箱"]).conversion_rate);
-            Assert.Equal(125m, saved.shopGoodsPrice.Single(p => p.unit_id == ids["箱"]).retail_price);
+            Assert.Equal(120m, saved.shopGoodsPrice.Single(p => p.unit_id == ids["箱"]).retail_price);
             Assert.Equal(8001, saved.goods.purchase_tax_rate_defult); // 数据文件中的“农业-0.0”
+            Assert.Equal(8003, saved.goods.sale_tax_rate_defult);
+
+            // 添加成功后窗体已清空，在其中再新增一个商品：是新商品，前一个仍在
+            Ui.Reset();
+            Ui.Click(Ui.Invoke(() => Ui.Field<Control>(main, "panelItemButtons").Controls.OfType<CircularCloseButton>().Single(b => b.ButtonFlag == frm.Name))); // 点该窗体的标签回到它
+            Ui.SetText(Ui.Find<Control>(frm, "txtGoodsName"), "吡虫啉乳油");
+            Ui.SetText(Ui.Find<Control>(frm, "txtGoodsSpec"), "200g/桶");
+            // 如鼠标：点单位列第一格，下拉框中选 桶
+            Ui.Invoke(() => { mul.CurrentCell = mul.Rows[0].Cells[0]; typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mul, new object[] { new DataGridViewCellEventArgs(0, 0) }); Ui.Field<ComboBox>(frm, "_cmbGoodsUnits").SelectedValue = ids["桶"]; });
+            Ui.Click(Ui.Find<Control>(frm, "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("添加成功！"), "第二个商品添加成功");
+            Assert.NotEqual(saved.goods.goods_id, GoodsBusiness.Instance.SearchGoodsByKeyWords("吡虫啉乳油").Single().goods.goods_id);
+            Assert.Equal(2, GoodsBusiness.Instance.SearchGoodsByKeyWords(code).Single().multiUnits.Count);
 
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsList"));
             var list = Ui.WaitForm<FrmGoodsManage>();
@@ -107,16 +124,21 @@ namespace Client.Goods.Tests
             Ui.Click(Ui.Find<Control>(list, "btnEdit"));
             var edit = Forms.Wait<FrmGoodsOpreation>(f => f.Text == "商品-修改");
             Assert.Equal("丰收", Ui.Invoke(() => Ui.Find<ComboBox>(edit, "cmbGoodsBrand").Text));
+            // 载入所存的销售税率与箱行自己的价格；改名称与箱行会员价后保存，二者仍在
+            Assert.Equal(8003L, Ui.Invoke(() => Ui.Find<ComboBox>(edit, "cmbSaleTaxRateDefult").SelectedValue));
             Ui.SetText(Ui.Find<Control>(edit, "txtGoodsName"), "O'Neil吡虫啉粉剂");
             var units = Ui.Find<DataGridView>(edit, "dgvMulUnit");
-            Ui.Invoke(() => { units.CurrentCell = units.Rows[0].Cells[4]; units.Rows[0].Cells[4].Value = 13.5m; });
+            var box = Ui.Invoke(() => units.Rows.Cast<DataGridViewRow>().Single(r => "箱".Equals(r.Cells[0].Value)));
+            Assert.Equal(120m, Ui.Invoke(() => Convert.ToDecimal(box.Cells[4].Value)));
+            Ui.Invoke(() => { units.CurrentCell = box.Cells[5]; box.Cells[5].Value = 150m; });
             Ui.Click(Ui.Find<Control>(edit, "btnOK"));
             Ui.WaitFor(() => Ui.Toasts.Contains("修改成功！"), "修改成功");
             foreach (var edited in new[] { GoodsBusiness.Instance.SearchGoodsByKeyWords(code).Single(), WebBussiness.Instance.GoodsBusiness.ShopGoodsGet(GlobalData.LoginMessage.ShopID, saved.goods.goods_id).resultdata })
             {
                 Assert.Equal("O'Neil吡虫啉粉剂", edited.goods.goods_name);
                 Assert.Equal(new[] { ids["瓶"], ids["箱"] }, edited.multiUnits.Where(u => u.goods_id == saved.goods.goods_id).Select(u => u.unit_id).OrderBy(x => x != ids["瓶"]));
-                Assert.Equal(13.5m, edited.shopGoodsPrice.Single(p => p.unit_id == ids["瓶"]).retail_price);
+                Assert.Equal(new decimal?[] { 12.5m, 120m, 150m }, new decimal?[] { edited.shopGoodsPrice.Single(p => p.unit_id == ids["瓶"]).retail_price, edited.shopGoodsPrice.Single(p => p.unit_id == ids["箱"]).retail_price, edited.shopGoodsPrice.Single(p => p.unit_id == ids["箱"]).member_price });
+                Assert.Equal(8003, edited.goods.sale_tax_rate_defult);
             }
             Ui.WaitFor(() => grid.Rows.Count == 1 && "O'Neil吡虫啉粉剂".Equals(grid.Rows[0].Cells[1].Value), "列表中为修改后的名称");
 

@@ -279,7 +279,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                     chkIsServerGoods.Checked = goods.goods_is_service == 1;
                     txtComment.Text = goods.comment;
                     cmbPurchaseTaxRateDefult.SelectedValue = goods.purchase_tax_rate_defult;
-                    cmbSaleTaxRateDefult.SelectedValue = goods.purchase_tax_rate_defult;
+                    cmbSaleTaxRateDefult.SelectedValue = goods.sale_tax_rate_defult;
 
                     //农药备案证号
                     txtRegistrationNumber.SearchText = goods.registration_number;

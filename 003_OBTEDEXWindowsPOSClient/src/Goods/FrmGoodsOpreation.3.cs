@@ -150,8 +150,8 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             txtComment.Text = goodsEntity.comment;
             if (goodsEntity.purchase_tax_rate_defult > 0)
                 cmbPurchaseTaxRateDefult.SelectedValue = goodsEntity.purchase_tax_rate_defult;
-            if (goodsEntity.purchase_tax_rate_defult > 0)
-                cmbSaleTaxRateDefult.SelectedValue = goodsEntity.purchase_tax_rate_defult;
+            if (goodsEntity.sale_tax_rate_defult > 0)
+                cmbSaleTaxRateDefult.SelectedValue = goodsEntity.sale_tax_rate_defult;
             txtRegistrationNumber.SearchText = goodsEntity.registration_number;
             txtRegistrationHolder.Text = goodsEntity.registration_holder;
             txtRegistrationName.Text = goodsEntity.registry_name;

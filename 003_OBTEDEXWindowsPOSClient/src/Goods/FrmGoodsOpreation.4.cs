@@ -177,8 +177,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             // Commits a cell still being edited, so the loop below reads what the user typed.
             dgvMulUnit.EndEdit();
             GoodsEntity goodsEntity = new GoodsEntity();
-            // After a successful save in this form, the entity that came back is reused. That
-            // keeps its goods_id for later saves.
+            // 修改或带入云商品时沿用载入的商品实体（含其 goods_id）；新增成功后清空窗体时置空，再保存即为新商品
             if (_opreationGoodsMessage != null)
                 goodsEntity = _opreationGoodsMessage.goods;
             if (treeCMBGoodsCategory.SelectedValue == null || string.IsNullOrEmpty(treeCMBGoodsCategory.SelectedValue))
@@ -564,6 +563,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                                        imageBoxListGoods.ListImagePath = listImage;
                                        dgvDrug.Rows.Clear();
                                        this._QRCodeURL = "";
+                                       _opreationGoodsMessage = null;
                                        this.CreateQRCode();
                                        SystemNoticeEvent.NoticeShowForm(this.PreviousForm);
                                    }

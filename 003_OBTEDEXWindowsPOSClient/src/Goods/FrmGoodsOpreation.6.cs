@@ -519,7 +519,10 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 
 					if (goodsSpecTemp != null)
 					{
+						// 载入商品时写回规格数量，不触发按基本单位价格重算各行价格
+						_IsSystemSetData = true;
 						item.Cells[1].Value = goodsSpecTemp.specMetering;
+						_IsSystemSetData = false;
 						_cmbGoodsBaseUnits.SelectedValue = goodsSpecTemp.specUnit.ToString();
 						_cmbGoodsBaseUnits.Text = goodsSpecTemp.specUnit.ToString();
 					}
