@@ -78,9 +78,18 @@ namespace Client.Goods.Tests
             var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "O'Neil吡虫啉可湿性粉剂");
             string code = Ui.Invoke(() => Ui.Find<Control>(frm, "txtGoodsCode").Text);
             Assert.Equal("SCJ00001", code);
-            // 箱行（非基本单位）另填零售价 120，销售税率选“增值税-13”
+            // 如鼠标：点箱行（非基本单位）零售价、键入 120，点瓶行零售价（进入编辑、不改），再点箱行会员价：箱行仍为所填的 120
             var mul = Ui.Find<DataGridView>(frm, "dgvMulUnit");
-            Ui.Invoke(() => { mul.CurrentCell = mul.Rows[1].Cells[4]; mul.Rows[1].Cells[4].Value = 120m; });
+            Action<int, int> click = (row, col) =>
+            {
+                Rectangle r = mul.GetCellDisplayRectangle(col, row, false);
+                var args = new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) };
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mul, args);
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mul, args);
+            };
+            Ui.Invoke(() => { click(1, 4); mul.EditingControl.Text = "120"; click(0, 4); click(1, 5); });
+            Assert.Equal(120m, Ui.Invoke(() => Convert.ToDecimal(mul.Rows[1].Cells[4].Value)));
+            // 销售税率选“增值税-13”
             Ui.Invoke(() => Ui.Find<ComboBox>(frm, "cmbSaleTaxRateDefult").SelectedValue = 8003L);
             Ui.Click(Ui.Find<Control>(frm, "btnOK"));
             Ui.WaitFor(() => Ui.Toasts.Contains("添加成功！"), "添加成功");

@@ -177,7 +177,9 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             // Commits a cell still being edited, so the loop below reads what the user typed.
             dgvMulUnit.EndEdit();
             GoodsEntity goodsEntity = new GoodsEntity();
-            // 修改或带入云商品时沿用载入的商品实体（含其 goods_id）；新增成功后清空窗体时置空，再保存即为新商品
+            // For an edit, or cloud goods brought in, the loaded entity is reused, keeping its
+            // goods_id. It is cleared with the form after a successful add, so the next save adds
+            // a new goods.
             if (_opreationGoodsMessage != null)
                 goodsEntity = _opreationGoodsMessage.goods;
             if (treeCMBGoodsCategory.SelectedValue == null || string.IsNullOrEmpty(treeCMBGoodsCategory.SelectedValue))

@@ -20,6 +20,19 @@ namespace OBTEDEX.WindowsPOS.BaseControls.Controls
         {
             container?.Add(this);
         }
+
+        /// <summary>
+        /// Mono 结束编辑时编辑框未改动也提交并引发 CellValueChanged（.NET 只提交改动过的编辑框）：
+        /// 提交的是未改动编辑框的原文时不引发，免得只是点进去又离开的单元格被当作改了值
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            var editing = EditingControl as IDataGridViewEditingControl;
+            if (IsCurrentCellInEditMode && editing != null && !editing.EditingControlValueChanged && CurrentCell.RowIndex == e.RowIndex
+                && CurrentCell.ColumnIndex == e.ColumnIndex && Convert.ToString(CurrentCell.Value) == EditingControl.Text)
+                return;
+            base.OnCellValueChanged(e);
+        }
     }
 
     /// <summary>
