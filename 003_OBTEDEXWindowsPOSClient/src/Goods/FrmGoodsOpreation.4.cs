@@ -177,8 +177,9 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             // Commits a cell still being edited, so the loop below reads what the user typed.
             dgvMulUnit.EndEdit();
             GoodsEntity goodsEntity = new GoodsEntity();
-            // After a successful save in this form, the entity that came back is reused. That
-            // keeps its goods_id for later saves.
+            // For an edit, or cloud goods brought in, the loaded entity is reused, keeping its
+            // goods_id. It is cleared with the form after a successful add, so the next save adds
+            // a new goods.
             if (_opreationGoodsMessage != null)
                 goodsEntity = _opreationGoodsMessage.goods;
             if (treeCMBGoodsCategory.SelectedValue == null || string.IsNullOrEmpty(treeCMBGoodsCategory.SelectedValue))
@@ -564,6 +565,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                                        imageBoxListGoods.ListImagePath = listImage;
                                        dgvDrug.Rows.Clear();
                                        this._QRCodeURL = "";
+                                       _opreationGoodsMessage = null;
                                        this.CreateQRCode();
                                        SystemNoticeEvent.NoticeShowForm(this.PreviousForm);
                                    }
