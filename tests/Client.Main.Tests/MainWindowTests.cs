@@ -123,13 +123,26 @@ namespace Client.Main.Tests
             Assert.Equal(ResultType.success, saved.type);
             Func<bool> local = () => LocalBussiness.Instance.BaseDataBusiness.GetBaseBrandList(null).resultdata.Any(b => b.brand_name == "同步品牌");
             Assert.False(local());
-            // 供应商采购统计（商品页已移除）打开、关闭、再打开（旧窗体被释放）后同步仍重设权限而不出错
-            for (int i = 0; i < 2; i++)
+            // 供应商采购统计（商品页已移除）、商品新增、会员编辑（会员列表中选中后编辑）打开、关闭、再打开（旧窗体被释放）后同步仍重设权限而不出错
+            var login = GlobalData.LoginMessage; // 会员不属本门店：不计入今日新增会员数
+            MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "钱农户", member_tel = "13900000008" }, new mb_cardEntity { org_id = login.OrganizationID, card_no = "C20180008" });
+            Action<string> menu = name => Ui.ClickSync(Ui.Field<ToolStripItem>(main, name));
+            Action editMember = () =>
             {
-                Ui.ClickSync(Ui.Field<ToolStripItem>(main, "MenuItemSupplierReceipt"));
-                var tab = Ui.Invoke(() => Ui.Field<Control>(main, "panelItemButtons").Controls.OfType<CircularCloseButton>().Single(b => b.ButtonFlag == "FrmSupplierReceiptRecod"));
-                if (i == 0) Ui.Invoke(() => typeof(FormMainTrilogy).GetMethod("CloseButton_ClickCloseEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { tab, EventArgs.Empty }));
-            }
+                menu("MenuItemMemberList");
+                var list = Ui.All<OBTEDEX.WindowsPOS.Client.Member.FrmMemberManage>(main).Single();
+                Ui.WaitFor(() => Ui.Find<DataGridView>(list, "gridview").Rows.Count > 0, "会员列表");
+                Ui.Invoke(() => Ui.Find<DataGridView>(list, "gridview").Rows[0].Selected = true);
+                Ui.ClickSync(Ui.Find<Button>(list, "btn_Edit"));
+            };
+            foreach (var screen in new[] { Tuple.Create<Action, string>(() => menu("MenuItemSupplierReceipt"), "FrmSupplierReceiptRecod"),
+                Tuple.Create<Action, string>(() => menu("MenuItemGoodsAdd"), "FrmGoodsOpreationAdd"), Tuple.Create(editMember, "FrmMemberEdit") })
+                for (int i = 0; i < 2; i++)
+                {
+                    screen.Item1();
+                    var tab = Ui.Invoke(() => Ui.Field<Control>(main, "panelItemButtons").Controls.OfType<CircularCloseButton>().Single(b => b.ButtonFlag == screen.Item2));
+                    if (i == 0) Ui.Invoke(() => typeof(FormMainTrilogy).GetMethod("CloseButton_ClickCloseEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { tab, EventArgs.Empty }));
+                }
             Ui.Invoke(() => main.BottomStatusBarText = "");
             Ui.ClickSync(Ui.Field<Label>(main, "Synchronization"));
             Ui.WaitFor(() => main.BottomStatusBarText.StartsWith("今日") && local(), "数据同步");

@@ -703,9 +703,10 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 			{
 				components.Dispose();
 			}
-			// 页签替换时窗体被直接释放（不触发 FormClosed），在此退订，免得已释放的窗体再收到品牌/分类通知
+			// 页签替换时窗体被直接释放（不触发 FormClosed），在此退订，免得已释放的窗体再收到品牌/分类通知和权限刷新
 			SystemNoticeEvent.NoticeBrandUpdateEvent -= SystemNoticeEvent_NoticeBrandUpdateEvent;
 			SystemNoticeEvent.NoticeGoodsCategoryUpdateEvent -= SystemNoticeEvent_NoticeGoodsCategoryUpdateEvent;
+			PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
 			base.Dispose(disposing);
 		}
 	}

@@ -10,6 +10,8 @@ namespace OBTEDEX.WindowsPOS.Client.Member
 			{
 				components.Dispose();
 			}
+			// 页签替换时窗体被直接释放（不触发 FormClosed），在此退订，免得已释放的窗体再收到权限刷新
+			OBTEDEX.WindowsPOS.Client.Common.PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
 			base.Dispose(disposing);
 		}
 

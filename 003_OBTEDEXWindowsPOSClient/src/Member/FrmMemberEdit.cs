@@ -54,8 +54,8 @@ namespace OBTEDEX.WindowsPOS.Client.Member
 			// SetPermissions. Running this before Init lets setControlStatus see their state after
 			// permissions are applied.
 			LoadPermission();
-			// Subscribed after the first load. FormClosed removes it so the singleton does not
-			// keep calling a closed form.
+			// Subscribed after the first load. FormClosed, or Dispose when the tab is replaced, removes
+			// it so the singleton does not keep calling a closed form.
 			PermissionCheck.Instance.LoadPermissionEvent += LoadPermission;
 			Init();
 		}
