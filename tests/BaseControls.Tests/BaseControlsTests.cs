@@ -66,6 +66,18 @@ namespace BaseControls.Tests
                     Assert.Equal(MessageBoxButtons.OKCancel, buttons);
                     Assert.Equal(DialogResult.OK, answer);
                 }
+                // 工作结束时另一窗体的等待框在上（如保存后刷新列表时打开库存统计）：两个等待框都关闭，Waiting 返回
+                using (TestForm other = new TestForm())
+                {
+                    other.Show();
+                    var sw = System.Diagnostics.Stopwatch.StartNew();
+                    var guard = new System.Windows.Forms.Timer { Interval = 10000 };
+                    guard.Tick += (s, e) => { guard.Stop(); Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Cancel); };
+                    guard.Start();
+                    form.Waiting(() => form.BeginInvoke(new MethodInvoker(() => other.Waiting(() => Thread.Sleep(500)))));
+                    guard.Stop();
+                    Assert.True(sw.ElapsedMilliseconds < 10000, "等待框未关闭");
+                }
             }
         }
 
