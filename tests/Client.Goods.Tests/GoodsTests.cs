@@ -35,6 +35,14 @@ namespace Client.Goods.Tests
         }
 
         /// <summary>商品新增窗体：填名称、分类、品牌、毒性、规格，单位表第一行选 瓶（零售价 12.5），第二行选 箱（1 箱 = 10 瓶）</summary>
+        /// <summary>在控件内某点按下并松开鼠标左键（界面线程上调用）</summary>
+        static void MouseClick(Control control, Point point)
+        {
+            var args = new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) };
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+        }
+
         static FrmGoodsOpreation FillGoods(FrmGoodsOpreation frm, Dictionary<string, long> ids, string name)
         {
             Ui.SetText(Ui.Find<Control>(frm, "txtGoodsName"), name);
@@ -49,9 +57,7 @@ namespace Client.Goods.Tests
                 all = ns => ns.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
                 Rectangle node = all(tree.Nodes).Single(n => (string)n.Tag == ids["cat"].ToString()).Bounds;
                 Assert.True(tree.Parent.RectangleToScreen(tree.Parent.ClientRectangle).Contains(tree.RectangleToScreen(node)));
-                var args = new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.X + 5, node.Y + node.Height / 2, 0) };
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, args);
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, args);
+                MouseClick(tree, new Point(node.X + 5, node.Y + node.Height / 2));
             });
             Assert.Equal(ids["cat"].ToString(), Ui.Invoke(() => category.SelectedValue));
             Ui.Invoke(() => Ui.Find<ComboBox>(frm, "cmbGoodsBrand").SelectedValue = ids["brand"]);
@@ -83,9 +89,7 @@ namespace Client.Goods.Tests
             Action<int, int> click = (row, col) =>
             {
                 Rectangle r = mul.GetCellDisplayRectangle(col, row, false);
-                var args = new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) };
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mul, args);
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mul, args);
+                MouseClick(mul, new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
             };
             Ui.Invoke(() => { click(1, 4); mul.EditingControl.Text = "120"; click(0, 4); click(1, 5); });
             Assert.Equal(120m, Ui.Invoke(() => Convert.ToDecimal(mul.Rows[1].Cells[4].Value)));
