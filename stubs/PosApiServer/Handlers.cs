@@ -259,7 +259,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return result;
         }
 
-        /// <summary>零售退货：016 同名方法更新会员卡与库存，成功后替身保存整张退货单</summary>
+        /// <summary>零售退货：016 同名方法更新会员卡与库存，成功后替身保存整张退货单，各行退货数量记入原单该行的已退数量</summary>
         static object SaveRetailBack(JObject body)
         {
             var result = (AjaxResult<SavaRetailBackBillCheckParam>)Routes.InvokeLocal(Routes.Find("RetailBack/SavaRetailBackBillCheck", body), body);
@@ -270,8 +270,20 @@ namespace OBTEDEX.Stubs.PosApiServer
                 if (string.IsNullOrEmpty(back.code)) back.code = back.retail_back_id.ToString();
                 if (back.bill_date == 0) back.bill_date = DateTime.Now.ToTimestamp();
                 Store.Db.AddEntity(new StubRetailBack { retail_back_id = back.retail_back_id, org_id = back.org_id, shop_id = back.shop_id, bill_date = back.bill_date, posted_man = Login().UserID, data = JsonConvert.SerializeObject(result.resultdata) });
+                // 客户端按原单行 qty - returned_qty 算可退数量
+                foreach (var d in result.resultdata.listRetailBackDetail ?? new List<RetailBackDetailEntity>()) Returned(d.retail_detail_id, d.back_qty);
             }
             return result;
+        }
+
+        /// <summary>原单行（无原单的退货为 0）的已退数量加 qty：退货为正，撤销退货为负</summary>
+        static void Returned(long retailDetailId, decimal qty)
+        {
+            var line = retailDetailId > 0 ? Store.Db.GetEntity<RetailDetailEntity>(retailDetailId) : null;
+            if (line == null) return;
+            line.returned_qty += qty;
+            Store.Db.Delete<RetailDetailEntity>(retailDetailId);
+            Store.Db.AddEntity(line);
         }
 
         static object GetRetailBack(JObject body)

@@ -93,7 +93,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         /// <summary>零售退货单是否已撤销（记在所存退货单的 red 上）</summary>
         static int BackRed(StubRetailBack row) { return (int?)JObject.Parse(row.data)["red"] ?? 0; }
 
-        /// <summary>零售退货单撤销：退回的库存按主单位扣回，退到卡上的储值（先赠送后充值）与扣回的积分、奖励金反向</summary>
+        /// <summary>零售退货单撤销：退回的库存按主单位扣回，退到卡上的储值（先赠送后充值）与扣回的积分、奖励金反向，原单各行的已退数量减回</summary>
         static object RedRetailBack(JObject b)
         {
             long id = Long(b["billID"]);
@@ -119,6 +119,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                     card.bounty_value -= back.bounty;
                     card.bounty_consumption_amount += back.bounty;
                 });
+                foreach (var d in p.listRetailBackDetail ?? new List<RetailBackDetailEntity>()) Returned(d.retail_detail_id, -d.back_qty);
                 data["red"] = 1;
                 row.data = data.ToString(Formatting.None);
                 Store.Db.Delete<StubRetailBack>(id);

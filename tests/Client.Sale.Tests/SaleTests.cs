@@ -263,6 +263,16 @@ namespace Client.Sale.Tests
             Ui.ClickSync(Ui.Find<Control>(ledger, "btnRevoke"));
             Ui.WaitFor(() => Ui.Messages.Contains("撤销失败！单据已有退货，不能撤销"), "撤销被拒");
             Assert.Equal(7m, ServerStock(seed.code));
+            // 同一行再退：只余 3 件可退，退完后该单不能再退货
+            Ui.Click(Ui.Find<Control>(ledger, "btnPartBack"));
+            back = Ui.WaitForm<FrmRetailBack>();
+            Assert.Equal("3", Ui.Invoke(() => Ui.Find<DataGridView>(back, "dgvProductList").Rows[0].Cells["Qty"].Value + ""));
+            Ui.Click(Ui.Find<Control>(back, "btnAccount"));
+            Ui.Click(Ui.Find<Control>(Ui.WaitForm<FrmRetailBackAccount>(), "btnOK"));
+            Ui.WaitFor(() => back.IsDisposed || !back.Visible, "再次退货完成");
+            Assert.Equal(10m, ServerStock(seed.code));
+            pick(billId);
+            Ui.WaitFor(() => !Ui.Find<Control>(ledger, "btnPartBack").Enabled, "全部退完，部分退货不可用");
             Ui.CloseAll();
         }
 
