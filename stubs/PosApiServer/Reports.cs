@@ -119,25 +119,27 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         class SaleLine : SaleReportEntity { public long salesman; }
 
-        /// <summary>销售明细行：未红冲的零售单为正，零售退货单为负；客户为会员或零售客户</summary>
+        /// <summary>销售明细行：未红冲的零售单为正，零售退货单为负；客户为会员，或零售单（退货单按原零售单）结算时录入的零售客户，未录入的为“零售客户”</summary>
         static IEnumerable<SaleLine> SaleLines(long shopId)
         {
             foreach (var r in Store.Db.GetListWhere<RetailEntity>("red=0 and shop_id=@shop", Store.Args("shop", shopId)))
                 foreach (var d in Store.Db.GetListWhere<RetailDetailEntity>("bill_id=@id", Store.Args("id", r.retail_id)))
-                    yield return Line(r.retail_id, d.retail_detail_id, r.bill_code, 666, r.bill_date, r.member_id, r.salesman, d.goods_id, d.unit_id, d.qty, d.sale_price, d.sale_amount != 0 ? d.sale_amount : d.qty * d.discount_price, d.cost_amount != 0 ? d.cost_amount : d.qty * d.cost_price, r);
+                    yield return Line(r.retail_id, d.retail_detail_id, r.bill_code, 666, r.bill_date, r.member_id, r.salesman, d.goods_id, d.unit_id, d.qty, d.sale_price, d.sale_amount != 0 ? d.sale_amount : d.qty * d.discount_price, d.cost_amount != 0 ? d.cost_amount : d.qty * d.cost_price, r.retail_id);
             foreach (var row in Store.Db.GetListWhere<StubRetailBack>("shop_id=@shop", Store.Args("shop", shopId)).Where(x => BackRed(x) == 0))
             {
                 var back = JsonConvert.DeserializeObject<OBTEDEX.WindowsPOS.Model.ParameterModel.SaRetailBackBillGetParam>(row.data);
                 foreach (var d in back.listRetailBackDetail ?? new List<RetailBackDetailEntity>())
-                    yield return Line(back.retailBack.retail_back_id, d.retail_detail_id, back.retailBack.code, 667, back.retailBack.bill_date, back.retailBack.member_id, back.retailBack.salesman, d.goods_id, d.unit_id, -d.back_qty, d.back_price, -(d.back_amount != 0 ? d.back_amount : d.back_qty * d.discount_price), -(d.cost_amount != 0 ? d.cost_amount : d.back_qty * d.cost_price), null);
+                    yield return Line(back.retailBack.retail_back_id, d.retail_detail_id, back.retailBack.code, 667, back.retailBack.bill_date, back.retailBack.member_id, back.retailBack.salesman, d.goods_id, d.unit_id, -d.back_qty, d.back_price, -(d.back_amount != 0 ? d.back_amount : d.back_qty * d.discount_price), -(d.cost_amount != 0 ? d.cost_amount : d.back_qty * d.cost_price), back.retailBack.retail_bill_id);
             }
         }
 
-        static SaleLine Line(long bill, long detail, string code, int type, long date, long member, long salesman, long goods, long unit, decimal qty, decimal price, decimal real, decimal cost, RetailEntity retail)
+        static SaleLine Line(long bill, long detail, string code, int type, long date, long member, long salesman, long goods, long unit, decimal qty, decimal price, decimal real, decimal cost, long retailId)
         {
             string tel, card;
             string name = Name(member, out tel, out card);
             var m = member > 0 ? Store.Db.GetEntity<mb_member_infoEntity>(member) : null;
+            var c = member > 0 ? null : Store.Docs(Kinds.RetailCustomer, "doc_id=@id", Store.Args("id", retailId)).Select(d => JsonConvert.DeserializeObject<RetailCustomerEntity>(d.data)).FirstOrDefault();
+            if (c != null && !string.IsNullOrEmpty(c.retail_customer_name)) { name = c.retail_customer_name; tel = c.retail_customer_tel; }
             return new SaleLine { bill_id = bill, detail_id = detail, bill_code = code, bill_type = type, bill_date = date, member_id = member, is_member = member > 0, customer_name = name ?? "零售客户", customer_tel = tel, identification = m == null ? null : m.identification, salesman = salesman, goods_id = goods, unit_id = unit, qty = qty, sale_price = price, sale_amount = qty * price, udiscount_amount = real, discount_amount = qty * price - real, cost_amount = cost, cost_price = qty == 0 ? 0 : cost / qty, org_id = Login().OrganizationID, shop_id = Login().ShopID };
         }
 

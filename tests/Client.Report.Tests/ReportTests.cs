@@ -268,6 +268,9 @@ namespace Client.Report.Tests
             var row = WaitRows(customers, "gdv_memberGridView", r => Cell(r, 10) == "详情").First(r => Cell(r, 10) == "详情");
             Assert.Equal("零售客户", Cell(row, 3));
             Assert.Equal(Cell(row, 6).ToDecimal() * 6 / 12.5m, Cell(row, 7).ToDecimal()); // 成本按入库的成本价 6 计（售价 12.5；商品未填采购价）
+            Ui.SetText(Ui.Find<Control>(customers, "txtRetailName"), "钱散客"); // 按结算时录入的零售客户姓名查询，行上带其姓名与电话
+            Ui.ClickSync(Ui.Find<Button>(customers, "btnCustomerSearch"));
+            Ui.WaitFor(() => Ui.Rows(grid).Where(r => Cell(r, 10) == "详情").Select(r => Cell(r, 1) + Cell(r, 2)).SequenceEqual(new[] { "钱散客13900000009" }), "按零售客户姓名查到其行");
             ClickCell(grid, r => Convert.ToString(r.Cells[10].Value) == "详情", 10);
             var member = Ui.WaitForm<FrmMemberSaleDetail>();
             var bills = Ui.Find<DataGridView>(member, "dgvRetailList");
