@@ -60,6 +60,18 @@ namespace Client.Sale.Tests
             return retail;
         }
 
+        /// <summary>如收银员在表格第一行输入：点单元格（窗体的 CellClick 开始编辑），在编辑框中输入，结束编辑</summary>
+        static void TypeIn(DataGridView grid, string column, string text)
+        {
+            Ui.Invoke(() =>
+            {
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
+                Assert.True(grid.IsCurrentCellInEditMode, column + " 单元格不能编辑");
+                grid.EditingControl.Text = text;
+                grid.EndEdit();
+            });
+        }
+
         /// <summary>FrmRetail 点“结算”，FrmAccount 按默认（现金付清）确定，等结算窗口关闭</summary>
         static void Checkout(FrmRetail retail)
         {
@@ -90,7 +102,8 @@ namespace Client.Sale.Tests
             FrmRetail retail = OpenRetailWithGoods(main, seed.code);
             var grid = Ui.Find<DataGridView>(retail, "dgvProductList");
             Assert.Equal("12.5", Ui.Invoke(() => grid.Rows[0].Cells["UnitPrice"].Value + ""));
-            Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value = "2");
+            TypeIn(grid, "Qty", "2");
+            Assert.Equal("25", Ui.Invoke(() => grid.Rows[0].Cells["Amount"].Value + ""));
             Ui.SetText(Ui.Find<Control>(retail, "txtMemberKeyword"), seed.tel);
             Ui.ClickSync(Ui.Find<Control>(retail, "btnSearchMember"));
             Assert.Equal("20", Ui.Invoke(() => grid.Rows[0].Cells["Amount"].Value + ""));
@@ -241,7 +254,7 @@ namespace Client.Sale.Tests
             var back = Ui.WaitForm<FrmRetailBack>();
             var backGrid = Ui.Find<DataGridView>(back, "dgvProductList");
             Assert.Equal("4", Ui.Invoke(() => backGrid.Rows[0].Cells["Qty"].Value + ""));
-            Ui.Invoke(() => backGrid.Rows[0].Cells["Qty"].Value = "1");
+            TypeIn(backGrid, "Qty", "1");
             Ui.Click(Ui.Find<Control>(back, "btnAccount"));
             var account = Ui.WaitForm<FrmRetailBackAccount>();
             Assert.Equal("应退：¥ 12.5", Ui.Find<Label>(account, "lblBackAmount").Text);

@@ -33,6 +33,20 @@ namespace OBTEDEX.WindowsPOS.BaseControls.Controls
                 return;
             base.OnCellValueChanged(e);
         }
+
+        /// <summary>
+        /// 只读列中设为可编辑（ReadOnly = false）的单元格：.NET 把该列改为可编辑、列中其他单元格只读，正是这一格可编辑；
+        /// Mono 的列仍只读，BeginEdit 返回 false。开始编辑时暂把该列设为可编辑（Mono 的列 ReadOnly 只是一个字段），列中其他单元格与以后加的行照旧只读
+        /// </summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            var column = CurrentCell?.OwningColumn;
+            if (column == null || !column.ReadOnly || CurrentCell.ReadOnly)
+                return base.BeginEdit(selectAll);
+            column.ReadOnly = false;
+            try { return base.BeginEdit(selectAll); }
+            finally { column.ReadOnly = true; }
+        }
     }
 
     /// <summary>
