@@ -67,6 +67,7 @@ namespace Client.Sale.Tests
             {
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
                 Assert.True(grid.IsCurrentCellInEditMode, column + " 单元格不能编辑");
+                Assert.Equal(HorizontalAlignment.Center, ((TextBox)grid.EditingControl).TextAlign); // 如单元格居中，不被左侧按钮盖住
                 grid.EditingControl.Text = text;
                 grid.EndEdit();
             });

@@ -47,6 +47,17 @@ namespace OBTEDEX.WindowsPOS.BaseControls.Controls
             try { return base.BeginEdit(selectAll); }
             finally { column.ReadOnly = true; }
         }
+
+        /// <summary>
+        /// Mono 的编辑框不按单元格样式对齐（总是靠左，数量列中被单元格左侧的按钮盖住）：如 .NET 按样式设编辑框的对齐
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            string alignment = e.CellStyle.Alignment.ToString();
+            if (e.Control is TextBox box)
+                box.TextAlign = alignment.EndsWith("Center") ? HorizontalAlignment.Center : alignment.EndsWith("Right") ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+            base.OnEditingControlShowing(e);
+        }
     }
 
     /// <summary>
