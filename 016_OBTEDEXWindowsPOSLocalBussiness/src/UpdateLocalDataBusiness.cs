@@ -255,6 +255,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                     // bill's warehouse.
                     if (stockModel == null || stockModel.Count == 0) {
                         var stock = new StockQtyEntity {
+                            stock_qty_id = IdWorker.Instance.CreateID(),
                             goods_id = retailBackDetailEntity.goods_id,
                             org_id = GlobalData.LoginMessage.OrganizationID,
                             stock_id = retailBack.stock_id,

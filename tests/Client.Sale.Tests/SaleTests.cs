@@ -295,6 +295,7 @@ namespace Client.Sale.Tests
         {
             var main = s.LoginAsAdmin();
             var seed = Seed(stockIn: false);
+            var seed2 = Seed(stockIn: false); // 两种都无库存记录：各得一条新的库存记录
             Ui.Invoke(() => ((FormMainTrilogy)main).OrderSaleBack());
             Ui.WaitFor(() => Ui.All<FrmRetailBack>(main).Any(f => f.Visible), "FrmRetailBack");
             FrmRetailBack back = Ui.All<FrmRetailBack>(main).Last(f => f.Visible);
@@ -303,20 +304,22 @@ namespace Client.Sale.Tests
             Ui.WaitFor(() => Ui.Toasts.Contains("请先录入商品！"), "提示录入商品");
             Ui.SetText(Ui.Find<Control>(back, "txtProductKeyWords"), seed.code);
             Ui.ClickSync(Ui.Find<Control>(back, "btnSearchGoods"));
+            Ui.SetText(Ui.Find<Control>(back, "txtProductKeyWords"), seed2.code);
+            Ui.ClickSync(Ui.Find<Control>(back, "btnSearchGoods"));
             var before = ConsumeRows(0, 667).Select(r => r.bill_id).ToList();
             Ui.Click(Ui.Find<Control>(back, "btnAccount"));
             // 本店没有该商品的库存记录：FrmNoRetailBack 录入入库成本价
             var cost = Ui.WaitForm<FrmNoRetailBack>();
             var costGrid = Ui.Find<DataGridView>(cost, "dgvProductList");
-            Assert.Equal(1, Ui.Invoke(() => costGrid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[0].Value != null)));
-            Ui.Invoke(() => costGrid.Rows[0].Cells[4].Value = "6");
+            Assert.Equal(2, Ui.Invoke(() => costGrid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[0].Value != null)));
+            Ui.Invoke(() => costGrid.Rows[0].Cells[4].Value = costGrid.Rows[1].Cells[4].Value = "6");
             Ui.Click(Ui.Find<Control>(cost, "btnOK"));
             var account = Ui.WaitForm<FrmRetailBackAccount>();
             Ui.Click(Ui.Find<Control>(account, "btnOK"));
             Ui.WaitFor(() => account.IsDisposed || !account.Visible, "退货完成");
             Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
-            Assert.Equal(12.5m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
-            Assert.Equal(1m, ServerStock(seed.code));
+            Assert.Equal(25m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
+            Assert.Equal(new[] { 1m, 1m }, new[] { ServerStock(seed.code), ServerStock(seed2.code) });
             Ui.CloseAll();
         }
 
