@@ -60,12 +60,18 @@ namespace Client.Sale.Tests
             return retail;
         }
 
+        /// <summary>在 UI 线程上如鼠标点单元格：引发表格的 CellClick</summary>
+        static void CellClick(DataGridView grid, int column, int row)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
         /// <summary>如收银员在表格第一行输入：点单元格（窗体的 CellClick 开始编辑），在编辑框中输入，结束编辑</summary>
         static void TypeIn(DataGridView grid, string column, string text)
         {
             Ui.Invoke(() =>
             {
-                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, 0) });
+                CellClick(grid, grid.Columns[column].Index, 0);
                 Assert.True(grid.IsCurrentCellInEditMode, column + " 单元格不能编辑");
                 Assert.Equal(HorizontalAlignment.Center, ((TextBox)grid.EditingControl).TextAlign); // 如单元格居中，不被左侧按钮盖住
                 grid.EditingControl.Text = text;
@@ -246,7 +252,7 @@ namespace Client.Sale.Tests
                     var row = bills.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Tag) == id);
                     bills.ClearSelection();
                     row.Selected = true;
-                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bills, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+                    CellClick(bills, 0, row.Index);
                 });
             };
             pick(billId);
