@@ -326,6 +326,18 @@ namespace Client.Sale.Tests
             Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
             Assert.Equal(25m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
             Assert.Equal(new[] { 1m, 1m }, new[] { ServerStock(seed.code), ServerStock(seed2.code) });
+            // 同一窗体再退：表格显示商品、数量格可输入；退完清空时表格照常绘制（未被换成红叉），可接着退
+            var grid = Ui.Find<DataGridView>(back, "dgvProductList");
+            Ui.SetText(Ui.Find<Control>(back, "txtProductKeyWords"), seed.code);
+            Ui.ClickSync(Ui.Find<Control>(back, "btnSearchGoods"));
+            TypeIn(grid, "Qty", "2");
+            Assert.Equal("2", Ui.Invoke(() => grid.Rows[0].Cells["Qty"].Value + ""));
+            Ui.Click(Ui.Find<Control>(back, "btnAccount"));
+            Ui.Click(Ui.Find<Control>(Ui.WaitForm<FrmRetailBackAccount>(), "btnOK"));
+            Ui.WaitFor(() => grid.Rows.Count == 0, "再次退货完成");
+            Assert.Equal(3m, ServerStock(seed.code));
+            Assert.True(Ui.Invoke(() => grid.Visible));
+            Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
 

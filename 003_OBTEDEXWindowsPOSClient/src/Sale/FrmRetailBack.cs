@@ -865,6 +865,8 @@ namespace OBTEDEX.WindowsPOS.Client.Sale
                 {
                     if (_listGoodsDetail == null) _listGoodsDetail = new List<SearchGoodsReturnParam>();
                     SearchGoodsReturnParam goodsData = _listGoodsDetail.Find(T => T.goods.goods_id == goodsID);
+                    // 退货完成或关闭页签时先清空列表再逐行删除：删到当前行时隐藏数量按钮，Mono 随即同步重绘表格，未删的行已不在列表中，按默认绘制
+                    if (goodsData == null) return;
                     //检查是否有优惠价格
                     decimal iShopGoodsCostPrice = 0;
                     decimal iShopGoodsRetailPrice = 0;
@@ -885,7 +887,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sale
 
                     // The "惠" badge is drawn when a shop price list exists and the list retail
                     // price is above the price in the cell.
-                    if (goodsData != null && goodsData.shopGoodsPrice != null && iShopGoodsCostPrice > discountValue)
+                    if (goodsData.shopGoodsPrice != null && iShopGoodsCostPrice > discountValue)
                         isAdvanced = true;
                 }
 
