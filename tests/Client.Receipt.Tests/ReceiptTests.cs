@@ -59,6 +59,7 @@ namespace Client.Receipt.Tests
                 Steps.Menu(main, "ReceiptReconcile");
                 var frm = Ui.WaitForm<FrmReceiptReconcileManage>();
                 var grid = Ui.Find<DataGridView>(frm, "dgvReconcileList");
+                Steps.Readable(grid);
                 int row = Ui.Invoke(() => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "供应商丁").Index);
                 Assert.Equal("60", Ui.Invoke(() => grid.Rows[row].Cells["PayableAmount"].Value));
                 Ui.Invoke(() => grid.Rows[row].Selected = true);

@@ -58,7 +58,7 @@ namespace Client.Receipt.Tests
             WaitToast("退货成功！");
         }
 
-        /// <summary>在商品搜索框输入编码查询，表格第一行的数量改为 qty</summary>
+        /// <summary>在商品搜索框输入编码查询，表格第一行的数量改为 qty；表格各格文字看得见</summary>
         public static void AddGoods(Form frm, string goodsCode, string qty)
         {
             Ui.SetText(Ui.Find<TextBox>(frm, "txtProductKeyWords"), goodsCode);
@@ -71,6 +71,13 @@ namespace Client.Receipt.Tests
                 grid.EditingControl.Text = qty;
                 grid.EndEdit();
             });
+            Readable(grid);
+        }
+
+        /// <summary>表格各格文字的颜色（Mono 按单元格的 InheritedStyle 绘制）不透明：未选中的格也看得见</summary>
+        public static void Readable(DataGridView grid)
+        {
+            Xunit.Assert.All(Ui.Invoke(() => grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.InheritedStyle.ForeColor).ToList()), c => Xunit.Assert.Equal(255, c.A));
         }
 
         /// <summary>打开库存报表（库存菜单）并按关键词查询</summary>

@@ -85,6 +85,7 @@ namespace OBTEDEX.WindowsPOS.Client.Receipt
             this.Amount,
             this.clmDelete});
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 12.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(233, 225, 179);
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
             this.dgvProductList.DefaultCellStyle = dataGridViewCellStyle2;

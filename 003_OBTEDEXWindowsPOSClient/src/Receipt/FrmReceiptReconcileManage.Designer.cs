@@ -176,6 +176,7 @@ namespace OBTEDEX.WindowsPOS.Client.Receipt
             this.SupplierTel,
             this.PayableAmount});
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 12.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(233, 225, 179);
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
             this.dgvReconcileList.DefaultCellStyle = dataGridViewCellStyle2;
