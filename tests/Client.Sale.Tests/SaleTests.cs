@@ -325,6 +325,9 @@ namespace Client.Sale.Tests
             Ui.WaitFor(() => account.IsDisposed || !account.Visible, "退货完成");
             Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
             Assert.Equal(25m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
+            // 保存的各行成本金额 = 退货数量 × 成本价窗口中输入的成本价：各 1 × 6（不是零售价 12.5）
+            var lines = RetailBackBusiness.Instance.SaRetailBackBillGet(ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).bill_id).resultdata.listRetailBackDetail;
+            Assert.Equal(new[] { 6m, 6m }, lines.Select(d => d.cost_amount).ToArray());
             Assert.Equal(new[] { 1m, 1m }, new[] { ServerStock(seed.code), ServerStock(seed2.code) });
             Ui.CloseAll();
         }

@@ -177,7 +177,8 @@ namespace OBTEDEX.WindowsPOS.Client.Sale
                 {
                     // Every return line with this goods id gets the same price. If a later row
                     // fails to parse, rows handled before it keep their new price.
-                    _listBackDetail.Where(p => p.goods_id == (long)dr.Cells[0].Tag).ForEach(d => d.cost_price = Convert.ToDecimal(dr.Cells[4].Value.ToString().Trim()));
+                    // 成本金额随成本价重算（退货窗体的合计在本窗口之前已按零售价算过）
+                    _listBackDetail.Where(p => p.goods_id == (long)dr.Cells[0].Tag).ForEach(d => { d.cost_price = Convert.ToDecimal(dr.Cells[4].Value.ToString().Trim()); d.cost_amount = ConvertHelper.RoundDecimal(d.cost_price * d.back_qty); });
                 }
                 // Setting DialogResult closes the modal dialog; on a parse failure it stays open.
                 this.DialogResult = DialogResult.OK;
