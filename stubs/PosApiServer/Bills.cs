@@ -666,7 +666,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         {
             var c = info == null || info.Type == JTokenType.Null ? null : info.ToObject<RetailCustomerEntity>();
             if (c == null || string.IsNullOrEmpty(c.retail_customer_name) && string.IsNullOrEmpty(c.identification)) return null;
-            var old = Customers(null).FirstOrDefault(x => x.retail_customer_id == c.retail_customer_id || !string.IsNullOrEmpty(c.identification) && x.identification == c.identification);
+            var old = Customers(null).FirstOrDefault(x => x.retail_customer_id == c.retail_customer_id || (!string.IsNullOrEmpty(c.identification) ? x.identification == c.identification : string.IsNullOrEmpty(x.identification) && x.retail_customer_name == c.retail_customer_name && x.retail_customer_tel == c.retail_customer_tel));
             if (c.retail_customer_id == 0) c.retail_customer_id = old != null ? old.retail_customer_id : IdWorker.Instance.CreateID();
             c.org_id = Login().OrganizationID; c.shop_id = Login().ShopID;
             Store.Save(new StubDoc { doc_id = c.retail_customer_id, kind = Kinds.Customer, org_id = c.org_id, shop_id = c.shop_id, code = c.identification, data = JsonConvert.SerializeObject(c) });

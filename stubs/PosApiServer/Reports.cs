@@ -119,7 +119,7 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         class SaleLine : SaleReportEntity { public long salesman; }
 
-        /// <summary>销售明细行：未红冲的零售单为正，零售退货单为负；客户为会员，或零售单（退货单按原零售单）结算时录入的零售客户，未录入的为“零售客户”</summary>
+        /// <summary>销售明细行：未红冲的零售单为正，零售退货单为负；客户为会员，或零售单（退货单按原零售单）结算时录入的零售客户，未录入的为“零售客户”；零售客户的行 member_id 为该零售客户的 id（未录入的为 0）</summary>
         static IEnumerable<SaleLine> SaleLines(long shopId)
         {
             foreach (var r in Store.Db.GetListWhere<RetailEntity>("red=0 and shop_id=@shop", Store.Args("shop", shopId)))
@@ -140,7 +140,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             var m = member > 0 ? Store.Db.GetEntity<mb_member_infoEntity>(member) : null;
             var c = member > 0 ? null : Store.Docs(Kinds.RetailCustomer, "doc_id=@id", Store.Args("id", retailId)).Select(d => JsonConvert.DeserializeObject<RetailCustomerEntity>(d.data)).FirstOrDefault();
             if (c != null && !string.IsNullOrEmpty(c.retail_customer_name)) { name = c.retail_customer_name; tel = c.retail_customer_tel; }
-            return new SaleLine { bill_id = bill, detail_id = detail, bill_code = code, bill_type = type, bill_date = date, member_id = member, is_member = member > 0, customer_name = name ?? "零售客户", customer_tel = tel, identification = m == null ? null : m.identification, salesman = salesman, goods_id = goods, unit_id = unit, qty = qty, sale_price = price, sale_amount = qty * price, udiscount_amount = real, discount_amount = qty * price - real, cost_amount = cost, cost_price = qty == 0 ? 0 : cost / qty, org_id = Login().OrganizationID, shop_id = Login().ShopID };
+            return new SaleLine { bill_id = bill, detail_id = detail, bill_code = code, bill_type = type, bill_date = date, member_id = c != null ? c.retail_customer_id : member, is_member = member > 0, customer_name = name ?? "零售客户", customer_tel = tel, identification = m == null ? null : m.identification, salesman = salesman, goods_id = goods, unit_id = unit, qty = qty, sale_price = price, sale_amount = qty * price, udiscount_amount = real, discount_amount = qty * price - real, cost_amount = cost, cost_price = qty == 0 ? 0 : cost / qty, org_id = Login().OrganizationID, shop_id = Login().ShopID };
         }
 
         static SaleReportEntity Sum(IEnumerable<SaleReportEntity> lines, SaleReportEntity row)
@@ -165,9 +165,11 @@ namespace OBTEDEX.Stubs.PosApiServer
             long member = Ids(Q(q, "member_id", "memberid", "MemberId", "retailcustomerid")).FirstOrDefault();
             int type = (int)Ids(Q(q, "customer_type", "customertype", "CustomerType")).FirstOrDefault();
             string retailName = Q(q, "RetailName");
+            // 零售客户行的详情（customertype -1）按 retailcustomerid 取该零售客户的单据，0 为未录入客户的单据
+            bool retail = type == -1 && Q(q, "retailcustomerid") != null;
             var fields = (Q(q, "group_by", "GroupTerm", "queryColums", "fields", "colums") ?? "").Split(',', ';').Select(f => typeof(SaleReportEntity).GetProperty(f.Trim())).Where(p => p != null).ToList();
             var lines = SaleLines(Login().ShopID).Where(l => l.bill_date >= from && l.bill_date <= to && (salesmen.Count == 0 || salesmen.Contains(l.salesman)) && (goods.Count == 0 || goods.Contains(l.goods_id)))
-                .Where(l => (member <= 0 || l.member_id == member) && (type != 1 || l.is_member) && (type != -1 || !l.is_member) && (string.IsNullOrEmpty(retailName) || l.customer_name.Contains(retailName))).ToList();
+                .Where(l => (member <= 0 && !retail || l.member_id == member) && (type != 1 || l.is_member) && (type != -1 || !l.is_member) && (string.IsNullOrEmpty(retailName) || l.customer_name.Contains(retailName))).ToList();
             var total = Sum(lines, new SaleReportEntity { org_id = Login().OrganizationID, shop_id = Login().ShopID });
             if (totalOnly) return Ok(total);
             var rows = lines.GroupBy(l => string.Join("|", fields.Select(f => f.GetValue(l)))).Select(g =>

@@ -38,13 +38,13 @@ namespace Client.Report.Tests
         }
 
         /// <summary>如 FrmAccount 结算：现金多付时 zase 为找零，现金账户记收下的金额；非会员单带结算时录入的客户</summary>
-        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0, decimal change = 0)
+        static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0, decimal change = 0, string buyer = "钱散客")
         {
             var login = GlobalData.LoginMessage;
             var retail = new RetailEntity { org_id = login.OrganizationID, shop_id = login.ShopID, stock_id = login.StockID, salesman = login.UserID, discount_rate = 100, member_id = member, zase = change };
             var details = new List<RetailDetailEntity> { new RetailDetailEntity { goods_id = goods.goods_id, unit_id = goods.base_unit_id, qty = qty, sale_price = price, cost_price = price / 2 } };
             var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = qty * price } };
-            var customer = member == 0 ? new RetailCustomerEntity { retail_customer_name = "钱散客", retail_customer_tel = "13900000009" } : null;
+            var customer = member == 0 ? new RetailCustomerEntity { retail_customer_name = buyer, retail_customer_tel = "13900000009" } : null;
             var sale = RetailBusiness.Instance.SaveRetailBillCheck(retail, details, accounts, null, null, 0, null, customer, null);
             Assert.True(sale.type == ResultType.success, sale.message);
             return sale.resultdata.retail;
@@ -263,6 +263,7 @@ namespace Client.Report.Tests
         public void SaleStatistics_CustomerAndGoods_DrillDownToBill()
         {
             var main = LoginAndSeed("烯酰吗啉");
+            var other = Sale(Receipt("霜脲氰", 3, 6m), 3, 12.5m, 0, 0, "孙散客"); // 另一位零售客户的单，也是 37.5（收银对账按此核对）
             var customers = Open<FrmCustomerSaleRecod>(main, "MenuItemCustomerSaleReport");
             var grid = Ui.Find<DataGridView>(customers, "gdv_memberGridView");
             var row = WaitRows(customers, "gdv_memberGridView", r => Cell(r, 10) == "详情").First(r => Cell(r, 10) == "详情");
@@ -275,6 +276,7 @@ namespace Client.Report.Tests
             var member = Ui.WaitForm<FrmMemberSaleDetail>();
             var bills = Ui.Find<DataGridView>(member, "dgvRetailList");
             Ui.WaitFor(() => bills.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["Column2"].Value is long id && id == retail.retail_id), "客户明细列出零售单");
+            Assert.DoesNotContain(Ui.Invoke(() => bills.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column2"].Value).ToList()), v => v is long id && id == other.retail_id); // 只列该零售客户的单据
             ClickCell(bills, r => r.Cells["Column2"].Value is long id && id == retail.retail_id, Ui.Invoke(() => bills.Columns["SaleOpreation"].Index));
             var bill = Ui.WaitForm<FrmSaleRetailDetail>();
             var line = WaitRows(bill, "dgvRetailList", r => (string)r["goods_name"] == "烯酰吗啉").Single();
