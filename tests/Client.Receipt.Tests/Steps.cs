@@ -72,6 +72,7 @@ namespace Client.Receipt.Tests
                 grid.EndEdit();
             });
             Readable(grid);
+            Xunit.Assert.Equal("删除", Ui.Invoke(() => grid.Rows[0].Cells["clmDelete"].FormattedValue)); // 删除链接有文字可点
         }
 
         /// <summary>表格各格文字的颜色（Mono 按单元格的 InheritedStyle 绘制）不透明：未选中的格也看得见</summary>

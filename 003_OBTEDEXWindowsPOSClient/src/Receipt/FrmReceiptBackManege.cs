@@ -153,7 +153,8 @@ namespace OBTEDEX.WindowsPOS.Client.Receipt
                     BaseDataHeper.Instance.GetGoodsUnitName(item.unit_id),
                     (item.price ?? 0).ToString("0.##"),
                     item.qty.ToString("0.##"),
-                    (item.qty * (item.price ?? 0)).RoundDecimal().ToString("0.##"));
+                    (item.qty * (item.price ?? 0)).RoundDecimal().ToString("0.##"),
+                    "删除"); // 删除链接的文字随行写入：Mono 不按列的 UseColumnTextForLinkValue 显示列文字，链接为空时点不到
                 dgvProductList.Rows[index].Tag = item.goods_id;
             }
             _isSystemSetData = false;
