@@ -324,9 +324,10 @@ namespace Client.Sale.Tests
             Ui.Click(Ui.Find<Control>(account, "btnOK"));
             Ui.WaitFor(() => account.IsDisposed || !account.Visible, "退货完成");
             Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "提示退货成功！");
-            Assert.Equal(25m, ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).amount);
+            var backRow = ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id));
+            Assert.Equal(25m, backRow.amount);
             // 保存的各行成本金额 = 退货数量 × 成本价窗口中输入的成本价：各 1 × 6（不是零售价 12.5）
-            var lines = RetailBackBusiness.Instance.SaRetailBackBillGet(ConsumeRows(0, 667).Single(r => !before.Contains(r.bill_id)).bill_id).resultdata.listRetailBackDetail;
+            var lines = RetailBackBusiness.Instance.SaRetailBackBillGet(backRow.bill_id).resultdata.listRetailBackDetail;
             Assert.Equal(new[] { 6m, 6m }, lines.Select(d => d.cost_amount).ToArray());
             Assert.Equal(new[] { 1m, 1m }, new[] { ServerStock(seed.code), ServerStock(seed2.code) });
             // 同一窗体再退：表格显示商品、数量格可输入；退完清空时表格照常绘制（未被换成红叉），可接着退
