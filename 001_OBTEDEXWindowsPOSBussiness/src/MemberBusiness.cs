@@ -241,8 +241,16 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                 if (returnResult.type == ResultType.success)
                 {
                     //网络正常，保存账单到本地数据库
-                    LocalBussiness.Instance.UpdateLocalDataBusiness.SaveMemberRecharge(returnResult.resultdata.rechargeEntity,
-                        returnResult.resultdata.listAccountData, null);
+                    // The recharge is already saved on the server, so a failed local copy must
+                    // not lead to the offline path.
+                    try
+                    {
+                        LocalBussiness.Instance.UpdateLocalDataBusiness.SaveMemberRecharge(returnResult.resultdata.rechargeEntity,
+                            returnResult.resultdata.listAccountData, null);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 // Set for both success and failure results returned by the server.
                 returnResult.IsOffLine = false;
@@ -255,7 +263,7 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                     // Reached when the server call throws rather than when it returns a failure
                     // type; a returned failure skips this path and goes back to the caller as-is.
                     AjaxResult<RechargeBillDataGetParam> returnResult = LocalBussiness.Instance.MemberBusiness.MemberRecharge(mainEntity, childEntity, offlineUploadInfo);
-                    returnResult.IsOffLine = false;
+                    returnResult.IsOffLine = true;
                     return returnResult;
                 }
                 catch (Exception ex)

@@ -123,6 +123,18 @@ namespace Bussiness.Tests
             Assert.Equal(0L, upload.resultdata.Single().bill_id);
         }
 
+        [Fact]
+        public void MemberRechargeFacade_SavedLocallyWhenServerUnreachable_IsMarkedOffline()
+        {
+            RequestTool.Instance.SetServerPath("http://127.0.0.1:" + FreePort() + "/");
+            DataBusiness.Instance.Insert(new mb_member_infoEntity { member_id = 801, org_id = 11, member_name = "李四", status = 0 });
+            DataBusiness.Instance.Insert(new mb_cardEntity { card_id = 802, member_id = 801, card_no = "C802" });
+            var saved = MemberBusiness.Instance.MemberRecharge(new mb_rechargeEntity { member_id = 801, recharge_org_id = 11, user_shop_id = 33, recharge_amount = 30 },
+                new List<mb_recharge_accountEntity> { new mb_recharge_accountEntity { account_id = 1, pay_amount = 30 } }, null);
+            Assert.True(saved.type == ResultType.success, saved.message);
+            Assert.True(saved.IsOffLine);
+        }
+
         static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
