@@ -106,10 +106,13 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                     AjaxResult<IEnumerable<fc_ys_balanceEntity>> fcys = WebBussiness.Instance.FcYsBalanceBusiness.FcYsBalanceList();
                     // The local balance table is emptied before the refill, so rows the server no
                     // longer returns do not remain.
-                    DataBusiness.Instance.DeleteAll<fc_ys_balanceEntity>();
-                    // If the insert throws after the delete, the table stays empty until the next
-                    // refresh, and the catch returns an exception result.
-                    DataBusiness.Instance.BatchInsert<fc_ys_balanceEntity>(fcys.resultdata);
+                    if (fcys != null && fcys.type == ResultType.success && fcys.resultdata != null)
+                    {
+                        DataBusiness.Instance.DeleteAll<fc_ys_balanceEntity>();
+                        // If the insert throws after the delete, the table stays empty until the next
+                        // refresh, and the catch returns an exception result.
+                        DataBusiness.Instance.BatchInsert<fc_ys_balanceEntity>(fcys.resultdata);
+                    }
 
                     // Local bill rows are updated with the detail lines the server returned, not
                     // with the original bill ID.
@@ -145,8 +148,11 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                     // Same balance refresh as the return-bill reversal: a full reload from the
                     // server.
                     AjaxResult<IEnumerable<fc_ys_balanceEntity>> fcys = WebBussiness.Instance.FcYsBalanceBusiness.FcYsBalanceList();
-                    DataBusiness.Instance.DeleteAll<fc_ys_balanceEntity>();
-                    DataBusiness.Instance.BatchInsert<fc_ys_balanceEntity>(fcys.resultdata);
+                    if (fcys != null && fcys.type == ResultType.success && fcys.resultdata != null)
+                    {
+                        DataBusiness.Instance.DeleteAll<fc_ys_balanceEntity>();
+                        DataBusiness.Instance.BatchInsert<fc_ys_balanceEntity>(fcys.resultdata);
+                    }
 
                     // The server's returned receipt detail lines drive the local update.
                     LocalBussiness.Instance.UpdateLocalDataBusiness.ReceiptInRed(r.resultdata);
