@@ -62,7 +62,15 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                 var result = WebBussiness.Instance.ReceiptPayBusiness.SaveRecepitPayBillCheck(payReceipt, payReceiptAccount, payMoney, offlineUploadInfo);
                 if (result.type == ResultType.success)
                 {
-                    LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRecepitPayBillCheck(result.resultdata.payReceipt, result.resultdata.payReceiptAccount, payMoney, result.resultdata.offlineUploadInfo);
+                    // The receipt is already saved on the server, so a failed local copy must not
+                    // lead to the offline path.
+                    try
+                    {
+                        LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRecepitPayBillCheck(result.resultdata.payReceipt, result.resultdata.payReceiptAccount, payMoney, result.resultdata.offlineUploadInfo);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 result.IsOffLine = false;
                 return result;
@@ -79,9 +87,8 @@ namespace OBTEDEX.WindowsPOS.Bussiness
                         result.IsOffLine = true;
                         return result;
                     }
-                    // A failed local save returns null, not an error result, so callers must
-                    // null-check.
-                    return null;
+                    // A failed local save returns its own error result and message.
+                    return result;
                 }
                 catch (Exception ex)
                 {
