@@ -51,7 +51,15 @@ namespace OBTEDEX.WindowsPOS.Bussiness
 
                     // The local mirror stores the server-returned bill data. Null is passed for
                     // the last argument, so no goods activity records are mirrored.
-                    LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRetailBillCheck(result.resultdata.retail, result.resultdata.listRetailDetail, result.resultdata.listRetailAccount, owingMoney, result.resultdata.offlineUploadInfo, retailCustomerInfo, null);
+                    // The bill is already saved on the service, so a failed mirror save must not
+                    // lead to the offline path.
+                    try
+                    {
+                        LocalBussiness.Instance.UpdateLocalDataBusiness.SaveRetailBillCheck(result.resultdata.retail, result.resultdata.listRetailDetail, result.resultdata.listRetailAccount, owingMoney, result.resultdata.offlineUploadInfo, retailCustomerInfo, null);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 result.IsOffLine = false;
                 return result;
