@@ -515,7 +515,7 @@ namespace OBTEDEX.Util.Sms
             // own outcome is reported through the single-send events.
             smsModel.AsParallel().ForAll(p =>
              {
-                 sendFlag = ImmediateSend(p);
+                 if (!ImmediateSend(p)) sendFlag = false;
              });
             return sendFlag;
         }
@@ -524,11 +524,11 @@ namespace OBTEDEX.Util.Sms
         public async Task<bool> ImmediateBatchSendAsyn<TSmsModel>(IList<TSmsModel> smsModel) where TSmsModel : class, new()
         {
             bool sendFlag = true;
-            // Items are sent one at a time in list order. The returned flag reflects only the last
-            // item, and earlier failures are visible only through the events.
+            // Items are sent one at a time in list order. The returned flag is false if any item
+            // failed; which items failed is visible only through the events.
             foreach (var item in smsModel)
             {
-                sendFlag = await ImmediateSendAsyn(item);
+                if (!await ImmediateSendAsyn(item)) sendFlag = false;
             }
             return sendFlag;
         }
@@ -583,10 +583,9 @@ namespace OBTEDEX.Util.Sms
             var sensitiveWords = Sms.Expand.Sms.GetSensitiveWordList(this.SensitiveWordsUrl);
 
             string strCheckedSensitiveWords = string.Empty;
-            // Only the first distinct content is checked for banned words. Because the group
-            // template wraps every record, the contents differ only by name and text.
-            var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct().FirstOrDefault();
-            strCheckedSensitiveWords = Sms.Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
+            // Every distinct content is checked for banned words, so each record is covered.
+            var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct();
+            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Sms.Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
 
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
@@ -725,8 +724,8 @@ namespace OBTEDEX.Util.Sms
             var sensitiveWords = Sms.Expand.Sms.GetSensitiveWordList(this.SensitiveWordsUrl);
 
             string strCheckedSensitiveWords = string.Empty;
-            var smsContentItems = groupEnity.items.Select(p => p.content).Distinct().FirstOrDefault();
-            strCheckedSensitiveWords = Sms.Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
+            var smsContentItems = groupEnity.items.Select(p => p.content).Distinct();
+            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Sms.Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
 
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
@@ -919,7 +918,7 @@ namespace OBTEDEX.Util.Sms
             // items are null.
             LoadTemplate();
             //检查参数是否合法
-            if (modelList == null || modelList.Count < 0)
+            if (modelList == null || modelList.Count < 0 || GroupSmsTemplate == null)
             {
                 return null;
             }
