@@ -288,7 +288,8 @@ namespace OBTEDEX.Util.Sms
             bool sendFlag = true;
             smsModel.AsParallel().ForAll(p =>
             {
-                sendFlag = ImmediateSend<TSmsModel>(p);
+                if (!ImmediateSend<TSmsModel>(p))
+                    sendFlag = false;
             });
             return sendFlag;
         }
@@ -304,9 +305,10 @@ namespace OBTEDEX.Util.Sms
             bool sendFlag = true;
             foreach (var item in smsModel)
             {
-                // Messages are sent one after another. The returned flag reflects only the last
-                // message sent.
-                sendFlag = await ImmediateSendAsyn<TSmsModel>(item);
+                // Messages are sent one after another. The returned flag is false if any message
+                // failed.
+                if (!await ImmediateSendAsyn<TSmsModel>(item))
+                    sendFlag = false;
             }
             return sendFlag;
         }
@@ -334,10 +336,9 @@ namespace OBTEDEX.Util.Sms
             }
             var sensitiveWords = Expand.Sms.GetSensitiveWordList(SensitiveWordsUrl);
             string strCheckedSensitiveWords = string.Empty;
-            // Only the first distinct content is checked for sensitive words. With one shared
-            // content per group, this covers every record.
-            var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct().FirstOrDefault();
-            strCheckedSensitiveWords = Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
+            // Every distinct content is checked for sensitive words, so each record is covered.
+            var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct();
+            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
                 smsSendSmsByGroupsErrorOccurred?.Invoke(this, new OnSmsSendSmsByGroupsErrorOccurredParam { ErrorCode = SmsReturnCodeEnum.ParameterError, ErrorData = model, Exception = new Exception(string.Format("短信内容包含敏感字：【{0}】", strCheckedSensitiveWords)) });
@@ -395,8 +396,8 @@ namespace OBTEDEX.Util.Sms
             }
             var sensitiveWords = Expand.Sms.GetSensitiveWordList(SensitiveWordsUrl);
             string strCheckedSensitiveWords = string.Empty;
-            var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct().FirstOrDefault();
-            strCheckedSensitiveWords = Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
+            var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct();
+            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
                 smsSendSmsByGroupsErrorOccurredAysn?.Invoke(this, new OnSmsSendSmsByGroupsErrorOccurredAysnParam { ErrorCode = SmsReturnCodeEnum.ParameterError, ErrorData = model, Exception = new Exception(string.Format("短信内容包含敏感字：【{0}】", strCheckedSensitiveWords)) });
@@ -488,7 +489,7 @@ namespace OBTEDEX.Util.Sms
         SmsGroupEntity AnalysisGroupModel<TSmsGroupModel>(IList<TSmsGroupModel> modelList)
         {
             LoadTemplate();
-            if (modelList == null || modelList.Count < 0)
+            if (modelList == null || modelList.Count < 0 || this.GroupSmsTemplate == null)
                 return null;
             PropertyInfo[] modelMemberInfo = new PropertyInfo[] { };
             List<SmsRecord> smList = new List<SmsRecord>();

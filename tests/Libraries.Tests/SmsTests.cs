@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -70,6 +71,30 @@ namespace OBTEDEX.Libraries.Tests
                 Assert.False(ok);
                 Assert.Equal("用户密码错误", error);
                 Assert.Empty(File.ReadAllLines(records));
+            }
+        }
+
+        [Fact]
+        public void GroupSmsWithSensitiveWordInLastText_IsRefused()
+        {
+            string records = Path.GetTempFileName(), words = Path.GetTempFileName();
+            File.WriteAllText(words, "赌博");
+            using (new StandIn("SmsGateway.exe", Port, "obtedex sms-pwd \"" + records + "\""))
+            {
+                var sms = SmsFactory.CreateSmsSending();
+                sms.SendSmsType = SendSmsTypeEnum.GroupSms;
+                var wordsUrl = sms.GetType().GetField("_SensitiveWordsUrl", BindingFlags.NonPublic | BindingFlags.Instance);
+                wordsUrl.SetValue(sms, words);
+                try
+                {
+                    // 前 15 条内容相同，最后一条含敏感词
+                    bool ok = sms.SendSmsByGroups(Enumerable.Range(1, 16).Select(i => new SmsGroupModel {
+                        SmsContent = i < 16 ? "新品上架" : "严禁赌博", SmsTel = "138000000" + (10 + i), SmsExtend = "", SmsSerialNumber = i + "", SignedName = "绿野农资" }).ToList());
+
+                    Assert.False(ok);
+                    Assert.Empty(File.ReadAllLines(records));
+                }
+                finally { wordsUrl.SetValue(sms, null); }
             }
         }
     }
