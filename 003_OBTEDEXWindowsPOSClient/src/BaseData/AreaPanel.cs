@@ -196,7 +196,7 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
                 var areaid = control.Tag.ToLong();
                 // Only buttons whose Tag id is in the current data are placed. All other buttons
                 // keep their old location.
-                if (!_AreaData.Exists(T => T.area_id == areaid))
+                if (_AreaData == null || !_AreaData.Exists(T => T.area_id == areaid))
                 {
                     continue;
                 }
