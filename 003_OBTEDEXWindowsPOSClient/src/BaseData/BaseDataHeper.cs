@@ -675,7 +675,7 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
                 if (rateDataTemp1.resultdata != null)
                 {
                     //移除现有的条目，重新添加条目
-                    this._listRate.RemoveAll(T => rateDataTemp1.resultdata.Any(P => P.rate_id == rateID)
+                    this._listRate.RemoveAll(T => rateDataTemp1.resultdata.Any(P => T.rate_id == P.rate_id)
         );
 
                     this._listRate.AddRange(rateDataTemp1.resultdata);
@@ -765,7 +765,7 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
                 if (rateDataTemp1.resultdata != null)
                 {
                     //移除现有的条目，重新添加条目
-                    this._listRate.RemoveAll(T => rateDataTemp1.resultdata.Any(P => P.ratename == rateName)
+                    this._listRate.RemoveAll(T => rateDataTemp1.resultdata.Any(P => T.ratename == P.ratename)
         );
 
                     this._listRate.AddRange(rateDataTemp1.resultdata);
