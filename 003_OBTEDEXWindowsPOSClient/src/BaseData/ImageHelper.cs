@@ -92,9 +92,9 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
         /// <returns>文件Key</returns>
         public string SaveImage(string filePath)
         {
-            // Starts as the bare file name; if any step below throws, this name is returned and
+            // Starts empty; if a step before the upload throws, an empty key is returned and
             // the error is only logged.
-            string uploadFileName = Path.GetFileName(filePath);
+            string uploadFileName = string.Empty;
 
             // The compressed file is what gets uploaded, but the untouched original is copied
             // locally under the returned key, so GetImage finds it without a download.
