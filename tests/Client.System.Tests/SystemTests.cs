@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ClientHarness;
 using OBTEDEX.WindowsPOS.Bussiness;
 using OBTEDEX.WindowsPOS.Client;
+using OBTEDEX.WindowsPOS.Client.Common;
 using OBTEDEX.WindowsPOS.Client.PrintCenter;
 using OBTEDEX.WindowsPOS.CommomData;
 using Xunit;
@@ -54,6 +55,27 @@ namespace Client.System.Tests
             Fill(f, "abc888", "123456", "123456");
             Ui.WaitFor(() => f.IsDisposed || !f.Visible, "改密窗体关闭");
             Ui.CloseAll();
+        }
+
+        [Fact]
+        public void TabPageRemovedForLackingPermission_ComesBackWhenPermissionsReload()
+        {
+            session.LoginAsAdmin();
+            var all = GlobalData.LoginMessage.Permissions;
+            var setting = Ui.Invoke(() => { var f = new FrmBasicParameterSetting(); f.Show(); return f; });
+            var page = Ui.Find<TabPage>(setting, "tabPage1");
+            try
+            {
+                // 权限中没有 tabPage1 的 1.1.3.1：页签移除，再次载入权限仍移除；有了该权限再载入时页签回到原处
+                GlobalData.LoginMessage.Permissions = all.Where(p => p != "1.1.3.1").ToList();
+                Ui.Invoke(() => PermissionCheck.Instance.SetPermission(page));
+                Ui.Invoke(() => PermissionCheck.Instance.SetPermission(page));
+                Assert.Null(Ui.Invoke(() => page.Parent));
+                GlobalData.LoginMessage.Permissions = all;
+                Ui.Invoke(() => PermissionCheck.Instance.SetPermission(page));
+                Assert.Same(Ui.Find<TabControl>(setting, "tabControlSet"), Ui.Invoke(() => page.Parent));
+            }
+            finally { GlobalData.LoginMessage.Permissions = all; Ui.CloseAll(); }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.Equipment.IIDCard;
 using System.Windows.Forms;
@@ -16,6 +17,8 @@ namespace OBTEDEX.WindowsPOS.Client.Common
     {
 
         private Dictionary<string, string> dicPermissionControls;
+
+        private readonly ConditionalWeakTable<TabPage, TabControl> removedTabPageOwners = new ConditionalWeakTable<TabPage, TabControl>();
 
         #region 权限控件加载
         /// <summary>
@@ -495,12 +498,14 @@ namespace OBTEDEX.WindowsPOS.Client.Common
             {
                 TabPage tabpage = control as TabPage;
                 // TabPage.Visible does not hide the tab header, so visibility is applied by
-                // removing the page from, or adding it back to, its TabControl. The page must
-                // still be parented to a TabControl when this runs, because the key is built from
-                // that parent and its form.
-                string permissionControlString = string.Format("{0}.{1}.{2}", tabpage.Parent.FindForm().GetType().FullName, tabpage.Parent.Name, tabpage.Name);
-                bool isVisible = CheckPermission(permissionControlString);
+                // removing the page from, or adding it back to, its TabControl. The key is built
+                // from that TabControl and its form; a page removed earlier uses the TabControl
+                // recorded when it was removed.
                 TabControl parterTabControl = tabpage.Parent as TabControl;
+                if (parterTabControl == null)
+                    removedTabPageOwners.TryGetValue(tabpage, out parterTabControl);
+                string permissionControlString = string.Format("{0}.{1}.{2}", parterTabControl.FindForm().GetType().FullName, parterTabControl.Name, tabpage.Name);
+                bool isVisible = CheckPermission(permissionControlString);
                 if (isVisible)
                 {
                     // The Contains checks make repeated calls idempotent. A page already present
@@ -511,7 +516,11 @@ namespace OBTEDEX.WindowsPOS.Client.Common
                 else
                 {
                     if (parterTabControl.TabPages.Contains(tabpage))
+                    {
                         parterTabControl.TabPages.Remove(tabpage);
+                        removedTabPageOwners.Remove(tabpage);
+                        removedTabPageOwners.Add(tabpage, parterTabControl);
+                    }
                 }
             }
             else if (control.GetType() == typeof(CircularButton))
