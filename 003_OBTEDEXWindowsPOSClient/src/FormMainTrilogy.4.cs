@@ -614,7 +614,7 @@ namespace OBTEDEX.WindowsPOS.Client
             string token = string.Empty;
             if (!string.IsNullOrEmpty(GlobalData.LoginMessage.token))
             {
-                token = $"?o={this.EncryptDES(GlobalData.LoginMessage.token)}";
+                token = $"?o={Uri.EscapeDataString(this.EncryptDES(GlobalData.LoginMessage.token))}";
             }
             try
             {
