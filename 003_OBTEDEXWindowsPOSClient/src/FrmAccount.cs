@@ -567,7 +567,7 @@ namespace OBTEDEX.WindowsPOS.Client
                     pay_amount = storePay
                 });
             }
-            cashPay = cashPay - zase + giveBackAmt;
+            cashPay = cashPay - zase;
             if (cashPay > 0)
             {
                 listAccount.Add(new RetailAccountEntity
@@ -726,13 +726,13 @@ namespace OBTEDEX.WindowsPOS.Client
                 if (ajaxRetResultRetailget != null && ajaxRetResultRetailget.type == ResultType.正常)
                 {
                     // Promotions run only online and only when the activity control holds data.
-                    // They receive _Amount, the pre-discount sum, or the typed amount when there
-                    // are no lines.
+                    // They receive _TotalAmount, the amount due that the activities were loaded
+                    // with, or the typed amount when there are no lines.
                     if (!ajaxRetResult.IsOffLine)
                     {                   
                         if (ucActivityDataShow.ActivityData != null && ucActivityDataShow.ActivityData.Count > 0)
                         {
-                            ajaxRetResultActivityExcute = ActivityBusiness.Instance.ExcuteActivity(retail.salesman, GlobalData.LoginMessage.StockID, ajaxRetResultRetailget.resultdata.retail.retail_id, ajaxRetResultRetailget.resultdata.retail.member_id, GlobalData.LoginMessage.DepartmentID, (int)ObjType.零售终端, _Amount, ucActivityDataShow.ActivityData);
+                            ajaxRetResultActivityExcute = ActivityBusiness.Instance.ExcuteActivity(retail.salesman, GlobalData.LoginMessage.StockID, ajaxRetResultRetailget.resultdata.retail.retail_id, ajaxRetResultRetailget.resultdata.retail.member_id, GlobalData.LoginMessage.DepartmentID, (int)ObjType.零售终端, _TotalAmount, ucActivityDataShow.ActivityData);
                             if (ajaxRetResultActivityExcute != null && ajaxRetResultActivityExcute.type == ResultType.正常)
                             {
                                 BaseDataUpdate.Instance.ReloadMemberData(new List<long>() { retail.member_id });

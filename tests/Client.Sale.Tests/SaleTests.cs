@@ -141,6 +141,28 @@ namespace Client.Sale.Tests
         }
 
         [Fact]
+        public void MemberPaysPartInCash_RestOwed_CashLineHoldsOnlyTheCash()
+        {
+            var main = s.LoginAsAdmin();
+            var seed = Seed();
+            FrmRetail retail = OpenRetailWithGoods(main, seed.code);
+            Ui.SetText(Ui.Find<Control>(retail, "txtMemberKeyword"), seed.tel);
+            Ui.ClickSync(Ui.Find<Control>(retail, "btnSearchMember"));
+            Ui.Click(Ui.Find<Control>(retail, "btnAccount"));
+            var account = Ui.WaitForm<FrmAccount>();
+            // 应收 10（会员价），储值 0、现金 4，其余 6 赊欠
+            Ui.SetText(Ui.Find<Control>(account, "txtStorePay"), "0");
+            Ui.SetText(Ui.Find<Control>(account, "txtCashPay"), "4");
+            Ui.Click(Ui.Find<Control>(account, "btnOK"));
+            Ui.Click(Ui.Find<Control>(Ui.WaitForm<FrmCashShow>(), "btnOK"));
+            Ui.WaitFor(() => account.IsDisposed || !account.Visible, "结算完成");
+            var bill = RetailBusiness.Instance.RetailBillDataGet(ConsumeRows(seed.memberId, 666).Single().bill_id, true).resultdata;
+            Assert.Equal(new[] { 4m }, bill.listRetailAccount.Select(a => a.pay_amount));
+            Assert.Equal(6m, MemberBusiness.Instance.SearchMemberByMemberID(seed.memberId).resultdata.MemeberCardInfo.owing_value);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void OfflineSale_SavedLocally_ThenUploadedFromOfflineList()
         {
             var main = s.LoginAsAdmin();
