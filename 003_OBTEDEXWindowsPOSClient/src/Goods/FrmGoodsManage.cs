@@ -107,6 +107,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
         void FrmGoodsManage_FormClosed(object sender, FormClosedEventArgs e)
         {
             PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;
+            SystemNoticeEvent.NoticeGoodsUpdateEvent -= new Action(SystemNoticeEvent_NoticeGoodsUpdateEvent);
         }
 
         /// <summary>
@@ -1078,7 +1079,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             }
 
             //位置表达式
-            string queryJson = Json.ToJson(new { keyWords, status, brand, tox, goodsClassID });
+            string queryJson = Json.ToJson(new { keyWord = keyWords, status, brand, tox, goodsClassID });
             var pagination = new Pagination
             {
                 page = this.pageGoods.PageIndex,         //当前页码
@@ -1694,7 +1695,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                 if (!string.IsNullOrEmpty(targetFilePath))
                 {
 
-                    System.IO.File.Copy(sourceFilePath, targetFilePath);
+                    System.IO.File.Copy(sourceFilePath, targetFilePath, true);
                 }
             }
             else
