@@ -62,7 +62,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                 //农药毒性读取
                 List<base_toxicity_gradeEntity> baseToxicityGradeList = new List<base_toxicity_gradeEntity>();
                 AjaxResult<IEnumerable<base_toxicity_gradeEntity>> toxicityGradeInfo = LocalBussiness.Instance.BaseDataBusiness.GetToxicityGradeList(string.Format("is_deleted={0}", 0));
-                if (toxicityGradeInfo.type == ResultType.Succeed && toxicityGradeInfo != null && toxicityGradeInfo.resultdata != null)
+                if (toxicityGradeInfo != null && toxicityGradeInfo.type == ResultType.Succeed && toxicityGradeInfo.resultdata != null)
                 {
                     baseToxicityGradeList.AddRange(toxicityGradeInfo.resultdata);
                     cmbToxicityGrade.ValueMember = "toxicity_grade_id";

@@ -204,7 +204,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 							if (!product_id.IsEmpty())
 							{
 								AjaxResult<SearchGoodsReturnParam> ajaxResult = GoodsBusiness.Instance.GetGoodsByProductId(product_id);
-								if (ajaxResult.type == ResultType.SUCCESS && ajaxResult != null && ajaxResult.resultdata != null)
+								if (ajaxResult != null && ajaxResult.type == ResultType.SUCCESS && ajaxResult.resultdata != null)
 								{
 									_opreationGoodsMessage = ajaxResult.resultdata;
 									BindingYunGoodsData();
