@@ -164,7 +164,8 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             var multiUnits = _opreationGoodsMessage.multiUnits.ToList();
             // Grows the grid until it has at least as many rows as units; extra rows already
             // present are left as they are.
-            for (int i = 0; i < multiUnits.Count - dgvMulUnit.Rows.Count; i++)
+            int missingRows = multiUnits.Count - dgvMulUnit.Rows.Count;
+            for (int i = 0; i < missingRows; i++)
             {
                 dgvMulUnit.Rows.Add();
             }
@@ -432,7 +433,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
         /// <param name="e"></param>
         private void DgvDrug_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            dgvDrug.CurrentRow.Cells[0].ReadOnly = false;
+            if (dgvDrug.CurrentRow != null) dgvDrug.CurrentRow.Cells[0].ReadOnly = false;
             if (dgvDrug.CurrentCell != null && dgvDrug.CurrentCell.RowIndex >= 0 && dgvDrug.CurrentCell.RowIndex < dgvDrug.Rows.Count)
             {
                 if (dgvDrug.CurrentCell.ColumnIndex >= 0 && dgvDrug.CurrentCell.ColumnIndex <= 5)
