@@ -77,6 +77,22 @@ namespace Client.Goods.Tests
         }
 
         [Fact]
+        public void EditGoodsWithSpec1Point5kg_BaseRowShows1Point5()
+        {
+            Login();
+            var ids = BaseData();
+            long org = GlobalData.LoginMessage.OrganizationID;
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { goods_name = "草甘膦", goods_code = "CGL" + System.Guid.NewGuid().ToString("N").Substring(0, 6), goods_spec = "1.5kg/瓶", base_unit_id = ids["瓶"], goods_class_id = ids["cat"], org_id = org },
+                new System.Collections.Generic.List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = ids["瓶"], is_base_unit = 1, conversion_rate = 1, retail_price = 30m } },
+                new System.Collections.Generic.List<ShopGoodsPriceEntity> { new ShopGoodsPriceEntity { shop_id = GlobalData.LoginMessage.ShopID, unit_id = ids["瓶"], retail_price = 30m, org_id = org } },
+                new System.Collections.Generic.List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new System.Collections.Generic.List<GoodsMedicalinfo>()).resultdata.goods;
+            var edit = Ui.Invoke(() => { var f = new FrmGoodsOpreation(goods); f.Show(); return f; });
+            var grid = Ui.Find<DataGridView>(edit, "dgvMulUnit");
+            Assert.Equal(1.5m, Ui.Invoke(() => grid.Rows[0].Cells[1].Value));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void ChangeBaseUnitToBox_BoxRowKeepsItsOwnPrice()
         {
             var main = Login();

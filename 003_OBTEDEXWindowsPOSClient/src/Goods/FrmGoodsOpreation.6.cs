@@ -562,14 +562,15 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 				{
 					int idx = goodsSpec.IndexOf(item);
 					int sTmp = idx;
-					// Walks left from the unit while characters are digits. A '.' fails the digit
-					// test, so the walk also stops there.
+					// Walks left from the unit while characters are digits. The first '.' is
+					// stepped over and a second one stops the walk.
 					for (int i = idx; i > 0; i--)
 					{
 						if (goodsSpec.Substring(i - 1, 1) == ".")
 						{
 							if (isFirstPoint) break;
 							isFirstPoint = true;
+							continue;
 						}
 						Match m = rg.Match(goodsSpec.Substring(i - 1, 1));
 						if (!m.Success) break;
@@ -577,8 +578,8 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 					}
 					if (sTmp != idx)
 					{
-						// The substring holds only ASCII digits here. A digit run too long for
-						// decimal throws OverflowException.
+						// The substring holds only ASCII digits and at most one '.' here. A digit run
+						// too long for decimal throws OverflowException.
 						result.specMetering = decimal.Parse(goodsSpec.Substring(sTmp, idx - sTmp).TrimStart('.'));
 						result.specUnit = item;
 					}
