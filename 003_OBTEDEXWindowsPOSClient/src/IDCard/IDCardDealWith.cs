@@ -54,6 +54,7 @@ namespace IDCard
                     if (KaerApi.SDT_StartFindIDCard(_PortID, ref sbyStatus, EdziIfOpen) != 0x9f)
                     {
                         retVal = KaerApi.SDT_ClosePort(_PortID);
+                        isPortOpened = false;
                         ReadCardEvent?.Invoke("未找到省份证");
                         return false;
                     }
@@ -74,8 +75,8 @@ namespace IDCard
         {
             try
             {
-                // Nothing in this class clears isPortOpened, so after one success later calls
-                // return true without touching the device, even after ClosePort.
+                // While isPortOpened is set, later calls return true without touching the device;
+                // ClosePort and a failed FindCard clear it.
                 if (isPortOpened)
                     return true;
                 // USB takes precedence. The serial setting is used only when USB is off.
@@ -215,7 +216,10 @@ namespace IDCard
             {
                 // A port ID of zero means no port was ever opened.
                 if (_PortID > 0)
+                {
+                    isPortOpened = false;
                     return (KaerApi.SDT_ClosePort(_PortID) == 144);
+                }
                 else
                     return false;
             }
