@@ -179,6 +179,10 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         {
             while (true)
             {
+                if (this.IsDisposed)
+                {
+                    break;
+                }
                 if (!bl)
                 {
                     Thread.Sleep(1000);
@@ -232,7 +236,11 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         private async void btnOK_Click(object sender, EventArgs e)
         {
             bl = false;
-            if (!DataCheck()) return;
+            if (!DataCheck())
+            {
+                bl = true;
+                return;
+            }
             try
             {
                 mb_member_infoEntity entity_info = new mb_member_infoEntity();
@@ -308,6 +316,10 @@ namespace OBTEDEX.WindowsPOS.Client.Member
             catch (Exception ex)
             {
                 this.Info("会员办理异常！" + ex.ToString());
+            }
+            finally
+            {
+                bl = true;
             }
         }
 
