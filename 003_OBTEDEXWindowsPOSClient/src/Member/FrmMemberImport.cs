@@ -242,9 +242,9 @@ namespace OBTEDEX.WindowsPOS.Client.Member
                     ErrorData.Columns.Add("picture_path", typeof(string));
                     ErrorData.Columns.Add("member_level_id", typeof(string));
                     ErrorData.Columns.Add("card_no", typeof(string));
-                    ErrorData.Columns.Add("integral_value", typeof(decimal));
-                    ErrorData.Columns.Add("remaining_value", typeof(decimal));
-                    ErrorData.Columns.Add("owing_value", typeof(decimal));
+                    ErrorData.Columns.Add("integral_value", typeof(string));
+                    ErrorData.Columns.Add("remaining_value", typeof(string));
+                    ErrorData.Columns.Add("owing_value", typeof(string));
                     DataRow dr = null;
                     if (fileEx == ".xls" || fileEx == ".xlsx")
                     {

@@ -449,7 +449,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
                 //创建TResult的实例
                 TResult _t = (TResult)Activator.CreateInstance(typeof(TResult));
                 //找到对应的数据  并赋值
-                prlist.ForEach(p => { if (row[p.Name] != DBNull.Value) p.SetValue(_t, row[p.Name], null); });
+                prlist.ForEach(p => { if (row[p.Name] != DBNull.Value) p.SetValue(_t, p.PropertyType == typeof(decimal) ? row[p.Name].ToDecimal() : row[p.Name], null); });
                 //放入到返回的集合中.
                 result.Add(_t);
             }
