@@ -722,18 +722,17 @@ namespace OBTEDEX.WindowsPOS.Client.Member
                         row.DefaultCellStyle.ForeColor = Color.Red;
                     }
 
-                    // Convert.ToDecimal turns a null cell into 0, so empty amount cells do not
-                    // colour the row. Text that is not a number throws and is reported by the
-                    // catch below.
-                    if (Convert.ToDecimal(row.Cells["integral_value"].Value) != 0)
+                    // Empty or zero amount cells do not colour the row. Text that is not a number
+                    // counts as a value and colours it.
+                    if (HasAmount(row.Cells["integral_value"].Value))
                     {
                         row.DefaultCellStyle.ForeColor = Color.Red;
                     }
-                    if (Convert.ToDecimal(row.Cells["remaining_value"].Value) != 0)
+                    if (HasAmount(row.Cells["remaining_value"].Value))
                     {
                         row.DefaultCellStyle.ForeColor = Color.Red;
                     }
-                    if (Convert.ToDecimal(row.Cells["owing_value"].Value) != 0)
+                    if (HasAmount(row.Cells["owing_value"].Value))
                     {
                         row.DefaultCellStyle.ForeColor = Color.Red;
                     }
@@ -747,6 +746,14 @@ namespace OBTEDEX.WindowsPOS.Client.Member
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private static bool HasAmount(object value)
+        {
+            string text = Convert.ToString(value);
+            if (string.IsNullOrEmpty(text)) return false;
+            decimal amount;
+            return !decimal.TryParse(text, out amount) || amount != 0;
         }
 
         private void BtnDataTemple_Click(object sender, EventArgs e)
