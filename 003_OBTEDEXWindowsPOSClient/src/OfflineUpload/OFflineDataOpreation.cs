@@ -237,12 +237,14 @@ namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
         {
             if (_thUploadOfflineData != null)
             {
-                _thUploadOfflineData.Start();
+                if ((_thUploadOfflineData.ThreadState & ThreadState.Unstarted) != 0)
+                    _thUploadOfflineData.Start();
             }
             else
             {
                 // The thread is created once and kept in the field.
                 _thUploadOfflineData = new Thread(UpLoad);
+                _thUploadOfflineData.IsBackground = true;
                 _thUploadOfflineData.Start();
             }
         }
