@@ -28,6 +28,7 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
     public class PrintHelper
     {
         static readonly object _Obj = new object();
+        private static readonly object _PrintLock = new object();
         private static PrintHelper _Business;
 
         public static PrintHelper Instance
@@ -53,8 +54,8 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
         }
 
         /// <summary>
-        /// The handler reads this field when printing starts, not when it is queued. A later call
-        /// that replaces it before a background print thread runs changes what that thread prints.
+        /// The handler reads this field when printing starts, not when it is queued. Background
+        /// print threads set it under a lock just before they print.
         /// </summary>
         RetailBillDataGetParam _RetailBillData;//需要打印的零售单的数据
         SaRetailBackBillGetParam _RetailBackBillData;//需要打印的零售退单的数据
@@ -477,12 +478,15 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
         {
             // The preview always shows sample toxicity and spec text, since IsShowToxic is set
             // here before the page is laid out.
-            IsShowToxic = true;
-            _RetailBillData = model;
-            // Under the NoPrint setting, or if the user declines the prompt, this returns before
-            // preparing the document, and the preview gets whatever document was there before
-            // (possibly null).
-            InitConsumptionPrint(false);
+            lock (_PrintLock)
+            {
+                IsShowToxic = true;
+                _RetailBillData = model;
+            }
+            // The preview prepares its document whatever the auto-print setting, with the full
+            // page height.
+            InitConsumptionPrint(true);
+            _previewPrintDocumentRetail.DefaultPageSettings.PaperSize = new PaperSize("Custom Size 1", (int)(GlobalData.PrintWidth / 25.4 * 100), 10000);//width,height宽高100表示一英寸
             printPreviewControl.Document = _previewPrintDocumentRetail;
             printPreviewControl.Zoom = 1;
             try
@@ -579,8 +583,7 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
             }
             // The reprint flag travels with the bill data, because the page handler has no other
             // way to know whether to add the reprint title.
-            _RetailBillData = retailBillData;
-            _RetailBillData.isReprint = isRePrint;
+            retailBillData.isReprint = isRePrint;
 
             // Printing runs on a background thread so the UI is not blocked while the spooler
             // works. It is a background thread, so it does not keep the process alive on exit.
@@ -589,17 +592,22 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
                 #region 主题保持
                 try
                 {
-                    // The paper size is set again on every call because the document is reused,
-                    // and the reprint height may differ from the first call.
-                    int height = 10000;
-                    if (isRePrint)
-                        height = 1000;//重复打印自动去掉空白的长度
-                    PaperSize lebel_size = new PaperSize("Custom Size 1", (int)(GlobalData.PrintWidth / 25.4 * 100), height);//width,height宽高100表示一英寸
-                    _printDocumentRetail.DefaultPageSettings.PaperSize = lebel_size;
+                    lock (_PrintLock)
+                    {
+                        _RetailBillData = retailBillData;
+                        IsShowToxic = false;
+                        // The paper size is set again on every call because the document is reused,
+                        // and the reprint height may differ from the first call.
+                        int height = 10000;
+                        if (isRePrint)
+                            height = 1000;//重复打印自动去掉空白的长度
+                        PaperSize lebel_size = new PaperSize("Custom Size 1", (int)(GlobalData.PrintWidth / 25.4 * 100), height);//width,height宽高100表示一英寸
+                        _printDocumentRetail.DefaultPageSettings.PaperSize = lebel_size;
 
-                    // One Print call per copy. A PrintNumbers of zero or less prints nothing.
-                    for (int i = 1; i <= GlobalData.PrintNumbers; i++)
-                        _printDocumentRetail.Print();
+                        // One Print call per copy. A PrintNumbers of zero or less prints nothing.
+                        for (int i = 1; i <= GlobalData.PrintNumbers; i++)
+                            _printDocumentRetail.Print();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -660,25 +668,29 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
 
                 if (result != null && result.type == OBTEDEX.WindowsPOS.Model.ResultType.successful)//数据加载成功
                 {
-                    _RetailBillData = result.resultdata;
-                    _RetailBillData.isReprint = isRePrint;
+                    lock (_PrintLock)
+                    {
+                        _RetailBillData = result.resultdata;
+                        _RetailBillData.isReprint = isRePrint;
+                        IsShowToxic = false;
 
-                    #region 主题保持
-                    try
-                    {
-                        int height = 10000;
-                        if (isRePrint)
-                            height = 1000;//重复打印自动去掉空白的长度
-                        PaperSize lebel_size = new PaperSize("Custom Size 1", (int)(GlobalData.PrintWidth / 25.4 * 100), height);//width,height宽高100表示一英寸
-                        _printDocumentRetail.DefaultPageSettings.PaperSize = lebel_size;
-                        for (int i = 1; i <= GlobalData.PrintNumbers; i++)
-                            _printDocumentRetail.Print();
+                        #region 主题保持
+                        try
+                        {
+                            int height = 10000;
+                            if (isRePrint)
+                                height = 1000;//重复打印自动去掉空白的长度
+                            PaperSize lebel_size = new PaperSize("Custom Size 1", (int)(GlobalData.PrintWidth / 25.4 * 100), height);//width,height宽高100表示一英寸
+                            _printDocumentRetail.DefaultPageSettings.PaperSize = lebel_size;
+                            for (int i = 1; i <= GlobalData.PrintNumbers; i++)
+                                _printDocumentRetail.Print();
+                        }
+                        catch (Exception ex)
+                        {
+                            LogFactory.GetLogger(GetType()).Error(ex);
+                        }
+                        #endregion
                     }
-                    catch (Exception ex)
-                    {
-                        LogFactory.GetLogger(GetType()).Error(ex);
-                    }
-                    #endregion
                 }
             }));
             thread.IsBackground = true;
@@ -695,10 +707,10 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
             //手动调整打印宽度时不进行重置
             if (GlobalData.ManualSetPrintWidthTimes == 0)
             {
-                // Unless the width was set by hand, it is taken from the page width minus margins
-                // (hundredths of an inch). That value is then used for later paper sizes and
-                // layouts.
-                GlobalData.PrintWidth = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - e.PageSettings.Margins.Right;//小票打印宽度(乘以100为一英寸)
+                // Unless the width was set by hand, it is taken from the page width, converted
+                // from hundredths of an inch to millimetres. That value is then used for later
+                // paper sizes and layouts.
+                GlobalData.PrintWidth = (int)Math.Round(e.PageSettings.PaperSize.Width * 25.4 / 100);//小票打印宽度(毫米)
             }
             // Text column widths on the page are three times the stored width.
             var PrintWidth = GlobalData.PrintWidth * 3;
@@ -895,9 +907,9 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
             }
             height -= 5;
             e.Graphics.DrawString(borderLine, new System.Drawing.Font("微软雅黑", 9, FontStyle.Bold), System.Drawing.Brushes.Black, 5, (int)height + lineHeight * line - 10); line++;//收款明细
-            // The member block reads memberValueChangeLog without checking it, so it relies on a
-            // change log being present for every member sale.
-            if (memberInfo != null)//会员销售打印会员信息
+            // The member block reads memberValueChangeLog, so it prints only when a change log is
+            // present; otherwise the customer details below are printed.
+            if (memberInfo != null && _RetailBillData.memberValueChangeLog != null)//会员销售打印会员信息
             {
                 var memberCardInfo = BaseDataHeper.Instance.GetMemberCardInfoEntity(_RetailBillData.retail.member_id);
                 if (!string.IsNullOrEmpty(memberCardInfo.card_no))
@@ -1075,16 +1087,19 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
                 _printDocumentRetailBack.PrintPage -= new PrintPageEventHandler(_printDocumentRetailBack_PrintPage);
                 _printDocumentRetailBack.PrintPage += new PrintPageEventHandler(_printDocumentRetailBack_PrintPage);
             }
-            _RetailBackBillData = retailBackBillData;
-            _RetailBackBillData.isReprint = isRePrint;
+            retailBackBillData.isReprint = isRePrint;
 
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(() =>
             {
                 #region 主题保持
                 try
                 {
-                    for (int i = 1; i <= GlobalData.PrintNumbers; i++)
-                        _printDocumentRetailBack.Print();
+                    lock (_PrintLock)
+                    {
+                        _RetailBackBillData = retailBackBillData;
+                        for (int i = 1; i <= GlobalData.PrintNumbers; i++)
+                            _printDocumentRetailBack.Print();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1142,14 +1157,16 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
 
                 if (result != null && result.type == OBTEDEX.WindowsPOS.Model.ResultType.successful)//数据加载成功
                 {
-                    _RetailBackBillData = result.resultdata;
-                    _RetailBackBillData.isReprint = isRePrint;
-
                     #region 主题保持
                     try
                     {
-                        for (int i = 1; i <= GlobalData.PrintNumbers; i++)
-                            _printDocumentRetailBack.Print();
+                        lock (_PrintLock)
+                        {
+                            _RetailBackBillData = result.resultdata;
+                            _RetailBackBillData.isReprint = isRePrint;
+                            for (int i = 1; i <= GlobalData.PrintNumbers; i++)
+                                _printDocumentRetailBack.Print();
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -1172,7 +1189,7 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
             //手动调整打印宽度时不进行重置
             if (GlobalData.ManualSetPrintWidthTimes == 0)
             {
-                GlobalData.PrintWidth = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - e.PageSettings.Margins.Right;//小票打印宽度(乘以100为一英寸)
+                GlobalData.PrintWidth = (int)Math.Round(e.PageSettings.PaperSize.Width * 25.4 / 100);//小票打印宽度(毫米)
             }
             var PrintWidth = GlobalData.PrintWidth * 3;
 
@@ -1430,16 +1447,19 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
                 _printDocumentRecharge.PrintPage -= new PrintPageEventHandler(_printDocumentRecharge_PrintPage);
                 _printDocumentRecharge.PrintPage += new PrintPageEventHandler(_printDocumentRecharge_PrintPage);
             }
-            _RechargeBillData = rechargeBillData;
-            _RechargeBillData.isRePrint = isRePrint;
+            rechargeBillData.isRePrint = isRePrint;
 
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(() =>
             {
                 #region 主题保持
                 try
                 {
-                    for (int i = 1; i <= GlobalData.PrintNumbers; i++)
-                        _printDocumentRecharge.Print();
+                    lock (_PrintLock)
+                    {
+                        _RechargeBillData = rechargeBillData;
+                        for (int i = 1; i <= GlobalData.PrintNumbers; i++)
+                            _printDocumentRecharge.Print();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1467,7 +1487,7 @@ namespace OBTEDEX.WindowsPOS.Client.PrintCenter
             //手动调整打印宽度时不进行重置
             if (GlobalData.ManualSetPrintWidthTimes == 0)
             {
-                GlobalData.PrintWidth = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - e.PageSettings.Margins.Right;//小票打印宽度(乘以100为一英寸)
+                GlobalData.PrintWidth = (int)Math.Round(e.PageSettings.PaperSize.Width * 25.4 / 100);//小票打印宽度(毫米)
             }
 
             // Activity data is fetched inside the page handler, so each copy asks for it again.
