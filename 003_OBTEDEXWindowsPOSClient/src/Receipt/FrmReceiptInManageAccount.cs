@@ -75,7 +75,7 @@ namespace OBTEDEX.WindowsPOS.Client.Receipt
             txtCashPay.Text = _main.in_erased.Value.ToString("0.##");
 
             List<EmployeeModel> lstEmpLoyee = BaseDataHeper.Instance.GetEmployeeInfoList();//员工查询
-            List<EmployeeModel> list = new List<EmployeeModel>();
+            List<EmployeeModel> list = lstEmpLoyee;
             if (!list.Exists(T => T.emp_id == GlobalData.LoginMessage.EmployeeID))
             {
                 list.Add(new EmployeeModel() { emp_id = GlobalData.LoginMessage.EmployeeID, emp_name = GlobalData.LoginMessage.UserName });
