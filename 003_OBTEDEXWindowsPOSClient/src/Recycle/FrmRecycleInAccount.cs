@@ -229,10 +229,9 @@ namespace OBTEDEX.WindowsPOS.Client.Recycle
             }
             try
             {
-                // The statistics update runs right after the online save, before its result is
-                // checked, so it is sent whatever the outcome; its return value is not used.
+                // The statistics update runs only after the bill is saved; a failure there is
+                // logged and its return value is not used.
                 var ajaxResult = RecycleBusiness.Instance.SaveRecyclingInCheck(GlobalData.LoginMessage.OrganizationID, GlobalData.LoginMessage.UserID, recycling, this._ListRecyclintDetail, listAccount, owingPay, retailcustomer);
-                SetRecycleReportData(this._ListRecyclintDetail);
                 if (ajaxResult != null && ajaxResult.type == ResultType.Success)
                 {
                     // The local copy is written only after the server reports success, with the
@@ -241,6 +240,14 @@ namespace OBTEDEX.WindowsPOS.Client.Recycle
                         OBTEDEX.WindowsPOS.CommomData.GlobalData.LoginMessage.OrganizationID,
                         OBTEDEX.WindowsPOS.CommomData.GlobalData.LoginMessage.UserID,
                         recycling, this._ListRecyclintDetail, listAccount, owingPay, retailcustomer);
+                    try
+                    {
+                        SetRecycleReportData(this._ListRecyclintDetail);
+                    }
+                    catch (Exception reportEx)
+                    {
+                        LogFactory.GetLogger(this.GetType()).Error(reportEx);
+                    }
                     this.ShowAutoCloseMessage("结算成功！");
                     this.DialogResult = DialogResult.OK;
                 }
@@ -258,7 +265,7 @@ namespace OBTEDEX.WindowsPOS.Client.Recycle
             }
             catch (Exception ex)
             {
-                // Any exception from the saves or the statistics call lands here; DialogResult
+                // Any exception from the saves lands here; DialogResult
                 // stays unset, so the user can retry.
                 LogFactory.GetLogger(this.GetType()).Error(ex);
                 this.ShowAutoCloseMessage("结算异常，请重试");
@@ -405,6 +412,9 @@ namespace OBTEDEX.WindowsPOS.Client.Recycle
                 else
                 {
                     owingPay = _MemberCardInfo.owing_value;
+                    _IsSystemSetValue = true;
+                    txtOwingPay.Text = owingPay.ToString("0.##");
+                    _IsSystemSetValue = false;
                     if (owingPay > _TotalMoney - _TotalDiscountMoney - _NoSmallChange)
                     {
                         owingPay = _TotalMoney - _TotalDiscountMoney - _NoSmallChange;
