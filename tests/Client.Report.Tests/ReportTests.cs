@@ -215,6 +215,28 @@ namespace Client.Report.Tests
             Ui.CloseAll();
         }
 
+        /// <summary>单据详情（FrmBillDetail）“整单退货”：退货单各行的折后价取原单的折后价（12.5），折扣额为 0</summary>
+        [Fact]
+        public void BillDetail_WholeBack_KeepsDiscountPrice()
+        {
+            var main = LoginAndSeed("戊唑醇");
+            var ledger = Open<FrmConsumeRecord>(main, "MenuItemConsume");
+            var bills = Ui.Find<DataGridView>(ledger, "dgvBillRecord");
+            Func<List<long>> backs = () => Ui.Invoke(() => bills.Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["clmBillType"].Value == "零售退货单").Select(r => r.Tag.ToLong()).ToList());
+            WaitRows(ledger, "dgvBillRecord", r => true);
+            var before = backs();
+            var detail = Ui.Invoke(() => { var f = new FrmBillDetail(retail.retail_id, OBTEDEX.PublicData.Enumeration.BillType.Retail); f.Show(); return f; });
+            WaitRows(detail, "dgvProductList", r => (string)r["ProductName"] == "戊唑醇");
+            Ui.Click(Ui.Find<Control>(detail, "btnWholeBack"));
+            Ui.Click(Ui.Find<Control>(Ui.WaitForm<OBTEDEX.WindowsPOS.Client.FrmCashShow>(), "btnOK"));
+            Ui.WaitFor(() => Ui.Toasts.Contains("退货成功！"), "退货成功");
+            Ui.ClickSync(Ui.Find<Button>(ledger, "btnSearch"));
+            Ui.WaitFor(() => backs().Except(before).Any(), "台账列出退货单");
+            var line = RetailBackBusiness.Instance.SaRetailBackBillGet(backs().Except(before).Single()).resultdata.listRetailBackDetail.Single();
+            Assert.Equal("12.5|0", line.discount_price.ToString("0.##") + "|" + line.discount_amount.ToString("0.##"));
+            Ui.CloseAll();
+        }
+
         /// <summary>其他入库（新版主窗体“其他” -> FrmGoodsStockOther -> FrmReceiptOther）后，旧版主窗体的库存台账 FrmStockRecord 列出并撤销它</summary>
         [Fact]
         public void OtherStockIn_ListedInStockRecord_AndRevoked()

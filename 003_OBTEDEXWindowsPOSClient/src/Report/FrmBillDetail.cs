@@ -756,7 +756,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     back_qty = item.qty,
                     cost_price = item.cost_price,
                     discount_rate = item.discount_rate,
-                    discount_price = item.discount_rate,
+                    discount_price = item.discount_price,
                     back_price = item.sale_price,
                     back_amount = item.sale_amount,
                     retail_detail_id = item.retail_detail_id
