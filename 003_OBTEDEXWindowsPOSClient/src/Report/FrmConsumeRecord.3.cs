@@ -106,7 +106,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     back_qty = t.qty,
                     cost_price = t.cost_price,
                     discount_rate = t.discount_rate,
-                    discount_price = t.discount_rate,
+                    discount_price = t.discount_price,
                     back_price = t.sale_price,
                     back_amount = t.sale_amount,
                     retail_detail_id = t.retail_detail_id
@@ -319,12 +319,12 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         }
 
         /// <summary>
-        /// Every command key except End is swallowed here, which stops shortcut handling on this
-        /// form. Only End reaches the base processing.
+        /// No command key is swallowed here. Every key, End included, reaches the base
+        /// processing.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            bool eCty = true;
+            bool eCty = false;
             switch (keyData)
             {
                 case Keys.End:
