@@ -320,9 +320,9 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                         #endregion
 
                         #region 导出
-                        // The workbook is written only when actList holds at least one sheet; dt3
-                        // does not count towards this check.
-                        if (actList.Any())
+                        // The workbook is written only when actList holds at least one sheet or
+                        // dt3 holds at least one row.
+                        if (actList.Any() || (dt3 != null && dt3.Rows.Count > 0))
                         {
                             ExcelHelper.TableToExcelForConsume(actList, dt3, "积分兑换单明细", 8, fileName, true);
                             CrossThreadCalls(this, new System.Threading.ThreadStart(() =>
