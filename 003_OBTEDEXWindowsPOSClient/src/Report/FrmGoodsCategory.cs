@@ -40,7 +40,10 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             this.BackColor = Color.Transparent;
             SearchData();
             // Nodes[0] exists only if the first SearchData succeeded.
-            SetChecked(treeViewGoodsCategory.Nodes[0]);
+            if (treeViewGoodsCategory.Nodes.Count > 0)
+            {
+                SetChecked(treeViewGoodsCategory.Nodes[0]);
+            }
             timer1.Start();
         }
 
@@ -81,9 +84,12 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 // The root's Tag is null, so code that casts Tag must start from the root's
                 // children.
                 TreeNode root = new TreeNode() { Checked = true, Text = GlobalData.LoginMessage.OrganizationName, Tag = null };
-                // Kept so a later keyword search can walk up to parents in ListByQuery; a filtered
-                // search stores only the matches and their ancestors.
-                _listGoodsCategory = Json.Copy<IEnumerable<sys_goods_categoryEntity>>(result.resultdata);
+                // Kept so a later keyword search can walk up to parents in ListByQuery; only the
+                // unfiltered list is stored.
+                if (string.IsNullOrEmpty(keyword))
+                {
+                    _listGoodsCategory = Json.Copy<IEnumerable<sys_goods_categoryEntity>>(result.resultdata);
+                }
                 CreateTreeList(root, result.resultdata, 0L);
                 root.Expand();
                 treeViewGoodsCategory.Nodes.Clear();
@@ -107,6 +113,10 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         {
             foreach (sys_goods_categoryEntity item in listData)
             {
+                if (outData.Any(t => t.goods_category_id == item.goods_category_id))
+                {
+                    continue;
+                }
                 // Each match is followed by its whole ancestor chain, so CreateTreeList can reach
                 // it from parent_id 0.
                 outData.Add(item);
@@ -191,7 +201,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             parentNode.Checked = state;
             if (currNode.Parent.Parent != null)
             {
-                setParentNodeCheckedState(currNode.Parent, IsParentNoneCheck(currNode.Parent));
+                setParentNodeCheckedState(currNode.Parent, IsParentNoneCheck(currNode.Parent.Parent));
             }
         }
 
