@@ -64,7 +64,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             {
                 TreeNode topNode = new TreeNode() { Checked = true, Text = GlobalData.LoginMessage.OrganizationName, Tag = null };
                 // Kept so the next filtered search can find parents of its matches.
-                _listGoodsCategory = retModel.resultdata.Copy();
+                if (string.IsNullOrEmpty(searchWord))
+                    _listGoodsCategory = retModel.resultdata.Copy();
                 CreateTreeList(topNode, retModel.resultdata, 0);
                 topNode.Expand();
                 treeViewGoodsCategory.Nodes.Clear();
@@ -90,10 +91,12 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         {
             foreach (var item in listData)
             {
+                if (outData.Any(t => t.goods_category_id == item.goods_category_id))
+                    continue;
                 outData.Add(item);
                 if (item.parent_id > 0)
                 {
-                    // Parents are looked up in the list kept from the last successful load, so
+                    // Parents are looked up in the list kept from the last unfiltered load, so
                     // each match brings its ancestor chain and the tree built from parent 0 can
                     // reach it. An ancestor missing from that list ends the chain, and
                     // CreateTreeList then drops the match.
@@ -181,7 +184,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             parentNode.Checked = state;
             if (currNode.Parent.Parent != null)
             {
-                setParentNodeCheckedState(currNode.Parent, IsParentNoneCheck(currNode.Parent));
+                setParentNodeCheckedState(currNode.Parent, IsParentNoneCheck(currNode.Parent.Parent));
             }
         }
         private void setChildNodeCheckedState(TreeNode currNode, Boolean state)
