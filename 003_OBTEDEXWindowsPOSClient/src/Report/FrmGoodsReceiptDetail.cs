@@ -283,6 +283,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
 
         private void btn_Reset_Click(object sender, EventArgs e)
         {
+            this.dt_SaleFrom.MaxDate = GlobalData.SystemDataNow.Date;
             this.dt_SaleFrom.Value = GlobalData.SystemDataNow.Date;
             this.dt_SaleTo.Value = GlobalData.SystemDataNow.Date;
             ResetEmpoyee();
@@ -457,9 +458,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             {
 
                 lab_Person.Text = this.goodsEntity.registration_holder;
-                // toxicity_grade_id is read with .Value, so the goods entity must carry a toxicity
-                // grade.
-                lab_Toxicity.Text = BaseDataHeper.Instance.GetGoodsToxicityGradeName(this.goodsEntity.toxicity_grade_id.Value);
+                // Goods without a toxicity grade are looked up as grade 0.
+                lab_Toxicity.Text = BaseDataHeper.Instance.GetGoodsToxicityGradeName(this.goodsEntity.toxicity_grade_id.GetValueOrDefault());
                 lab_No.Text = this.goodsEntity.registration_number;
                 // The goods id is kept in a hidden label, and SearchData and the export read it
                 // from there.
@@ -560,7 +560,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     orderFiled = "receipt_amount_sum";
                     break;
                 case (8):
-                    orderFiled = "receipt_discoun";
+                    orderFiled = "receipt_discount";
                     break;
                 case (9):
                     orderFiled = "discount_amount_sum";
