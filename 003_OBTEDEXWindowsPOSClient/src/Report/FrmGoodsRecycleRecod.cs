@@ -179,7 +179,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 string json = "";
                 // A message from the goods lookup is shown as a warning, and the grid is left as
                 // it was.
-                if (!string.IsNullOrEmpty(goodsList.message))
+                if (goodsList != null && !string.IsNullOrEmpty(goodsList.message))
                 {
                     this.Warning(goodsList.message);
                 }
@@ -485,7 +485,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         /// </summary>
         private void dgvProductList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (!_IsSelectAll)
+            if (!_IsSelectAll && this.dgvProductList.CurrentCell != null)
             {
                 this.dgvProductList.CurrentCell = this.dgvProductList.Rows[this.dgvProductList.CurrentCell.RowIndex].Cells[16];
                 this.dgvProductList.BeginEdit(true);
