@@ -20,11 +20,11 @@ namespace Client.Report.Tests
         readonly ClientSession session;
         public ReportTests(ClientSession session) { this.session = session; }
 
-        static GoodsEntity Receipt(string name, decimal qty, decimal price)
+        static GoodsEntity Receipt(string name, decimal qty, decimal price, long? toxicity = 0)
         {
             var login = GlobalData.LoginMessage;
             long unit = UnitBusiness.Instance.SaveUnit(new sys_unitEntity { org_id = login.OrganizationID, unit_name = "瓶", status = 1, is_deleted = 0 }).resultdata.unit.unit_id;
-            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = unit, toxicity_grade_id = 0 },
+            var goods = GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = login.OrganizationID, goods_name = name, goods_code = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), base_unit_id = unit, toxicity_grade_id = toxicity },
                 new List<GoodsMultiUnitsEntity> { new GoodsMultiUnitsEntity { unit_id = unit, conversion_rate = 1, is_base_unit = 1, retail_price = 2 * price } },
                 new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).resultdata.goods;
             var supplier = SupplierBusiness.Instance.AddBaseSupplier(new base_supplierEntity { org_id = login.OrganizationID, supplier_name = name + "供应商" }, new base_supplier_linkmanEntity { linkman_name = "王" }).resultdata.BaseSupplier;
@@ -234,6 +234,17 @@ namespace Client.Report.Tests
             Ui.WaitFor(() => backs().Except(before).Any(), "台账列出退货单");
             var line = RetailBackBusiness.Instance.SaRetailBackBillGet(backs().Except(before).Single()).resultdata.listRetailBackDetail.Single();
             Assert.Equal("12.5|0", line.discount_price.ToString("0.##") + "|" + line.discount_amount.ToString("0.##"));
+            Ui.CloseAll();
+        }
+
+        /// <summary>商品销售统计列出未设毒性的商品</summary>
+        [Fact]
+        public void GoodsSaleStatistics_ListsGoodsWithoutToxicityGrade()
+        {
+            var main = session.LoginAsAdmin();
+            Sale(Receipt("春雷霉素", 10, 6m, null), 3, 12.5m); // 每张零售单 37.5（收银对账按此核对）
+            var stats = Open<FrmGoodsSaleRecod>(main, "MenuItemGoodsSale");
+            Assert.Equal(3m, WaitRows(stats, "dgvProductList", r => Cell(r, 2) == "春雷霉素").Single(r => Cell(r, 2) == "春雷霉素").Values.ElementAt(8).ToDecimal());
             Ui.CloseAll();
         }
 

@@ -148,6 +148,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             txtKeyWords.Text = string.Empty;
             treeCMBGoodsCategory.Text= string.Empty;
             memberSearch1.SearchText = string.Empty;
+            dtpFrom.MaxDate = GlobalData.SystemDataNow.Date;
             dtpFrom.Value = GlobalData.SystemDataNow.Date;
             dtpTo.Value = GlobalData.SystemDataNow.Date;
             lblCardNo_txt.Text = string.Empty;
@@ -385,7 +386,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                             dgvProductList.Rows[rowCount].Cells[3].Value = BaseData.BaseDataHeper.Instance.GetGoodsBrandName(currentGoods == null ? 0 : currentGoods.brand_id);
                             dgvProductList.Rows[rowCount].Cells[4].Value = currentGoods == null ? "" : currentGoods.goods_spec;
                             dgvProductList.Rows[rowCount].Cells[5].Value = BaseData.BaseDataHeper.Instance.GetGoodsCategoryName(currentGoods == null ? 0 : currentGoods.goods_class_id);
-                            dgvProductList.Rows[rowCount].Cells[6].Value = BaseData.BaseDataHeper.Instance.GetGoodsToxicityGradeName(currentGoods == null ? 0 : currentGoods.toxicity_grade_id.Value);
+                            dgvProductList.Rows[rowCount].Cells[6].Value = BaseData.BaseDataHeper.Instance.GetGoodsToxicityGradeName(currentGoods == null ? 0 : currentGoods.toxicity_grade_id.GetValueOrDefault());
                             dgvProductList.Rows[rowCount].Cells[7].Value = BaseData.BaseDataHeper.Instance.GetGoodsUnitName(currentGoods == null ? 0 : currentGoods.base_unit_id);
                             dgvProductList.Rows[rowCount].Cells[8].Value = _saleQty.ToString();//销售总数
                             // Weight is quantity times the kilograms per unit derived from the
@@ -1123,7 +1124,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                                 dt.Rows[rowCount][3] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsBrandName(currentGoods == null ? 0:currentGoods.FirstOrDefault().brand_id));
                                 dt.Rows[rowCount][4] = Convert.ToString(currentGoods == null ? "" : currentGoods.FirstOrDefault().goods_spec);//商品规格
                                 dt.Rows[rowCount][5] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsCategoryName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().goods_class_id));
-                                dt.Rows[rowCount][6] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsToxicityGradeName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().toxicity_grade_id.Value));
+                                dt.Rows[rowCount][6] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsToxicityGradeName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().toxicity_grade_id.GetValueOrDefault()));
                                 dt.Rows[rowCount][7] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsUnitName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().base_unit_id));
                                 dt.Rows[rowCount][8] = Convert.ToString(_saleQty.ToString());//销售数量
                                 dt.Rows[rowCount][9] = Convert.ToString(GoodsSpecCommon.GetGoodsKgBySpec(currentGoods.FirstOrDefault().goods_spec) * item.qty.Value);//总重量
