@@ -163,6 +163,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             txtKeyWords.Text = string.Empty;
             treeCMBGoodsCategory.Text = string.Empty;
             memberSearch1.SearchText = string.Empty;
+            this.dtpFrom.MaxDate = GlobalData.SystemDataNow.Date;
             this.dtpFrom.Value = GlobalData.SystemDataNow.Date;
             this.dtpTo.Value = GlobalData.SystemDataNow.Date;
             lblCardNo_txt.Text = string.Empty;
@@ -423,7 +424,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                             this.dgvProductList.Rows[k].Cells[3].Value = BaseDataHeper.Instance.GetGoodsBrandName(goods == null ? 0 : goods.brand_id);
                             this.dgvProductList.Rows[k].Cells[4].Value = goods == null ? "" : goods.goods_spec;
                             this.dgvProductList.Rows[k].Cells[5].Value = BaseDataHeper.Instance.GetGoodsCategoryName(goods == null ? 0 : goods.goods_class_id);
-                            this.dgvProductList.Rows[k].Cells[6].Value = BaseDataHeper.Instance.GetGoodsToxicityGradeName(goods == null ? 0 : goods.toxicity_grade_id.Value);
+                            this.dgvProductList.Rows[k].Cells[6].Value = BaseDataHeper.Instance.GetGoodsToxicityGradeName(goods == null ? 0 : goods.toxicity_grade_id.GetValueOrDefault());
                             this.dgvProductList.Rows[k].Cells[7].Value = BaseDataHeper.Instance.GetGoodsUnitName(goods == null ? 0 : goods.base_unit_id);
                             this.dgvProductList.Rows[k].Cells[8].Value = Qty.ToString();
                             this.dgvProductList.Rows[k].Cells[9].Value = AvgSalePrice.ToString("0.##");
@@ -1015,6 +1016,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
 
         private void circularButton3_Click(object sender, EventArgs e)
         {
+            this.dtmFrom.MaxDate = GlobalData.SystemDataNow.Date;
             this.dtmFrom.Value = GlobalData.SystemDataNow.Date;
             this.dtmTo.Value = GlobalData.SystemDataNow.Date;
             this.memberSearch2.SearchText = string.Empty;
@@ -1251,20 +1253,17 @@ namespace OBTEDEX.WindowsPOS.Client.Report
             // the order the other tab requests next. Columns with no case keep the previous sort
             // field.
             orderDesc = orderDesc == "desc" ? "asc" : "desc";
-            orderDesc = orderDesc == "desc" ? "asc" : "desc";
             switch (e.ColumnIndex)
             {
-                case 10: orderFiled = "qty"; break;
-                case 11: orderFiled = "avg_sale_price"; break;
-                case 12: orderFiled = "udiscount_amount"; break;
-                case 13: orderFiled = "discount_amount"; break;
-                case 14: orderFiled = "sale_amount"; break;
-                case 15: orderFiled = "tax_amount"; break;
-                case 16: orderFiled = "tax_price_amount"; break;
-                case 17: orderFiled = "avg_cost_price"; break;
-                case 18: orderFiled = "cost_amount"; break;
-                case 19: orderFiled = "profit"; break;
-                case 20: orderFiled = "per_profit"; break;
+                case 8: orderFiled = "qty"; break;
+                case 9: orderFiled = "avg_sale_price"; break;
+                case 10: orderFiled = "udiscount_amount"; break;
+                case 11: orderFiled = "discount_amount"; break;
+                case 12: orderFiled = "sale_amount"; break;
+                case 13: orderFiled = "avg_cost_price"; break;
+                case 14: orderFiled = "cost_amount"; break;
+                case 15: orderFiled = "profit"; break;
+                case 16: orderFiled = "per_profit"; break;
                 default: break;
             }
             SearchData();
@@ -1490,7 +1489,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                         dt.Rows[k][3] = BaseDataHeper.Instance.GetGoodsBrandName(goods == null ? 0 : goods.FirstOrDefault().brand_id);
                         dt.Rows[k][4] = goods == null ? "" : goods.FirstOrDefault().goods_spec;
                         dt.Rows[k][5] = BaseDataHeper.Instance.GetGoodsCategoryName(goods == null ? 0 : goods.FirstOrDefault().goods_class_id);
-                        dt.Rows[k][6] = BaseDataHeper.Instance.GetGoodsToxicityGradeName(goods == null ? 0 : goods.FirstOrDefault().toxicity_grade_id.Value);
+                        dt.Rows[k][6] = BaseDataHeper.Instance.GetGoodsToxicityGradeName(goods == null ? 0 : goods.FirstOrDefault().toxicity_grade_id.GetValueOrDefault());
                         dt.Rows[k][7] = BaseDataHeper.Instance.GetGoodsUnitName(goods == null ? 0 : goods.FirstOrDefault().base_unit_id);
                         dt.Rows[k][8] = Qty.ToString();
                         dt.Rows[k][9] = AvgSalePrice.ToString("0.##");
