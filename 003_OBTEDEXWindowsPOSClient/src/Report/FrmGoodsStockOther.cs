@@ -233,9 +233,9 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                         decimal.Parse(goodsMultiUnitsList.resultdata.Where(t => t.goods_id == goodsStockTemp.goods_id && t.unit_id == goodsStockTemp.stockunit_id).FirstOrDefault().conversion_rate.ToString())
                         : 0;
                     //单位数量
-                    int integer = conversion_rate == 0 ? 0 : int.Parse(Math.Floor(Convert.ToDouble(goodsStockTemp.int_qty / conversion_rate)).ToString());
+                    decimal integer = conversion_rate == 0 ? 0 : Math.Floor(goodsStockTemp.int_qty / conversion_rate);
                     //剩余基本单量
-                    decimal remainder = Math.Floor(goodsStockTemp.int_qty) - integer * int.Parse(conversion_rate.ToString());
+                    decimal remainder = goodsStockTemp.int_qty - integer * conversion_rate;
 
                     // The 18 entries follow the grid's 18 columns in designer order, because the
                     // export receives the grid alongside these rows.
@@ -256,8 +256,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     sData[11] = "1" + BaseDataHeper.Instance.GetGoodsUnitName(goodsStockTemp.stockunit_id) + "=" + conversion_rate + BaseDataHeper.Instance.GetGoodsUnitName(goodsStockTemp.unit_id);
                     // Shows whole stock units plus leftover base units. At rate 12: 25 gives 2
                     // stock and 1 base, 24 gives 2 stock only, and 5 gives 5 base. At rate 0 the
-                    // whole int_qty is shown in the base unit. Here remainder comes from the
-                    // floored int_qty, so 25.5 exports the same as 25.
+                    // whole int_qty is shown in the base unit. Here remainder keeps fractions, so
+                    // 25.5 at rate 12 exports 2 stock units and 1.5 base units.
                     sData[12] = integer > 0 ? integer + BaseDataHeper.Instance.GetGoodsUnitName(goodsStockTemp.stockunit_id) + (remainder > 0 ? remainder + BaseDataHeper.Instance.GetGoodsUnitName(goodsStockTemp.unit_id) : "") : remainder + BaseDataHeper.Instance.GetGoodsUnitName(goodsStockTemp.unit_id);
                     sData[13] = goodsStockTemp.int_price.ToString("0.00");
                     sData[14] = goodsStockTemp.int_amout.ToString("0.00");
@@ -460,7 +460,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 {
                     // Total and PageSize are taken from this result so the pager matches what was
                     // loaded.
-                    this.pageGoodsStock.Total = pageDataSimple.resultdata.records;
+                    this.pageGoodsStock.Total = pageDataSimple.resultdata != null ? pageDataSimple.resultdata.records : 0;
                     this.pageGoodsStock.PageSize = pagina.rows;
 
                     var resultStatistical = WebBussiness.Instance.ReportBusiness.GetGoodsStockStatistical(queryJson);//调用出库成本统计
