@@ -221,9 +221,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     //拆零数量  
                     int intCurNum = curNumber == 0 ? 0 : int.Parse(Math.Floor(Convert.ToDouble(goodsStockTemp.int_qty / curNumber)).ToString());
                     // The leftover base units after whole stock units are taken out. For int_qty
-                    // 25.7 and rate 10: floor gives 25, minus 2 × 10, leaves 5. The fractional
-                    // part of int_qty is dropped here, unlike in SearchData.
-                    decimal intCurNum1 = Math.Floor(goodsStockTemp.int_qty) - (intCurNum * int.Parse(curNumber.ToString()));
+                    // 25.7 and rate 10: 25.7 minus 2 × 10 leaves 5.7, as in SearchData.
+                    decimal intCurNum1 = goodsStockTemp.int_qty - (intCurNum * curNumber);
 
                     // The element order must match the grid's column order, because the export
                     // takes its headers from dgvGoodsStockList.
@@ -447,7 +446,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 }
                 CrossThreadCalls(this, () =>
                 {
-                    this.pageGoodsStock.Total = result.resultdata.records;
+                    this.pageGoodsStock.Total = result.resultdata == null ? 0 : result.resultdata.records;
                     // Total and PageSize are set from the result and from pagina, so the pager
                     // matches the page just loaded.
                     this.pageGoodsStock.PageSize = pagina.rows;
