@@ -179,6 +179,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         {
             // Reset only restores today's dates and clears the salesmen. The grid keeps its rows
             // until the next search.
+            dt_SaleFrom.MaxDate = GlobalData.SystemDataNow.Date;
             dt_SaleFrom.Value = GlobalData.SystemDataNow.Date;
             dt_SaleTo.Value = GlobalData.SystemDataNow.Date;
             ResetEmpoyee();
@@ -201,7 +202,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private void dgvRetailList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only the 操作 column opens details, and that column is one PermissionCheck can hide.
-            if (e.ColumnIndex == SaleOpreation.Index)
+            if (e.ColumnIndex == SaleOpreation.Index && e.RowIndex >= 0 && dgvRetailList.Rows[e.RowIndex].Cells[Column2.Index].Value is long)
             {
                 // The cast unboxes, so Column2 must hold a boxed long, as ShowData stores
                 // item.bill_id. bill_typeInt goes through ToString, so any numeric type parses.
@@ -218,7 +219,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private void dgvRetailList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A hidden 操作 column means no detail permission, so double-click is ignored as well.
-            if (this.dgvRetailList.Columns["SaleOpreation"].Visible == false)
+            if (this.dgvRetailList.Columns["SaleOpreation"].Visible == false || e.RowIndex < 0 || !(dgvRetailList.Rows[e.RowIndex].Cells[Column2.Index].Value is long))
             {
                 return;
             }
