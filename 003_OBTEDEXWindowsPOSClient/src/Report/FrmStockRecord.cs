@@ -249,6 +249,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
 
                 }
 
+                // The designer places lblOtherOutStocklBody after the "其它入库" head and
+                // lblOtherInStocklBody after the "其它出库" head, so the in count goes into the first.
                 lblOtherOutStocklBody.Text = string.Format("{0}次", data.consumeRecordTotal.otherInStock_num);
                 lblOtherInStocklBody.Text = string.Format("{0}次", data.consumeRecordTotal.otherOutStock_num);
                 //撤销次数
@@ -919,10 +921,13 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                         dt.Columns.Add("单据说明");
                         foreach (BillOtherStockExportViewModel deatil in dataResult.resultdata)
                         {
+                            // Rows whose BillType is not a key of _dicBill are left out of the
+                            // export.
+                            string typeName;
+                            if (!_dicBill.TryGetValue(deatil.BillType.ToInt(), out typeName))
+                                continue;
                             DataRow dr = dt.NewRow();
-                            // Each exported BillType must be a key of _dicBill, the same rule as
-                            // when binding the bill list.
-                            dr["单据类型"] = _dicBill[deatil.BillType.ToInt()];
+                            dr["单据类型"] = typeName;
                             dr["单据时间"] = deatil.BillDate;
                             dr["经手人"] = BaseDataHeper.Instance.GetUserName(deatil.SalesMan);
                             dr["单据编号"] = deatil.BillCode;
