@@ -174,6 +174,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private void btn_Reset_Click(object sender, EventArgs e)
         {
             //重置时间
+            dt_DateFrom.MaxDate = GlobalData.SystemDataNow.Date;
             dt_DateFrom.Value = GlobalData.SystemDataNow.Date;
             // Reset only restores today and clears the handlers. It does not run a new search.
             dt_DateTo.Value = GlobalData.SystemDataNow.Date;
@@ -236,7 +237,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 return;
             if (e.RowIndex < 0)
                 return;
-            if (dgvReceiptDetailList.Rows[e.RowIndex].Cells[8].Value.ToString().Trim() != "")
+            if (dgvReceiptDetailList.Rows[e.RowIndex].Cells[7].Value.ToString().Trim() != "")
             {
                 FrmReceiptRetailDetail frmDetail = new FrmReceiptRetailDetail((ReportReceiptViewModel)dgvReceiptDetailList.Rows[e.RowIndex].Tag, 1);
                 frmDetail.Text += "—" + dgvReceiptDetailList.Rows[e.RowIndex].Cells[3].Value;
@@ -377,7 +378,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                             dgvReceiptDetailList.Rows[rowIndex].Cells[7].Style.ForeColor = Color.Blue;
                         }
                         // Every row, the totals row included, writes in_id into hidden column 8.
-                        // Double-click checks this column, not the "详情" text.
+                        // Double-click checks the "详情" text in column 7, not this column.
                         dgvReceiptDetailList.Rows[rowIndex].Cells[8].Value = reportModel.in_id;
                         dgvReceiptDetailList.Rows[rowIndex].ReadOnly = true;
                         // The row keeps its model in Tag. The details dialog reads it back from
