@@ -368,6 +368,19 @@ namespace Client.Sale.Tests
         }
 
         [Fact]
+        public void ReturnWithoutBill_OrderDiscountRateKeepsTypedDecimalPoint()
+        {
+            var main = s.LoginAsAdmin();
+            Ui.Invoke(() => ((FormMainTrilogy)main).OrderSaleBack());
+            Ui.WaitFor(() => Ui.All<FrmRetailBack>(main).Any(f => f.Visible), "FrmRetailBack");
+            var rate = Ui.Find<Control>(Ui.All<FrmRetailBack>(main).Last(f => f.Visible), "txtTotalDiscountRate");
+            // 逐字输入 95.5：打到小数点时框里仍是“95.”
+            Ui.SetText(rate, "95.");
+            Assert.Equal("95.", Ui.Invoke(() => rate.Text));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void Checkout_EmptyAmountAndNonMemberOwing_Refused()
         {
             var main = s.LoginAsAdmin();

@@ -519,7 +519,10 @@ namespace OBTEDEX.WindowsPOS.Client.Sale
             _isSystemSetData = true;
             // The clamped rate is written back under the flag so the text box always holds a value
             // in (0, 100]. btnAccount_Click reads the text box directly when it opens checkout.
-            txtTotalDiscountRate.Text = wholeDiscountRate + "";
+            if (txtTotalDiscountRate.Text.ToDecimal() != wholeDiscountRate)
+            {
+                txtTotalDiscountRate.Text = wholeDiscountRate + "";
+            }
             _isSystemSetData = false;
             //抹零
             var noSmallChange = txtNoSmallChange.Text.ToDecimal();
