@@ -126,4 +126,41 @@ namespace Client.System.Tests
             Ui.CloseAll();
         }
     }
+
+    /// <summary>短信发给全部会员并填通知号码：余额不足的提示按会员加通知号码计人数，再提交一次人数不变（通知号码不留在会员列表里）</summary>
+    public class SmsNoticeTests : IClassFixture<ClientSession>
+    {
+        readonly ClientSession session;
+        public SmsNoticeTests(ClientSession session) { this.session = session; }
+
+        [Fact]
+        public void AllMembersWithNoticeNumber_SubmittedTwice_CountsTheNoticeNumberOnce()
+        {
+            var main = session.LoginAsAdmin();
+            var login = GlobalData.LoginMessage;
+            Assert.Equal(ResultType.success, MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "周农户", member_tel = "13900000111", user_shop_id = login.ShopID },
+                new mb_cardEntity { org_id = login.OrganizationID, card_no = "S13900000111", user_shop_id = login.ShopID }).type);
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemSms"));
+            Ui.WaitFor(() => Ui.All<FrmSms>(main).Any(f => f.Visible), "FrmSms");
+            var sms = Ui.All<FrmSms>(main).Last(f => f.Visible);
+            Ui.Invoke(() =>
+            {
+                Ui.Find<RadioButton>(sms, "rb_AllMember").Checked = true;
+                Ui.Find<RadioButton>(sms, "rb_Immediately").Checked = true;
+                Ui.Find<TextBox>(sms, "txtSmsComment").Text = "农资到货";
+                Ui.Find<TextBox>(sms, "txt_NoticePhoneNumber").Text = "13900000112";
+            });
+            int members = int.Parse(Ui.Invoke(() => Ui.Find<Label>(sms, "lb_MembersQty").Text));
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.Click(Ui.Find<Button>(sms, "btn_Submit"));
+                FrmMessage lack = null;
+                Ui.WaitFor(() => (lack = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible)) != null, "短信不足提示");
+                Assert.StartsWith("本次发送 " + (members + 1) + " 人", Ui.Invoke(() => Ui.Find<Label>(lack, "lblMessage").Text));
+                Ui.Post(() => lack.Close());
+                Ui.WaitFor(() => !lack.Visible, "关闭短信不足提示");
+            }
+            Ui.CloseAll();
+        }
+    }
 }

@@ -108,7 +108,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
                     if (rb_AllMember.Checked)
                     {
                         membertype = 0;
-                        memberList = _mebList;
+                        memberList = _mebList.Where(a => a.status.Equals(0)).ToList();
                     }
                     else if (rb_SpecifiedMember.Checked)
                     {
@@ -570,7 +570,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
                         // display.
                         if (snetCont.Split(',').Length > 1) //通知 短信
                         {
-                            var messageTemplateContext = this._messageTemplateList.Where(t => t.messageTemplateName == "GroupSmsTemplate").FirstOrDefault().messageTemplateContext;
+                            var messageTemplateContext = this._messageTemplateList.Where(t => t.messageTemplateName == "GroupSmsTemplate").Select(t => t.messageTemplateContext).FirstOrDefault();
 
                             var conetn2 = entity.content.Split(',')[1];
                             try
