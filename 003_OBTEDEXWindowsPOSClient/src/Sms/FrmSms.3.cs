@@ -339,7 +339,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
                             // decoded part 1 fills {1} of the group template.
                             if (message.Split(',').Length > 1)
                             {
-                                string messageTemplateContext = _messageTemplateList.Where(t => t.messageTemplateName == "GroupSmsTemplate").FirstOrDefault().messageTemplateContext;
+                                string messageTemplateContext = _messageTemplateList.Where(t => t.messageTemplateName == "GroupSmsTemplate").Select(t => t.messageTemplateContext).FirstOrDefault();
                                 string messageHref = entity.content.Split(',')[1];
                                 try
                                 {
@@ -389,6 +389,10 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
                         }
                         catch (Exception)
                         {
+                            if (this.dgv_GroupSms_Record.Rows.Count > index)
+                            {
+                                this.dgv_GroupSms_Record.Rows.RemoveAt(index);
+                            }
                             continue;
                         }
                     }
