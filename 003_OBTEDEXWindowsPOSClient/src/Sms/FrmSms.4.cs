@@ -68,25 +68,29 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
             return base.ProcessCmdKey(ref msg, keyData);
         }
         /// <summary>
-        /// Copies the value of the focused cell, so the grid must have a current cell.
+        /// Copies the value of the focused cell; does nothing when the grid has no current cell.
         /// </summary>
         private void CopyByOnTimeRecord_Click(object sender, EventArgs e)
         {
+            if (this.dgv_OnTime_Record.CurrentCell == null) return;
             object cell = this.dgv_OnTime_Record.CurrentCell.Value;
             Clipboard.SetDataObject(cell);
         }
         private void CopySmsRecord_Click(object sender, EventArgs e)
         {
+            if (this.dgv_GroupSms_Record.CurrentCell == null) return;
             object cell = this.dgv_GroupSms_Record.CurrentCell.Value;
             Clipboard.SetDataObject(cell);
         }
         private void CopyNoticeSmsRecord_Click(object sender, EventArgs e)
         {
+            if (this.dgv_NoticeSms_Record.CurrentCell == null) return;
             object cell = this.dgv_NoticeSms_Record.CurrentCell.Value;
             Clipboard.SetDataObject(cell);
         }
         private void CopyBuy_Click(object sender, EventArgs e)
         {
+            if (this.dgv_Buy.CurrentCell == null) return;
             object cell = this.dgv_Buy.CurrentCell.Value;
             Clipboard.SetDataObject(cell);
         }
