@@ -241,6 +241,8 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
 
         private System.ComponentModel.IContainer components = null;
 
+        private TabPage[] _allTabPages;
+
 
         /// <summary>
         /// Windows Forms screen for member text messages. Fields are declared here rather than in a
@@ -249,6 +251,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
         public FrmSms()
         {
             InitializeComponent();
+            _allTabPages = tb_sms_control.TabPages.Cast<TabPage>().ToArray();
             // The form detaches LoadPermission from the shared PermissionCheck singleton when it
             // closes. Without that, the singleton would keep a closed form alive and call into its
             // disposed tab pages.
@@ -271,12 +274,13 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
         /// </summary>
         private void LoadPermission()
         {
-            // Setting Parent on each tab page puts it back into the TabControl before
+            // Inserting each missing tab page at its original position puts it back into the TabControl before
             // SetPermissions applies the current rights. This lets a repeat call start again from
             // every page attached.
-            foreach (TabPage table in tb_sms_control.TabPages)
+            for (int i = 0; i < _allTabPages.Length; i++)
             {
-                table.Parent = tb_sms_control;
+                if (!tb_sms_control.TabPages.Contains(_allTabPages[i]))
+                    tb_sms_control.TabPages.Insert(i, _allTabPages[i]);
             }
             OBTEDEX.WindowsPOS.Client.Common.PermissionCheck.Instance.SetPermissions(tp_NewSms, tp_OnTimeSms, tp_BatchSmsRecord, tp_NoticeSmsRecord, tp_SmsQty, this);
         }
