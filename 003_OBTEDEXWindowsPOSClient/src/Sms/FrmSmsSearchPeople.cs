@@ -93,7 +93,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
                 {
                     list = infoList.resultdata.ToList();
                 }
-                ShowNoticeData(pageList, list, pagelist.resultdata.records, pagelist.resultdata.page, pagelist.resultdata.rows);
+                ShowNoticeData(pageList, list, pagelist == null ? 0 : pagelist.resultdata.records, pagelist == null ? pg_Reciver_Page.PageIndex : pagelist.resultdata.page, pagelist == null ? pg_Reciver_Page.PageSize : pagelist.resultdata.rows);
             }
             else
             {
@@ -133,7 +133,7 @@ namespace OBTEDEX.WindowsPOS.Client.Sms
                         list.Add(tmpList);
                     }
                 }
-                ShowNoticeData(pageList, list, pagelist.resultdata.records, pagelist.resultdata.page, pagelist.resultdata.rows);
+                ShowNoticeData(pageList, list, pagelist == null ? 0 : pagelist.resultdata.records, pagelist == null ? pg_Reciver_Page.PageIndex : pagelist.resultdata.page, pagelist == null ? pg_Reciver_Page.PageSize : pagelist.resultdata.rows);
             }
         }
 
