@@ -68,6 +68,28 @@ namespace Client.Goods.Tests
         }
 
         [Fact]
+        public void Supplier_DisableCancelled_StaysEnabled()
+        {
+            var main = Login();
+            long org = GlobalData.LoginMessage.OrganizationID;
+            SupplierBusiness.Instance.AddBaseSupplier(new base_supplierEntity { supplier_name = "禾丰农资", org_id = org, status = 1 }, new base_supplier_linkmanEntity { linkman_name = "赵禾丰", org_id = org });
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemSupplierManage"));
+            var list = Ui.WaitForm<FrmSupplierManage>();
+            Ui.SetText(Ui.Find<Control>(list, "txtKeyWords"), "禾丰农资");
+            Ui.ClickSync(Ui.Find<Control>(list, "btnSearch"));
+            // 点“停用”后在确认框选取消：供应商仍为启用，再点仍问停用
+            for (int i = 0; i < 2; i++)
+            {
+                Select(list, "dgvSupplierList", 0);
+                Ui.Reset();
+                Ui.Answers.Enqueue(DialogResult.Cancel);
+                Ui.ClickSync(Ui.Find<Control>(list, "btnStart"));
+                Assert.Equal(new[] { "是否确认停用？" }, Ui.Messages);
+            }
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void CategoryAddedUnderParent_AndToxicityGradeAdded()
         {
             Login();

@@ -49,6 +49,7 @@ namespace OBTEDEX.WindowsPOS.Client.Supplier
         void FrmSupplierManage_FormClosed(object sender, FormClosedEventArgs e)
         {
              PermissionCheck.Instance.LoadPermissionEvent -= LoadPermission;//释放权限控制的引用
+             SystemNoticeEvent.NoticeSupplierUpdateEvent -= SystemNoticeEvent_NoticeSupplierUpdateEvent;
         }
 
         /// <summary> 负责权限加载 </summary>
@@ -185,18 +186,18 @@ namespace OBTEDEX.WindowsPOS.Client.Supplier
             // disables. dgvSupplierList_CellClick keeps its caption in step.
             if (supplierEntity.status == 0)
             {
-                supplierEntity.status = 1;
                 if (Question("是否确认启用？") == DialogResult.OK)
                 {
+                    supplierEntity.status = 1;
                     Enable(supplierEntity); 
                     SystemNoticeEvent.NoticeSupplierUpdate();
                 }
             }
             else
             {
-                supplierEntity.status = 0;
                 if (Question("是否确认停用？") == DialogResult.OK)
                 {
+                    supplierEntity.status = 0;
                     Disable(supplierEntity);
                     SystemNoticeEvent.NoticeSupplierUpdate();
                 }
@@ -283,7 +284,7 @@ namespace OBTEDEX.WindowsPOS.Client.Supplier
                     {
                         foreach (var tag in res.resultdata)
                         {
-                            if (!id.Contains(tag.supplier_id.ToString()))
+                            if (!("," + id).Contains("," + tag.supplier_id + ","))
                             {
                                 id += tag.supplier_id + ",";
                             }
@@ -1285,7 +1286,7 @@ namespace OBTEDEX.WindowsPOS.Client.Supplier
                     {
                         foreach (var tag in res.resultdata)
                         {
-                            if (!id.Contains(tag.supplier_id.ToString()))
+                            if (!("," + id).Contains("," + tag.supplier_id + ","))
                             {
                                 id += tag.supplier_id + ",";
                             }
