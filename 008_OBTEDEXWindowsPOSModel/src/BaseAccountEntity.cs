@@ -108,7 +108,7 @@ namespace OBTEDEX.WindowsPOS.Model
         //创建日期
         [NonSerialized]
         [Description("创建日期")]
-        public static string Fieldcreatedtime = "createdtime";
+        public static string Fieldcreatedtime = "created_time";
         //修改者
         [NonSerialized]
         [Description("修改者")]
@@ -116,7 +116,7 @@ namespace OBTEDEX.WindowsPOS.Model
         //修改日期
         [NonSerialized]
         [Description("修改日期")]
-        public static string Fieldmodifiedtime = "modifiedtime";
+        public static string Fieldmodifiedtime = "modified_time";
         #endregion
 
     }
