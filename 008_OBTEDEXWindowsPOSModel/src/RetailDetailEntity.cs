@@ -100,7 +100,7 @@ namespace OBTEDEX.WindowsPOS.Model
 
         [NonSerialized]
         [Description("原价")]
-        public static string Fieldcost_price = "ProductKey";
+        public static string Fieldcost_price = "cost_price";
 
         /// <summary>
         /// 折扣率
