@@ -50,13 +50,13 @@ namespace OBTEDEX.WindowsPOS.Model
         public static string Fieldcreater = "creater";
         [NonSerialized]
         [Description("创建日期")]
-        public static string Fieldcreatedtime = "createdtime";
+        public static string Fieldcreatedtime = "created_time";
         [NonSerialized]
         [Description("修改者")]
         public static string Fieldmodifier = "modifier";
         [NonSerialized]
         [Description("修改日期")]
-        public static string Fieldmodifiedtime = "modifiedtime";
+        public static string Fieldmodifiedtime = "modified_time";
 
         /// <summary>
         /// Primary key of the local table, so each shop_goods_price_id is stored once.
