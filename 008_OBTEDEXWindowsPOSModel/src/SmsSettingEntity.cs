@@ -132,7 +132,7 @@ namespace OBTEDEX.WindowsPOS.Model
         /// </summary>
         [Description("创建日期")]
         [NonSerializedAttribute]
-        public static string Fieldcreatedtime = "createdtime";
+        public static string Fieldcreatedtime = "created_time";
         /// <summary> 
         ///修改者
         /// </summary>
@@ -144,7 +144,7 @@ namespace OBTEDEX.WindowsPOS.Model
         /// </summary>
         [Description("修改日期")]
         [NonSerializedAttribute]
-        public static string Fieldmodifiedtime = "modifiedtime";
+        public static string Fieldmodifiedtime = "modified_time";
 
     }
 }
