@@ -60,7 +60,7 @@ namespace OBTEDEX.WindowsPOS.Model
         public static string Fieldmodifier = "modifier";
         [NonSerialized]
         [Description("创建日期")]
-        public static string Fieldcreate_time = "create_time";
+        public static string Fieldcreate_time = "created_time";
         [NonSerialized]
         [Description("修改日期")]
         public static string Fieldmodified_time = "modified_time";
