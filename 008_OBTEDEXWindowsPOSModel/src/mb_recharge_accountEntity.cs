@@ -10,8 +10,7 @@ namespace OBTEDEX.WindowsPOS.Model
 	{
 		#region Model
 		/// <summary>
-		/// Column-name constants for the RechargeAccountInfo table. org_id has no constant, and the
-		/// time names do not match created_time and modified_time.
+		/// Column-name constants for the RechargeAccountInfo table. org_id has no constant.
 		/// </summary>
 		[System.NonSerialized]public static string TableName = "RechargeAccountInfo";//Entity Name
 		[System.NonSerialized]public static string Fieldrecharge_account_id = "recharge_account_id";
@@ -20,9 +19,9 @@ namespace OBTEDEX.WindowsPOS.Model
 		[System.NonSerialized]public static string Fieldpay_method = "pay_method";
 		[System.NonSerialized]public static string Fieldpay_amount = "pay_amount";
 		[System.NonSerialized]public static string Fieldcreater = "creater";
-		[System.NonSerialized]public static string Fieldcreatedtime = "createdtime";
+		[System.NonSerialized]public static string Fieldcreatedtime = "created_time";
 		[System.NonSerialized]public static string Fieldmodifier = "modifier";
-		[System.NonSerialized]public static string Fieldmodifiedtime = "modifiedtime";
+		[System.NonSerialized]public static string Fieldmodifiedtime = "modified_time";
 		#endregion Model
 
         #region Model
