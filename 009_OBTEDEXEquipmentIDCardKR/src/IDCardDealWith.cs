@@ -10,8 +10,8 @@ namespace OBTEDEX.Equipment.IDCard.KR
     public class IDCardDealWith
     {
         /// <summary>
-        /// Once set, OpenPort returns at once without probing; nothing in this class clears it, so
-        /// ClosePort does not make the next OpenPort reopen.
+        /// Once set, OpenPort returns at once without probing; ClosePort and a failed FindCard
+        /// clear it, so the next OpenPort reopens.
         /// </summary>
         bool isPortOpened =false;
 
@@ -82,9 +82,10 @@ namespace OBTEDEX.Equipment.IDCard.KR
                     var ret2 = KaerApi.SDT_StartFindIDCard(_PortID, ref pucIIN, EdziIfOpen);
                     if (ret2 != 0x9F)
                     {
-                        // Closes the port after two misses, but isPortOpened stays true, so a
-                        // later OpenPort will not reopen it.
+                        // Closes the port after two misses and clears isPortOpened, so a
+                        // later OpenPort reopens it.
                         ret1 = KaerApi.SDT_ClosePort(_PortID);
+                        isPortOpened = false;
                         ReadCardEvent?.Invoke("未找到省份证");
                         return false;
                     }
@@ -245,6 +246,7 @@ namespace OBTEDEX.Equipment.IDCard.KR
         {
             try
             {
+                isPortOpened = false;
                 if (_PortID > 0)
                     return KaerApi.SDT_ClosePort(_PortID) == 0x90;
                 return false;
