@@ -214,14 +214,23 @@ namespace OBTEDEX.Equipment.IDCard.KR
                     cardInfo.Address = str_cannotknow.Substring(26, 35);
                     cardInfo.IDC = str_cannotknow.Substring(61, 18);
                     cardInfo.REGORG = str_cannotknow.Substring(79, 15);
-                    // 16 characters: start date yyyyMMdd followed by end date yyyyMMdd; "长期"
-                    // cannot be parsed here, so such a card throws and returns null.
+                    // 16 characters: start date yyyyMMdd followed by end date yyyyMMdd; an end
+                    // such as "长期" that is not a date keeps its text in ValidDater.
                     string str_validateday = str_cannotknow.Substring(94, 16);
 
                     cardInfo.StartDate = Convert.ToDateTime(str_validateday.Substring(0, 4) + "." + str_validateday.Substring(4, 2) + "." + str_validateday.Substring(6, 2));
-                    cardInfo.Enddate = Convert.ToDateTime(str_validateday.Substring(8, 4) + "." + str_validateday.Substring(12, 2) + "." + str_validateday.Substring(14, 2));
+                    DateTime enddate;
+                    if (DateTime.TryParse(str_validateday.Substring(8, 4) + "." + str_validateday.Substring(12, 2) + "." + str_validateday.Substring(14, 2), out enddate))
+                    {
+                        cardInfo.Enddate = enddate;
 
-                    cardInfo.ValidDater = (cardInfo.StartDate.ToShortDateString() + "!" + cardInfo.Enddate.ToShortDateString()).Replace("-", ".").Replace("!", "-") ;
+                        cardInfo.ValidDater = (cardInfo.StartDate.ToShortDateString() + "!" + cardInfo.Enddate.ToShortDateString()).Replace("-", ".").Replace("!", "-") ;
+                    }
+                    else
+                    {
+                        cardInfo.Enddate = DateTime.MaxValue;
+                        cardInfo.ValidDater = cardInfo.StartDate.ToShortDateString().Replace("-", ".") + "-" + str_validateday.Substring(8, 8).Trim();
+                    }
                     
 
                     return cardInfo;
