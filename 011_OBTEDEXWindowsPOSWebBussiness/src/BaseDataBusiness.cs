@@ -107,8 +107,8 @@ namespace OBTEDEX.WindowsPOS.WebBussiness
 		{
 			try
 			{
-				// UserList swallows its own exceptions and returns null, so this may return null
-				// without any exception being raised.
+				// UserList turns its own request exceptions into an error result, so this may return
+				// an error without any exception being raised.
 				return UserList(GlobalData.LoginMessage.token, GlobalData.LoginMessage.DepartmentID.ToString());
 			}
 			catch (Exception ex)
@@ -132,11 +132,10 @@ namespace OBTEDEX.WindowsPOS.WebBussiness
 				// call forwarded.
 				return RequestTool.Instance.Post<AjaxResult<IEnumerable<UserNameModel>>>(MethodBase.GetCurrentMethod(), token, departmentID);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-				// Any failure yields null rather than an error result, so callers must check for
-				// null.
-				return null;
+				// Any failure yields an error result carrying the exception message.
+				return new AjaxResult<IEnumerable<UserNameModel>>() { type = ResultType.error, message = ex.Message };
 			}
 		}
 
