@@ -30,6 +30,7 @@ namespace OBTEDEX.Equipment.IDCard.TY
               if (ret != 0)
               {
                   //初始化成功
+                  bTimeToStop = false;
                   int iface = TYApi.Authenticate();
                   if (1 == iface)
                   {
@@ -121,7 +122,7 @@ namespace OBTEDEX.Equipment.IDCard.TY
                                   // start 20100101 and end 20200101 become "2010.01.01" and
                                   // "2020.01.01" before parsing.
                                   cardInfo.StartDate = Convert.ToDateTime(CValidDate.Substring(0, 4) + "." + CValidDate.Substring(4, 2) + "." + CValidDate.Substring(6, 2));
-                                  cardInfo.Enddate = Convert.ToDateTime(CValidDate.Substring(8, 4) + "." + CValidDate.Substring(12, 2) + "." + CValidDate.Substring(14, 2));
+                                  cardInfo.Enddate = CValidDate.Substring(8).Trim() == "长期" ? DateTime.MaxValue : Convert.ToDateTime(CValidDate.Substring(8, 4) + "." + CValidDate.Substring(12, 2) + "." + CValidDate.Substring(14, 2));
                                   // Dashes in the short dates become dots and "!" becomes the
                                   // separator dash, so 2010-1-1 and 2020-1-1 give
                                   // "2010.1.1-2020.1.1"; the result depends on the current
@@ -159,8 +160,8 @@ namespace OBTEDEX.Equipment.IDCard.TY
 
           public void EndReadCard()
           {
-              // Only closes the port when bTimeToStop is false; since ReadIDCard never clears it,
-              // this branch is reached only if other code does.
+              // Only closes the port when bTimeToStop is false; ReadIDCard clears it once the
+              // port has been opened.
               if (!bTimeToStop)
               {
                   bTimeToStop = true;
