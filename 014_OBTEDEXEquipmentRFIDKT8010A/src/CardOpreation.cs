@@ -65,6 +65,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 {
                     errorMsg = string.Format("CardReaderKTApi.KT_Dev_Open Exception:{0}", ex.Message);
                     System.Console.WriteLine("CardReaderKTApi.KT_Dev_Open Exception:{0}", ex.Message);
+                    return false;
                 }
                 // Four blocks per sector and piece counted from 1, e.g. sector 2, piece 1 gives
                 // block 8.
@@ -121,12 +122,12 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                         int write_Sector = 4;
                         int write_Piece = 2;
                         bn = write_Sector * 4 + write_Piece - 1;
-                        // The value returned in cardData is the converted 32-char block text, not
-                        // the number read.
-                        cardData = InterceptionCardNumber(cardData);
-                        cardData = ConvertCardData(cardData);
+                        // cardData keeps the number read; the converted 32-char block text is
+                        // only written.
+                        string writeData = InterceptionCardNumber(cardData);
+                        writeData = ConvertCardData(writeData);
                         //转换卡号
-                        blockData = HexToBin(cardData);
+                        blockData = HexToBin(writeData);
                         //写入
                         CardReaderKTApi.KT_Dev_RF_WriteBlock(dev, bn, keyType, keyData, blockData);
                     }
@@ -136,13 +137,13 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 {
                     errorMsg = string.Format("CardReaderKTApi.KT_Dev_RF_ReadBlock Exception:{0}", ex.Message);
                     System.Console.WriteLine("CardReaderKTApi.KT_Dev_RF_ReadBlock Exception:{0}", ex.Message);
+                    return false;
                 }
                 finally
                 {
                     CardReaderKTApi.KT_Dev_Close(dev);
                 }
-                // Also reached after a caught exception, so true does not by itself mean the read
-                // succeeded.
+                // Reached only when the read succeeded.
                 return true;
             }
         }
@@ -207,8 +208,8 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 {
                     CardReaderKTApi.KT_Dev_Close(dev);
                 }
-                // Only reached after an exception, which is therefore reported as a found device.
-                return true;
+                // Only reached after an exception, which is therefore reported as no device.
+                return false;
             }
         }
 
@@ -236,6 +237,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 {
                     errorMsg = string.Format("CardReaderKTApi.KT_Dev_Open Exception:{0}", ex.Message);
                     System.Console.WriteLine("CardReaderKTApi.KT_Dev_Open Exception:{0}", ex.Message);
+                    return false;
                 }
                 int bn = sector * 4 + piece - 1;//块号-计算
                 char keyType = 'A';//AB类型密码
@@ -280,6 +282,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 {
                     errorMsg = string.Format("CardReaderKTApi.KT_Dev_RF_WriteBlock Exception:{0}", ex.Message);
                     System.Console.WriteLine("CardReaderKTApi.KT_Dev_RF_WriteBlock Exception:{0}", ex.Message);
+                    return false;
                 }
                 finally
                 {
@@ -457,7 +460,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                             idcardInfo.IDC = rd.cardNo;
                             idcardInfo.REGORG = rd.issuedAt;
                             idcardInfo.StartDate = ConvertToDate(rd.effectedDate);
-                            idcardInfo.Enddate = ConvertToDate(rd.expiredDate);
+                            idcardInfo.Enddate = rd.expiredDate == "长期" ? DateTime.MaxValue : ConvertToDate(rd.expiredDate);
                             // Joins the two dates with "!" as a temporary separator so the dash
                             // replacement only touches date parts, e.g. "2020-01-15!2030-01-15"
                             // becomes "2020.01.15-2030.01.15" when short dates use dashes.
@@ -470,6 +473,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 }
                 catch (Exception)
                 {
+                    idcardInfo = null;
                 }
                 finally
                 {
