@@ -35,8 +35,7 @@ namespace OBTEDEX.ERP.PlatformApi
 			// key, so a dictionary cannot be reused across two calls.
 			formData.Add("SystemPer", this._systemPer);//添加系统标识
 
-			// Keys and values are joined unencoded, so a value containing '&' or '=' splits into
-			// extra form fields.
+			// Keys and values are URL-encoded before being joined into the form body.
 			string queryString = GetQueryString(formData);
 
 			byte[] systemDataByte = Encoding.UTF8.GetBytes(queryString);
@@ -102,7 +101,7 @@ namespace OBTEDEX.ERP.PlatformApi
             {
                 i++;
                 // Example: {a:1, b:2} becomes "a=1&b=2"; the counter avoids a trailing '&'.
-                builder.AppendFormat("{0}={1}", item.Key, item.Value);
+                builder.AppendFormat("{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value));
                 if (i < formData.Count)
                 {
                     builder.Append("&");
