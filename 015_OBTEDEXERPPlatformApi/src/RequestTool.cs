@@ -86,7 +86,14 @@ namespace OBTEDEX.ERP.PlatformApi
                             // A complex argument is flattened: its top-level JSON properties
                             // become separate form fields, and a property name equal to another
                             // field's name makes Add throw.
-                            JObject json = (JObject)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(param[i]));
+                            object parsed = JsonConvert.DeserializeObject(JsonConvert.SerializeObject(param[i]));
+                            JObject json = parsed as JObject;
+                            if (json == null)
+                            {
+                                // Lists, arrays and scalar-like types are sent under their parameter name.
+                                dicParam.Add(arrParameterInfo[i].Name, parsed);
+                                continue;
+                            }
                             foreach (var item in json)
                             {
                                 // Nested objects and arrays are sent as their JSON text.
@@ -139,7 +146,7 @@ namespace OBTEDEX.ERP.PlatformApi
                 }
             }
 
-            // Body is sent unencoded, as in GetParam.
+            // Body is form-encoded in GetParam.
             return HttpRequest<T>(objRequest);
         }
 
@@ -306,7 +313,7 @@ namespace OBTEDEX.ERP.PlatformApi
             string sbNew = "";
             foreach (KeyValuePair<string, object> item in param)
             {
-                sbNew = sbNew + item.Key + "=" + item.Value + "&";
+                sbNew = sbNew + WebUtility.UrlEncode(item.Key) + "=" + WebUtility.UrlEncode(item.Value + "") + "&";
             }
             // Drops the trailing '&'; the url argument is not used.
             sbNew = sbNew.Substring(0, sbNew.Length - 1);

@@ -21,5 +21,16 @@ namespace OBTEDEX.Libraries.Tests
                 Assert.Equal("收银员", roles.result.Single().children.Single().name);
             }
         }
+
+        [Fact]
+        public void TokenWithPlusAndSlash_PassesTheSignCheck()
+        {
+            using (new StandIn("ErpPlatform.exe", 18732, ""))
+            {
+                var users = SystemUsersBusiness.Instance.List("ab+c/d==", "3001", null, "1001", "1", null, null, null, null, "10");
+
+                Assert.Equal("1", users.code);
+            }
+        }
     }
 }
