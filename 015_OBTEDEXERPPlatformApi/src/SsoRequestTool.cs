@@ -100,8 +100,8 @@ namespace OBTEDEX.ERP.PlatformApi
             foreach (var item in formData)
             {
                 i++;
-                // Keys and values are not URL-encoded.
-                builder.AppendFormat("{0}={1}", item.Key, item.Value);
+                // Keys and values are URL-encoded.
+                builder.AppendFormat("{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value));
                 if (i < formData.Count)
                 {
                     builder.Append("&");
