@@ -22,18 +22,24 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                // The card is found by member_id alone; card_no is not used, and only the first
-                // matching card is changed.
+                // The member's cards are found by member_id; the card matching card_no is changed,
+                // or the first card when card_no is empty.
                 var mbCardEntity = BaseManagerHelper.GetListWhere<mb_cardEntity>(string.Format(" member_id={0} ", member_id));
                 // When the member has no card, nothing is written and the call still reports
                 // success.
                 if (mbCardEntity != null && mbCardEntity.Count > 0)
                 {
-                    BaseManagerHelper.Delete<mb_cardEntity>(mbCardEntity[0]);
+                    var card = string.IsNullOrEmpty(card_no) ? mbCardEntity[0] : null;
+                    foreach (var item in mbCardEntity)
+                    {
+                        if (card == null && item.card_no == card_no) card = item;
+                    }
+                    if (card == null) return Success(true);
+                    BaseManagerHelper.Delete<mb_cardEntity>(card);
                     // The change is added to the current value, so a negative integral lowers the
                     // balance; no lower bound is checked here.
-                    mbCardEntity[0].integral_value = mbCardEntity[0].integral_value + integral;
-                    BaseManagerHelper.AddEntity(mbCardEntity[0]);
+                    card.integral_value = card.integral_value + integral;
+                    BaseManagerHelper.AddEntity(card);
                 }
                 return Success(true);
             }
