@@ -40,7 +40,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                    // null qty or rate makes this null, and the later .Value throws.
                    decimal? qty = dt.qty * (unit.conversion_rate );
                    //根据商品ID查询库存
-                   List<StockQtyEntity> stockQtyEntityList = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + dt.goods_id);
+                   List<StockQtyEntity> stockQtyEntityList = BaseManagerHelper.GetListWhere<StockQtyEntity>(string.Format(" goods_id={0} and stock_id={1}", dt.goods_id, main.stock_id));
                    //判断库存是否存在  
                    if (stockQtyEntityList == null || stockQtyEntityList.Count == 0)
                    {
