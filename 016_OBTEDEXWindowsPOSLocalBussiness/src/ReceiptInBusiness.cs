@@ -42,7 +42,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     // for this goods/unit pair; otherwise an exception goes to the catch.
                     var int_qty = item.qty * multiUnitsInfo.conversion_rate;
                     //主单位库存没有这个商品的时候，就插入库存中
-                    var listStockQty = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + item.goods_id);
+                    var listStockQty = BaseManagerHelper.GetListWhere<StockQtyEntity>(string.Format(" goods_id={0} and stock_id={1}", item.goods_id, main.stock_id));
                     // With no stock row for the goods, a new one is created holding the full
                     // converted quantity and a per-main-unit price, e.g. price 24 per box at rate
                     // 12 gives int_price 2.
@@ -70,20 +70,22 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                     {
                         // Only the row with the latest ex_factory_time gets the quantity; the
                         // break stops after the first, so other batches stay unchanged.
-                        foreach (var info in from T in listStockQty orderby T.ex_factory_time descending select T)
+                        foreach (var row in from T in listStockQty orderby T.ex_factory_time descending select T)
                         {
+                            var info = stockQty.FirstOrDefault(s => s.stock_qty_id == row.stock_qty_id) ?? row;
                             info.int_qty += int_qty.Value;
                             info.modifier = GlobalData.LoginMessage.UserID; ;
                             info.modified_time = now;
-                            stockQty.Add(info);
+                            if (ReferenceEquals(info, row))
+                                stockQty.Add(info);
                             break;
                         }
                     }
                 }
 
                 // Saving is delete-then-insert by stock_qty_id, so an existing row is replaced
-                // whole and a new one is inserted. If two detail lines share a goods_id, both read
-                // the same stored row, and the later write replaces the earlier one.
+                // whole and a new one is inserted. If two detail lines share a goods_id with stock,
+                // both quantities are added to the same in-memory row, which is written once.
                 foreach (var item in stockQty)
                 {
                     BaseManagerHelper.Delete<StockQtyEntity>(item.stock_qty_id);
