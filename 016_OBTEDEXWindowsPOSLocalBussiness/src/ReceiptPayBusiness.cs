@@ -229,17 +229,19 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                         {
                             return (int)ReturnCode.DataBaseError;
                         }
-                        // Each next state row receives the receipt ID here, not the previous state
-                        // ID.
-                        old_retail_state_id = poPayReceiptState.retail_pay_id;
+                        // Each next state row receives the ID of the state row written before it.
+                        old_retail_state_id = poPayReceiptState.pay_state_id;
                     }
                     //修改供应商/客户余额表-减去收付款金额
                     fc_ys_balanceEntity entity = BaseManagerHelper.GetListWhere<fc_ys_balanceEntity>(string.Format("org_id={0} and cust_offer_id={1}", GlobalData.LoginMessage.OrganizationID.ToString(), payReceipt.offer_id)).FirstOrDefault();
-                    // Paying lowers the amount owed, e.g. 500 owed minus a 200 payment leaves 300.
-                    entity.payables_total = entity.payables_total - payMoney;
-                    // The row is updated by deleting and re-adding it under the same payment_id.
-                    BaseManagerHelper.Delete<fc_ys_balanceEntity>(entity.payment_id);
-                    BaseManagerHelper.AddEntity<fc_ys_balanceEntity>(entity);
+                    if (entity != null)
+                    {
+                        // Paying lowers the amount owed, e.g. 500 owed minus a 200 payment leaves 300.
+                        entity.payables_total = entity.payables_total - payMoney;
+                        // The row is updated by deleting and re-adding it under the same payment_id.
+                        BaseManagerHelper.Delete<fc_ys_balanceEntity>(entity.payment_id);
+                        BaseManagerHelper.AddEntity<fc_ys_balanceEntity>(entity);
+                    }
 
 
                     // The passed-in object is replaced, so the caller never sees this record.

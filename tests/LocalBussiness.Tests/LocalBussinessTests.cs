@@ -95,6 +95,14 @@ namespace LocalData.Tests
             Assert.Equal(10, Local.BaseDataBusiness.GetStockQtyList("goods_id=11").resultdata.Single().int_qty);
         }
 
+        [Fact]
+        public void Payment_to_supplier_without_balance_row_is_saved()
+        {
+            var saved = Local.ReceiptPayBusiness.SaveRecepitPayBillCheck(new po_pay_receiptEntity { offer_id = 71, pay_actucal_pay = 20, user_shop_id = 200 },
+                new po_pay_receipt_accountEntity { account_id = 1, pay_amount = 20 }, 20, null);
+            Assert.True(saved.type == ResultType.success, saved.message);
+        }
+
         private decimal CardBalance()
         {
             return Local.MemberBusiness.SearchMemberByMemberID(31).resultdata.MemeberCardInfo.remaining_value;
