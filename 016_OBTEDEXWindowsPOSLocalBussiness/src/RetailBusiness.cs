@@ -151,10 +151,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             // Line totals after line discounts. The bill-level discount below is taken from this
             // figure.
             decimal receivable = listRetailDetail.Sum(T => T.sale_amount - T.discount_amount);
-            // Unlike the line check, a rate of 0 is kept here, so the whole receivable becomes
-            // discount. The later check at 152 then resets the stored rate to 100 while discount
-            // stays computed from 0.
-            if (retail.discount_rate < 0 || retail.discount_rate > 100) retail.discount_rate = 100;
+            // As in the line check, a rate outside 1..100 is treated as no discount.
+            if (retail.discount_rate <= 0 || retail.discount_rate > 100) retail.discount_rate = 100;
             // Example: receivable 100, rate 90 gives discount 10.
             decimal discount = receivable - (receivable * retail.discount_rate / 100).RoundDecimal();
             retail.bill_code = IdWorker.Instance.CreateID().ToString();
@@ -259,13 +257,13 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                         {
                             return (int)ReturnCode.qtyNotEnouth;
                         }
+                        listStockQty = listStockQty.Select(T => listStock.FirstOrDefault(S => S.stock_qty_id == T.stock_qty_id) ?? T).ToList();
                         // Deducts oldest ex_factory_time first. Each batch touched is queued for
                         // rewriting, and nothing is written until the transaction.
                         foreach (var tempStock in listStockQty.OrderBy(T => T.ex_factory_time))
                         {
-                            // For a repeated goods line, the batches were read fresh at 195. A
-                            // batch can then be queued twice with independently reduced copies,
-                            // and both get written later.
+                            // For a repeated goods line, batches already queued are reused, so
+                            // earlier deductions carry over to this line.
                             if (tempStock.int_qty >= unitQty)
                             {
                                 tempStock.int_qty -= unitQty;
@@ -436,7 +434,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
 
 
                             // The memberCard fields were already adjusted above. The log's balance
-                            // figures apply the same change again on top of those adjusted values.
+                            // figures take those adjusted values.
                             MemberValueChangeLogEntity memberValueChange = new MemberValueChangeLogEntity()
                             {
                                 member_value_change_id = IdWorker.Instance.CreateID(),
@@ -444,19 +442,19 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                                 bill_type = 666,
                                 member_id = retail.member_id,
                                 org_id = GlobalData.LoginMessage.OrganizationID,
-                                integral_value = memberCard.integral_value + retail.paid_in + retail.bounty,
-                                integral_value_sum = memberCard.integral_value_sum + retail.paid_in + retail.bounty,
+                                integral_value = memberCard.integral_value,
+                                integral_value_sum = memberCard.integral_value_sum,
                                 give_value_sum = memberCard.give_value_sum - giveValue,
                                 recharge_value_sum = memberCard.recharge_value_sum - rechargeValue,
-                                give_value = memberCard.give_value - giveValue,
-                                recharge_value = memberCard.recharge_value - rechargeValue,
-                                remaining_value = memberCard.remaining_value - (rechargeValue + giveValue),
+                                give_value = memberCard.give_value,
+                                recharge_value = memberCard.recharge_value,
+                                remaining_value = memberCard.remaining_value,
                                 integral_value_change = retail.paid_in + retail.bounty,
                                 give_value_change = -giveValue,
                                 recharge_value_change = -rechargeValue,
                                 owing_value_change = owingMoney, /*记录积分欠费金额*/
-                                owing_value = memberCard.owing_value + owingMoney,
-                                owing_value_sum = memberCard.owing_value_sum + owingMoney,
+                                owing_value = memberCard.owing_value,
+                                owing_value_sum = memberCard.owing_value_sum,
                                 creater = GlobalData.LoginMessage.UserID,
                                 created_date = now,
                             };

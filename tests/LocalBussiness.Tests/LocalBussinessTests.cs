@@ -103,6 +103,17 @@ namespace LocalData.Tests
             Assert.True(saved.type == ResultType.success, saved.message);
         }
 
+        [Fact]
+        public void Retail_bill_rate_zero_means_no_discount()
+        {
+            AddGoodsAndMember();
+            var details = new List<RetailDetailEntity> { new RetailDetailEntity { retail_detail_id = 53, goods_id = 11, unit_id = 1, qty = 1, sale_price = 20, discount_rate = 100 } };
+            var accounts = new List<RetailAccountEntity> { new RetailAccountEntity { account_id = 2, pay_method = 0, pay_amount = 20 } };
+            var saved = Local.RetailBusiness.SaveRetailBillCheck(new RetailEntity { org_id = 100, shop_id = 200, stock_id = 300, discount_rate = 0 }, details, accounts, null, null, 0, null, null, null);
+            Assert.True(saved.type == ResultType.success, saved.message);
+            Assert.Equal(20, saved.resultdata.retail.paid_in);
+        }
+
         private decimal CardBalance()
         {
             return Local.MemberBusiness.SearchMemberByMemberID(31).resultdata.MemeberCardInfo.remaining_value;
