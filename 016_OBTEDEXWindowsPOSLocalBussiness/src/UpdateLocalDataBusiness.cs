@@ -36,6 +36,13 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                     // For example, 3 cases at a conversion_rate of 24 give 72 base units. A null
                     // qty makes qty.Value throw, which ends in an error result.
                     decimal? qty = pordel.qty * multiModel.conversion_rate;
+                    var pending = createStock.FirstOrDefault(T => T.goods_id == pordel.goods_id);
+                    if (pending != null) {
+                        pending.int_qty -= qty.Value;
+                        pending.modifier = GlobalData.LoginMessage.UserID;
+                        pending.modified_time = _currTime;
+                        continue;
+                    }
                     var stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
@@ -43,7 +50,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                             org_id = GlobalData.LoginMessage.OrganizationID,
                             production_time = _currTime,
                             batch_number = string.Empty,
-                            int_qty = qty.Value,
+                            int_qty = -qty.Value,
                             int_price = ConvertHelper.RoundDecimal(pordel.price.Value / multiModel.conversion_rate.Value),
                             ex_factory_time = _currTime,
                             creater = GlobalData.LoginMessage.UserID,
@@ -86,7 +93,10 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 foreach (var pordel in backDetail) {
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format(" goods_id={0} and unit_id={1}", pordel.goods_id, pordel.unit_id))[0];
                     decimal? qty = pordel.qty * multiModel.conversion_rate.Value;
-                    var stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
+                    // A row already queued by an earlier line for the same goods is changed again,
+                    // not read afresh.
+                    var stockModel = createStock.Where(T => T.goods_id == pordel.goods_id).ToList();
+                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = pordel.goods_id,
@@ -107,7 +117,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                         stock.int_qty += qty.Value;
                         stock.modifier = GlobalData.LoginMessage.UserID;
                         stock.modified_time = _currTime;
-                        createStock.Add(stock);
+                        if (!createStock.Contains(stock)) createStock.Add(stock);
                         break;
                     }
                 }
@@ -247,7 +257,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 var createStockModel = new List<StockQtyEntity>();
                 foreach (var retailBackDetailEntity in listRetailBackDetail) {
                     var totalQty = retailBackDetailEntity.back_qty;
-                    var stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>("goods_id=" + retailBackDetailEntity.goods_id);
+                    var stockModel = createStockModel.Where(T => T.goods_id == retailBackDetailEntity.goods_id).ToList();
+                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>("goods_id=" + retailBackDetailEntity.goods_id);
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format("goods_id={0} and unit_id={1}", retailBackDetailEntity.goods_id, retailBackDetailEntity.unit_id));
                     totalQty = totalQty * multiModel[0].conversion_rate.Value;
                     // Goods with no stock row get a new one holding the full returned quantity.
@@ -277,7 +288,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                         item.int_qty += totalQty;
                         item.modifier = GlobalData.LoginMessage.UserID;
                         item.modified_time = _currTime;
-                        createStockModel.Add(item);
+                        if (!createStockModel.Contains(item)) createStockModel.Add(item);
                         break;
                     }
                 }
@@ -376,7 +387,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 foreach (var pordel in backDetail) {
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format(" goods_id={0} and unit_id={1}", pordel.goods_id, pordel.unit_id))[0];
                     decimal? qty = pordel.qty * multiModel.conversion_rate.Value;
-                    var stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
+                    var stockModel = createStock.Where(T => T.goods_id == pordel.goods_id).ToList();
+                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = pordel.goods_id,
@@ -384,7 +396,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                             stock_id = backEntity.stock_id,
                             production_time = _currTime,
                             batch_number = string.Empty,
-                            int_qty = qty.Value,
+                            int_qty = -qty.Value,
                             int_price = ConvertHelper.RoundDecimal(pordel.price.Value / multiModel.conversion_rate.Value),
                             ex_factory_time = _currTime,
                             creater = GlobalData.LoginMessage.UserID,
@@ -393,13 +405,13 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                         continue;
                     }
                     // A returned purchase takes its quantity off the newest row only, and that row
-                    // may go negative. Goods with no row get a new row holding the positive
+                    // may go negative. Goods with no row get a new row holding the negative
                     // quantity, in the bill's warehouse.
                     foreach (var stock in stockModel.OrderByDescending(T => T.ex_factory_time)) {//同类商品，不分批次，根据出厂时间区分出厂时间晚的优先入库
                         stock.int_qty -= qty.Value;
                         stock.modifier = GlobalData.LoginMessage.UserID;
                         stock.modified_time = _currTime;
-                        createStock.Add(stock);
+                        if (!createStock.Contains(stock)) createStock.Add(stock);
                         break;
                     }
                 }
@@ -675,16 +687,16 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
 
                         #endregion
                         #region 更改应付为表格记录表
-                        // This expects exactly one balance row for the organization and supplier.
-                        // If none exists, FirstOrDefault yields null and the next line throws,
-                        // which rolls back the whole bill.
+                        // A supplier may have no balance row yet; then there is nothing to lower.
                         var paymentBalance = BaseManagerHelper.GetListWhere<fc_ys_balanceEntity>(string.Format("org_id={0} and cust_offer_id={1}", GlobalData.LoginMessage.OrganizationID.ToString(), payReceipt.offer_id)).FirstOrDefault();
 
-                        // For example, a payables_total of 500 with a payMoney of 120 leaves 380.
-                        // Nothing here stops the total from going below zero.
-                        paymentBalance.payables_total = paymentBalance.payables_total - payMoney;
-                        BaseManagerHelper.Delete<fc_ys_balanceEntity>(paymentBalance.payment_id);
-                        BaseManagerHelper.AddEntity<fc_ys_balanceEntity>(paymentBalance);
+                        if (paymentBalance != null) {
+                            // For example, a payables_total of 500 with a payMoney of 120 leaves 380.
+                            // Nothing here stops the total from going below zero.
+                            paymentBalance.payables_total = paymentBalance.payables_total - payMoney;
+                            BaseManagerHelper.Delete<fc_ys_balanceEntity>(paymentBalance.payment_id);
+                            BaseManagerHelper.AddEntity<fc_ys_balanceEntity>(paymentBalance);
+                        }
 
                         #endregion
                         #region 离线上传记录
@@ -746,7 +758,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                     // created.
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format(" goods_id={0} and unit_id={1}", item.goods_id, item.unit_id))[0];
                     decimal? qty = item.qty * multiModel.conversion_rate.Value;
-                    var stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + item.goods_id);
+                    var stockModel = createStock.Where(T => T.goods_id == item.goods_id).ToList();
+                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + item.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = item.goods_id.Value,
@@ -754,7 +767,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                             stock_id = backEntity.stock_id.Value,
                             production_time = _currTime,
                             batch_number = string.Empty,
-                            int_qty = qty.Value,
+                            int_qty = -qty.Value,
                             int_price = ConvertHelper.RoundDecimal(item.price.Value / multiModel.conversion_rate.Value),
                             ex_factory_time = _currTime,
                             creater = GlobalData.LoginMessage.UserID,
@@ -764,12 +777,12 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                     }
                     foreach (var stock in stockModel.OrderByDescending(T => T.ex_factory_time)) {//同类商品，不分批次，根据出厂时间区分出厂时间晚的优先出库
                         // This takes the quantity off the newest row only, which can leave it
-                        // negative. Goods without any row get a new row holding the positive
+                        // negative. Goods without any row get a new row holding the negative
                         // quantity.
                         stock.int_qty -= qty.Value;
                         stock.modifier = GlobalData.LoginMessage.UserID;
                         stock.modified_time = _currTime;
-                        createStock.Add(stock);
+                        if (!createStock.Contains(stock)) createStock.Add(stock);
                         break;
                     }
                 }

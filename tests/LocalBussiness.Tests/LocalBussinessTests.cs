@@ -114,6 +114,16 @@ namespace LocalData.Tests
             Assert.Equal(20, saved.resultdata.retail.paid_in);
         }
 
+        [Fact]
+        public void Receipt_red_with_two_lines_of_one_goods_takes_both_off_stock()
+        {
+            AddGoodsAndMember();
+            OBTEDEX.Data.DbHelperFactory.GetBaseManager().AddEntity(new GoodsMultiUnitsEntity { multi_units_id = 61, goods_id = 11, unit_id = 1, conversion_rate = 1 });
+            var lines = new List<po_in_receipt_detailEntity> { new po_in_receipt_detailEntity { goods_id = 11, unit_id = 1, qty = 2, price = 5 }, new po_in_receipt_detailEntity { goods_id = 11, unit_id = 1, qty = 3, price = 5 } };
+            Assert.Equal(ResultType.success, Local.UpdateLocalDataBusiness.ReceiptInRed(lines).type);
+            Assert.Equal(5, Local.BaseDataBusiness.GetStockQtyList("goods_id=11").resultdata.Single().int_qty);
+        }
+
         private decimal CardBalance()
         {
             return Local.MemberBusiness.SearchMemberByMemberID(31).resultdata.MemeberCardInfo.remaining_value;
