@@ -70,28 +70,36 @@ namespace OBTEDEX.Equipment.IDCard.KRLT
                     // Text is decoded with the system ANSI code page, and the padding NULs left in
                     // the fixed buffer are trimmed.
                     if (nameBuffer.Count() > 0) cardInfo.Name = System.Text.Encoding.Default.GetString(nameBuffer).Trim('\0');
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(1, buffer, maxLen);
                     cardInfo.Sex_CName = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(2, buffer, maxLen);
                     cardInfo.NATION_CName = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(3, buffer, maxLen);
                     birthday = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
                     // Expects yyyyMMdd, so "19900215" becomes "1990年02月15日" before parsing. A
                     // value shorter than 8 characters throws, which ends in a null result.
-                    cardInfo.Birth = Convert.ToDateTime(birthday.Substring(0, 4) + "年" + birthday.Substring(4, 2) + "月" + birthday.Substring(6) + "日");
+                    cardInfo.Birth = Convert.ToDateTime(birthday.Substring(0, 4) + "年" + birthday.Substring(4, 2) + "月" + birthday.Substring(6, 2) + "日");
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(4, buffer, maxLen);
                     cardInfo.Address = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(5, buffer, maxLen);
                     cardInfo.IDC = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(6, buffer, maxLen);
                     cardInfo.REGORG = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(7, buffer, maxLen);
                     VaStDate = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
                     // Same yyyyMMdd layout, and only the first 8 characters are used.
                     cardInfo.StartDate = Convert.ToDateTime(VaStDate.Substring(0, 4) + "年" + VaStDate.Substring(4, 2) + "月" + VaStDate.Substring(6, 2) + "日");
+                    Array.Clear(buffer, 0, buffer.Length);
                     KaerAPi.KT_GetCardInfo(8, buffer, maxLen);
                     Venddate = System.Text.Encoding.Default.GetString(buffer).Trim('\0');
-                    cardInfo.Enddate = Convert.ToDateTime(Venddate.Substring(0, 4) + "年" + Venddate.Substring(4, 2) + "月" + Venddate.Substring(6, 2) + "日");
+                    cardInfo.Enddate = Venddate.Trim() == "长期" ? DateTime.MaxValue : Convert.ToDateTime(Venddate.Substring(0, 4) + "年" + Venddate.Substring(4, 2) + "月" + Venddate.Substring(6, 2) + "日");
                     // With dates shown as "2015-03-01" and "2035-03-01", this gives
                     // "2015.03.01-2035.03.01". The "!" placeholder keeps the joining dash from
                     // becoming a dot, so the two Replace calls must stay in this order.

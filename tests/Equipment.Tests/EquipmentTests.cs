@@ -65,6 +65,21 @@ namespace Equipment.Tests
             Assert.Null(opreation.ReadIDCard());
         }
 
+        [Theory]
+        [InlineData(IDCardType.KR)]
+        [InlineData(IDCardType.KRKTID)]
+        [InlineData(IDCardType.TY)]
+        [InlineData(IDCardType.KRLT)]
+        public void IDCard_ReadsLongTermCard(IDCardType type)
+        {
+            // 有效期止为“长期”的身份证
+            File.WriteAllLines(Path.Combine(_dir, "idcard.txt"), new[] { "name=李四", "sex=2", "nation=01", "birth=19500101",
+                "address=湖北省武汉市1号", "id=420101195001010022", "issuer=武汉市公安局", "start=20100301", "end=长期" });
+            IDCardInfo info = IDCard.Instance.GetIIDCardOpreation(type).ReadIDCard();
+            Assert.Equal("420101195001010022", info.IDC);
+            Assert.Equal(DateTime.MaxValue, info.Enddate);
+        }
+
         [Fact]
         public void CipherKeyboard_PasswordVerification()
         {
