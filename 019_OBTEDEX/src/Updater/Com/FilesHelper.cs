@@ -132,7 +132,7 @@ namespace OBTEDEX.Updater.Com
                         if (Directory.Exists(dir))
                         {
                             DirectoryInfo di = new DirectoryInfo(dir);
-                            CopyFiles(dir, Path.Combine(destPath, Path.Combine(destPath, Path.Combine(destPath, di.Name))));
+                            CopyFiles(dir, Path.Combine(destPath, di.Name));
                             Logger.Instance.Info(string.Format("复制一个文件夹【{0}】到【{1}】", di.Name, Path.Combine(destPath, di.Name)));
                         }
                     }
