@@ -45,9 +45,15 @@ namespace OBTEDEX.Updater
             worker.RunWorkerCompleted += (sender, e) =>
             {
                 if (e.Cancelled)
+                {
                     RollBack();
+                    return;
+                }
                 if (e.Error != null)
+                {
                     RollBack(e.Error);
+                    return;
+                }
 
                 lb_update.Text = "更新成功";
 
