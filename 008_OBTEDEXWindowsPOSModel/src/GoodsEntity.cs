@@ -92,11 +92,11 @@ namespace OBTEDEX.WindowsPOS.Model
         [NonSerialized, Description("创建人")]
         public static string Fieldcreater = "creater";
         [NonSerialized, Description("创建时间")]
-        public static string Fieldcreated_date = "created_date";
+        public static string Fieldcreated_date = "created_time";
         [NonSerialized, Description("修改人")]
         public static string Fieldmodifier = "modifier";
         [NonSerialized, Description("修改时间")]
-        public static string Fieldmodified_date = "modified_date";
+        public static string Fieldmodified_date = "modified_time";
         [NonSerialized, Description("最小单位重量")]
         public static string Fieldmin_unit_weight = "min_unit_weight";
         /// <summary>

@@ -92,7 +92,7 @@ namespace OBTEDEX.WindowsPOS.Model
         public static string Fielddescription = "description";
         [NonSerialized]//不保存到数据库
         [Description("创建人")]//属性描述
-        public static string Fieldcreater = "creater ";
+        public static string Fieldcreater = "creater";
         [NonSerialized]//不保存到数据库
         [Description("创建时间")]//属性描述
         public static string Fieldcreatertime = "creatertime";

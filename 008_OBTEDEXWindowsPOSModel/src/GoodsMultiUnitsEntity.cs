@@ -43,14 +43,9 @@ namespace OBTEDEX.WindowsPOS.Model
 		[System.NonSerialized][System.ComponentModel.Description("状态（0：启用；1：停用）")]public static string Fieldstatus = "status";
 		[System.NonSerialized][System.ComponentModel.Description("显示顺序")]public static string Fieldshow_index = "show_index";
 		[System.NonSerialized][System.ComponentModel.Description("创建人")]public static string Fieldcreater = "creater";
-		/// <summary>
-		/// The names here are created_date and modified_date, but the properties are created_time
-		/// and modified_time. Code that builds SQL from these names will not match those
-		/// properties.
-		/// </summary>
-		[System.NonSerialized][System.ComponentModel.Description("创建时间")]public static string Fieldcreated_date = "created_date";
+		[System.NonSerialized][System.ComponentModel.Description("创建时间")]public static string Fieldcreated_date = "created_time";
 		[System.NonSerialized][System.ComponentModel.Description("修改人")]public static string Fieldmodifier = "modifier";
-		[System.NonSerialized][System.ComponentModel.Description("修改时间")]public static string Fieldmodified_date = "modified_date";
+		[System.NonSerialized][System.ComponentModel.Description("修改时间")]public static string Fieldmodified_date = "modified_time";
 		#endregion Model
 
         #region Model

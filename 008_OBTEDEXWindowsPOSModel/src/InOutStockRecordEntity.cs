@@ -12,8 +12,7 @@ namespace OBTEDEX.WindowsPOS.Model
     public class InOutStockRecordEntity
     {
         /// <summary>
-        /// Column-name constants for the stock in/out ledger. The audit columns are named
-        /// created_date and modified_date.
+        /// Column-name constants for the stock in/out ledger.
         /// </summary>
         [NonSerialized]
         public static string TableName = "St_in_out_stock_record";
@@ -74,13 +73,13 @@ namespace OBTEDEX.WindowsPOS.Model
         public static string Fieldcreater = "creater";
         [NonSerialized]
         [Description("创建时间")]
-        public static string Fieldcreated_date = "created_date";
+        public static string Fieldcreated_date = "createdtime";
         [NonSerialized]
         [Description("修改人")]
         public static string Fieldmodifier = "modifier";
         [NonSerialized]
         [Description("修改时间")]
-        public static string Fieldmodified_date = "modified_date";
+        public static string Fieldmodified_date = "modifiedtime";
 
         #region Model
         /// <summary>
@@ -259,10 +258,6 @@ namespace OBTEDEX.WindowsPOS.Model
             set;
             get;
         }
-        /// <summary>
-        /// The property names createdtime and modifiedtime differ from the constants created_date
-        /// and modified_date.
-        /// </summary>
         public long? createdtime
         {
             set;

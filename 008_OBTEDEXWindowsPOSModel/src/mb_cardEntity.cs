@@ -10,9 +10,8 @@ namespace OBTEDEX.WindowsPOS.Model
 	{
 		#region Model
 		/// <summary>
-		/// Column-name constants for the MemberCard table. Fieldcreatedtime and Fieldmodifiedtime
-		/// do not match the created_time and modified_time properties. The card also has
-		/// consumption and bounty fields that have no constant here.
+		/// Column-name constants for the MemberCard table. The card also has consumption and
+		/// bounty fields that have no constant here.
 		/// </summary>
 		[System.NonSerialized]public static string TableName = "MemberCard";//Entity Name
 		[System.NonSerialized]public static string Fieldcard_id = "card_id";
@@ -24,8 +23,8 @@ namespace OBTEDEX.WindowsPOS.Model
 		[System.NonSerialized]public static string Fieldorg_id = "org_id";
 		[System.NonSerialized]public static string Fieldcreater = "creater";
 		[System.NonSerialized]public static string Fieldmodifier = "modifier";
-		[System.NonSerialized]public static string Fieldcreatedtime = "createdtime";
-		[System.NonSerialized]public static string Fieldmodifiedtime = "modifiedtime";
+		[System.NonSerialized]public static string Fieldcreatedtime = "created_time";
+		[System.NonSerialized]public static string Fieldmodifiedtime = "modified_time";
 		/// <summary>
 		/// Each balance comes as a current value and a running total (_sum). The current value goes
 		/// down as it is spent; the _sum only collects what was added. For example, a top-up of 100

@@ -10,8 +10,7 @@ namespace OBTEDEX.WindowsPOS.Model
 	{
 		#region Model
 		/// <summary>
-		/// Column-name constants for the MemberInfo table. Fieldcreated_date and Fieldmodified_date
-		/// do not match the created_time and modified_time properties.
+		/// Column-name constants for the MemberInfo table.
 		/// </summary>
 		[System.NonSerialized]public static string TableName = "MemberInfo";//Entity Name
 		[System.NonSerialized]public static string Fieldmember_id = "member_id";
@@ -46,9 +45,9 @@ namespace OBTEDEX.WindowsPOS.Model
 		/// </summary>
 		[System.NonSerialized]public static string Fieldpassword = "password";
 		[System.NonSerialized]public static string Fieldcreater = "creater";
-		[System.NonSerialized]public static string Fieldcreated_date = "created_date";
+		[System.NonSerialized]public static string Fieldcreated_date = "created_time";
 		[System.NonSerialized]public static string Fieldmodifier = "modifier";
-		[System.NonSerialized]public static string Fieldmodified_date = "modified_date";
+		[System.NonSerialized]public static string Fieldmodified_date = "modified_time";
 		/// <summary>
 		/// 绑定门店id
 		/// </summary>

@@ -49,7 +49,7 @@ namespace OBTEDEX.WindowsPOS.Model
 		/// <summary>
 		/// 创建时间
 		/// </summary>
-		[System.NonSerialized][System.ComponentModel.Description("创建时间")]public static string Fieldcreated_date = "created_date";
+		[System.NonSerialized][System.ComponentModel.Description("创建时间")]public static string Fieldcreated_date = "created_time";
 		/// <summary>
 		/// 修改人
 		/// </summary>
@@ -57,7 +57,7 @@ namespace OBTEDEX.WindowsPOS.Model
 		/// <summary>
 		/// 修改时间
 		/// </summary>
-		[System.NonSerialized][System.ComponentModel.Description("修改时间")]public static string Fieldmodified_date = "modified_date";
+		[System.NonSerialized][System.ComponentModel.Description("修改时间")]public static string Fieldmodified_date = "modified_time";
 		#endregion Model
 
         #region Model

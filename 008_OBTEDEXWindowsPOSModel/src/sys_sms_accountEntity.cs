@@ -37,11 +37,11 @@ namespace OBTEDEX.WindowsPOS.Model
         [NonSerialized]
         public static string Fieldcreater = "creater";
         [NonSerialized]
-        public static string Fieldcreatetime = "createtime";
+        public static string Fieldcreatetime = "createdTime";
         [NonSerialized]
         public static string Fieldmodifier = "modifier";
         [NonSerialized]
-        public static string Fieldmodifiedtime = "modifiedtime";
+        public static string Fieldmodifiedtime = "modifiedTime";
 
         #region Property Members
 
@@ -126,8 +126,6 @@ namespace OBTEDEX.WindowsPOS.Model
         [Description("创建时间")]
         public Int64? createdTime
         {
-            // The property names use camel case (createdTime, modifiedTime) while the constants
-            // say createtime and modifiedtime.
             get;
             set;
         }

@@ -54,7 +54,7 @@ namespace OBTEDEX.WindowsPOS.Model
         public static string Fieldcreater = "creater";
         //创建时间
         [NonSerialized]
-        public static string Fieldcreatetime = "createtime";
+        public static string Fieldcreatetime = "createdtime";
         //修改者
         [NonSerialized]
         public static string Fieldmodifier = "modifier";

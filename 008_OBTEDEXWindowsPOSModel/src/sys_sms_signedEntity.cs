@@ -34,7 +34,7 @@ namespace OBTEDEX.WindowsPOS.Model
         [NonSerialized]
         public static string Fieldcreater = "creater";
         [NonSerialized]
-        public static string Fieldcreatetime = "createtime";
+        public static string Fieldcreatetime = "createdtime";
         [NonSerialized]
         public static string Fieldmodifier = "modifier";
         [NonSerialized]
