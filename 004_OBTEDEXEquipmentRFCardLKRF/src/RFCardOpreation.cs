@@ -176,8 +176,8 @@ namespace OBTEDEX.Equipment.RFCard.LKRF
                         // Only the first 10 characters are kept before normalising, so the written
                         // block always ends in "10"; data shorter than 10 characters throws and
                         // the method returns false.
-                        cardData = InterceptionCardNumber(cardData);
-                        cardData = ConvertCardData(cardData);
+                        string writeData = InterceptionCardNumber(cardData);
+                        writeData = ConvertCardData(writeData);
 
                         st = LoadPassword(_sectionNumber);
                         if (st != 0)
@@ -188,7 +188,7 @@ namespace OBTEDEX.Equipment.RFCard.LKRF
                         }
                         // This return skips the flag reset above, but the finally block clears it
                         // anyway.
-                        return WirteCardData(cardData, _sectionNumber, _piece) == 0;
+                        return WirteCardData(writeData, _sectionNumber, _piece) == 0;
                     }
                     _isReadCarding = false;
                     return true;

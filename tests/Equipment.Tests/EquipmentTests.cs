@@ -46,6 +46,17 @@ namespace Equipment.Tests
             Assert.False(RFCard.RFCardOpreation.ReadCardManual(ref cardNo, ref cardSn, 4, 2, false, true));
         }
 
+        [Fact]
+        public void RFCard_LKRF_FirstReadOfUnwrittenCardGivesCardNumber()
+        {
+            RFCard.RFCardTypeName = "LKRF";
+            // 块 17 空白，卡号在块 18：首次读卡时回写到块 17
+            File.WriteAllText(Path.Combine(_dir, "rfcard.txt"), new string('\n', 18) + "8800012345" + new string('0', 20) + "10\n");
+            string cardNo = string.Empty, cardSn = string.Empty;
+            Assert.True(RFCard.RFCardOpreation.ReadCardManual(ref cardNo, ref cardSn, 4, 2, false, true), cardSn);
+            Assert.Equal("8800012345", cardNo);
+        }
+
         [Theory]
         [InlineData(IDCardType.KR)]
         [InlineData(IDCardType.KRKTID)]
