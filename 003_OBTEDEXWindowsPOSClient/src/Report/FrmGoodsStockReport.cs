@@ -336,9 +336,9 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     // units. For example, quantity 25 with rate 12 gives integer 2 and remainder
                     // 1. With rate 0, integer is 0 and the whole quantity stays in the remainder.
                     decimal integer = stockUnitConversionRate == 0 ? 0 : decimal.Parse(Math.Floor(Convert.ToDouble(goodsStockTemp.int_qty / stockUnitConversionRate)).ToString());
-                    // Here the quantity is floored before the remainder is taken, so a fractional
-                    // base quantity of 25.5 with rate 12 still gives remainder 1.
-                    decimal remainder = decimal.Parse(Math.Floor(goodsStockTemp.int_qty).ToString()) - integer * decimal.Parse(stockUnitConversionRate.ToString());
+                    // The remainder keeps any fractional quantity, so 25.5 with rate 12 gives
+                    // remainder 1.5, as in the grid.
+                    decimal remainder = decimal.Parse(goodsStockTemp.int_qty.ToString()) - integer * decimal.Parse(stockUnitConversionRate.ToString());
 
                     result.Add(new string[]
                         {
@@ -589,7 +589,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 }
                 this.CrossThreadCalls(this, () =>
                 {
-                    this.pageGoodsStock.Total = queryResult.resultdata.records;
+                    this.pageGoodsStock.Total = queryResult.resultdata == null ? 0 : queryResult.resultdata.records;
                     // The pager takes its page size from the pagination that was queried.
                     this.pageGoodsStock.PageSize = pagination.rows;
 
