@@ -571,6 +571,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
 
         private void circularButton3_Click(object sender, EventArgs e)
         {
+            dtmFrom.MaxDate = GlobalData.SystemDataNow.Date;
             dtmFrom.Value = GlobalData.SystemDataNow.Date;
             dtmTo.Value = GlobalData.SystemDataNow.Date;
             memberSearch2.SearchText = string.Empty;

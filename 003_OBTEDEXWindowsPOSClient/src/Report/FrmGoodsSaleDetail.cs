@@ -258,6 +258,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         private void btn_Reset_Click(object sender, EventArgs e)
         {
             // Resets dates to today and clears the staff selection. It does not run a new query.
+            dt_SaleFrom.MaxDate = GlobalData.SystemDataNow.Date;
             dt_SaleFrom.Value = GlobalData.SystemDataNow.Date;
             dt_SaleTo.Value = GlobalData.SystemDataNow.Date;
             ResetEmpoyee();
