@@ -1703,7 +1703,7 @@ namespace OBTEDEX.WindowsPOS.Client
             String url = string.Empty;
             if (!String.IsNullOrEmpty(GlobalData.LoginMessage.token))
             {
-                url = "?o=" + EncryptDES(GlobalData.LoginMessage.token);
+                url = "?o=" + Uri.EscapeDataString(EncryptDES(GlobalData.LoginMessage.token));
             }
             try
             {
