@@ -975,6 +975,7 @@ namespace OBTEDEX.WindowsPOS.Client
             {
                 FrmMemberAdd fr = new FrmMemberAdd(_MemberCardInfo);
                 fr.ShowDialog(this);
+                fr.Dispose();//释放后读身份证的后台循环随之结束
             }
         }
 
