@@ -493,6 +493,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                            {
                                //如果该图片没有存在过，则上传图片服务器，在当前优先级中添加一条数据
                                imageKey = ImageHelper.Instance.SaveImage(image);
+                               if (string.IsNullOrEmpty(imageKey)) continue;//上传失败的图片不记入商品
                                GoodsImageEntity imageEntity = new GoodsImageEntity()
                                {
                                    image_key = imageKey,
