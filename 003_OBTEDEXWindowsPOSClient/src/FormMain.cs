@@ -756,7 +756,7 @@ namespace OBTEDEX.WindowsPOS.Client
                 if (result.type == ResultType.Ok && result.resultdata != null)
                 {
                     base_serviceEntity model = result.resultdata;
-                    if (model != null && model.service_enable == 1)
+                    if (model != null && model.service_enable == (int)ServiceEnableEnum.开启)
                     {
                         AdvertUrl = model.service_url;
                         IsShowHornButton = true;
@@ -1080,7 +1080,7 @@ namespace OBTEDEX.WindowsPOS.Client
                         if (result2.type != ResultType.Error)
                         {
                             base_serviceEntity model2 = result2.resultdata;
-                            if (model2 != null && model2.service_enable == 1)
+                            if (model2 != null && model2.service_enable == (int)ServiceEnableEnum.开启)
                             {
                                 url2 = model2.service_url;
                             }

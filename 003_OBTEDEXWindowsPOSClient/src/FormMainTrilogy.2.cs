@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using OBTEDEX.Equipment.Factory;
 using OBTEDEX.Util;
+using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.Util.Log;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
 using OBTEDEX.WindowsPOS.BaseControls.Controls;
@@ -366,7 +367,7 @@ namespace OBTEDEX.WindowsPOS.Client
                             var soopsoRes = initNoticeBodySoopsoRes.resultdata;
                             if (soopsoRes != null)
                             {
-                                if (soopsoRes.service_enable == 1)
+                                if (soopsoRes.service_enable == (int)ServiceEnableEnum.开启)
                                 {
                                     urlSoopso = soopsoRes.service_url;
                                 }
