@@ -20,6 +20,7 @@ using OBTEDEX.WindowsPOS.Client.Integral;
 using OBTEDEX.WindowsPOS.Client.OfflineUpload;
 using System.Drawing;
 using System.Security.Cryptography;
+using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.Util.Log;
 using OBTEDEX.Util;
 using OBTEDEX.WindowsPOS.BaseControls.Forms;
@@ -519,7 +520,7 @@ namespace OBTEDEX.WindowsPOS.Client
             if (jResult.type != ResultType.exception)
             {
                 base_serviceEntity basService = jResult.resultdata;
-                if (basService == null || basService.service_enable != 1)
+                if (basService == null || basService.service_enable != (int)ServiceEnableEnum.开启)
                 {
                     Info("查看失败");
                 }

@@ -1126,7 +1126,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                                 dt.Rows[rowCount][5] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsCategoryName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().goods_class_id));
                                 dt.Rows[rowCount][6] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsToxicityGradeName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().toxicity_grade_id.GetValueOrDefault()));
                                 dt.Rows[rowCount][7] = Convert.ToString(BaseData.BaseDataHeper.Instance.GetGoodsUnitName(currentGoods == null ? 0 : currentGoods.FirstOrDefault().base_unit_id));
-                                dt.Rows[rowCount][8] = Convert.ToString(_saleQty.ToString());//销售数量
+                                dt.Rows[rowCount][8] = _saleQty.ToString();//销售数量
                                 dt.Rows[rowCount][9] = Convert.ToString(GoodsSpecCommon.GetGoodsKgBySpec(currentGoods.FirstOrDefault().goods_spec) * item.qty.Value);//总重量
                                 dt.Rows[rowCount][10] = Convert.ToString(_goodsSaleAVGPrice.ToString("0.##"));//平均售价
                                 dt.Rows[rowCount][11] = (_discountAfterAmount.ToString("0.##"));
