@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 namespace OBTEDEX.Util.Sms
 {
     /// <summary>
-    /// 短信发送接口（SmsFactory.CreateSmsSending 返回；SmsSendingNew、SmsSending1 实现）
+    /// 短信发送接口（SmsFactory.CreateSmsSending 返回；SmsSendingNew、SmsSending 实现）
     /// </summary>
     public interface ISmsSending
     {

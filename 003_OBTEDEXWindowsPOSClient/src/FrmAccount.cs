@@ -488,14 +488,14 @@ namespace OBTEDEX.WindowsPOS.Client
                 }
             }
 
-            // At most one of these becomes non-zero. giveBackAmt holds the shortfall when the
+            // At most one of these becomes non-zero. owingMoney holds the shortfall when the
             // tender is below the amount due, and zase holds the change when it is above. Both
             // stay 0 on an exact tender.
-            decimal giveBackAmt = 0;
+            decimal owingMoney = 0;
             decimal zase = 0;
             if (cashPay + storePay + _bountyPay - _TotalAmount < 0)
             {
-                giveBackAmt = _TotalAmount - (cashPay + storePay + _bountyPay);
+                owingMoney = _TotalAmount - (cashPay + storePay + _bountyPay);
             }
             else
             {
@@ -709,7 +709,7 @@ namespace OBTEDEX.WindowsPOS.Client
             }
 
             ajaxRetResult = RetailBusiness.Instance.SaveRetailBillCheck(retail, _retailDetail,
-                listAccount, _listGoodsMKTDetail, _retailQrCode, giveBackAmt, null,
+                listAccount, _listGoodsMKTDetail, _retailQrCode, owingMoney, null,
                 retailCustomerInfo, _GoodsExecute);
 
             if (ajaxRetResult.type == ResultType.正常)

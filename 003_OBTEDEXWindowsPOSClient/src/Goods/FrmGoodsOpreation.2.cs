@@ -443,7 +443,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                 // choice; it runs after _IsSystemSetData is cleared so later picks are handled by
                 // the change handlers.
                 ShowFirstUnitToSelect();
-                if (INum == 1)
+                if (_AddType == 1)
                 {
                     // BeginInvoke defers the QR scan until the load handler has returned and the
                     // form is shown, so the scan does not start from a half-built form.

@@ -87,7 +87,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
         #region 定义属性
 
         /// <summary>
-        /// Opens an empty add form under the given category. addType is kept in INum.
+        /// Opens an empty add form under the given category. addType is kept in _AddType.
         /// </summary>
         public FrmGoodsOpreation(long goodsCategoryID, int addType)
             : this()
@@ -95,7 +95,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
             _goodsCategoryID = goodsCategoryID;
             this.Text = "商品-新增";
             this._IsEdit = false;
-            INum = addType;
+            _AddType = addType;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
 
 	public partial class FrmGoodsOpreation : BaseForm, ILoadFormFunction, ICloseFormFunction
 	{
-		private int INum = 0;
+		private int _AddType = 0;
 		private bool _IsEdit = false;
 		// 编辑界面时isSystemData为true
 		private bool _IsSystemSetData = false;

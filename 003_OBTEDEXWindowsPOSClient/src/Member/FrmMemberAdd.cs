@@ -44,7 +44,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         /// <summary>
         /// 是否继续读卡
         /// </summary>
-        private bool bl = false;
+        private bool _IsReadingCard = false;
         /// <summary>
         /// 选择会员类型是否是系统自动赋值
         /// </summary>
@@ -62,7 +62,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
             worker.WorkerReportsProgress = true; //设置可以报告进度更新
             worker.WorkerSupportsCancellation = true;//设置可以支持异步取消
             this.worker.DoWork += new DoWorkEventHandler(Worker_DoWork);
-            bl = true;
+            _IsReadingCard = true;
             this.txtcard_no.OnPressKey = new KeyPressEventHandler(txtcard_no_KeyPress);
             this.FormClosing += new FormClosingEventHandler(FrmMemberAdd_FormClosing);
             if (!Common.CommomData.IsOldVersion)
@@ -74,7 +74,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
 
         private void FrmMemberAdd_Disposed(object sender, EventArgs e)
         {
-            this.bl = false;
+            this._IsReadingCard = false;
             this.worker?.Dispose();
         }
 
@@ -183,7 +183,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
                 {
                     break;
                 }
-                if (!bl)
+                if (!_IsReadingCard)
                 {
                     Thread.Sleep(1000);
                     continue;
@@ -235,10 +235,10 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         /// <param name="e">参数</param>
         private async void btnOK_Click(object sender, EventArgs e)
         {
-            bl = false;
+            _IsReadingCard = false;
             if (!DataCheck())
             {
-                bl = true;
+                _IsReadingCard = true;
                 return;
             }
             try
@@ -319,7 +319,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
             }
             finally
             {
-                bl = true;
+                _IsReadingCard = true;
             }
         }
 
@@ -524,7 +524,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
             if (Common.CommomData.IsOldVersion)
             {
                 this.DialogResult = DialogResult.Cancel;
-                bl = false;
+                _IsReadingCard = false;
                 worker?.Dispose();
             }
             else
@@ -604,7 +604,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         /// <param name="e">事件</param>
         private void FrmMemberAdd_FormClosed(object sender, FormClosedEventArgs e)
         {
-            bl = false;
+            _IsReadingCard = false;
             worker?.Dispose();
         }
 
@@ -621,7 +621,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         /// </summary>
         public void CloseForm()
         {
-            bl = false;
+            _IsReadingCard = false;
         }
 
         /// <summary>
@@ -629,14 +629,14 @@ namespace OBTEDEX.WindowsPOS.Client.Member
         /// </summary>
         public void LoadForm()
         {
-            bl = true;
+            _IsReadingCard = true;
         }
         /// <summary>
         /// 窗体卸载时
         /// </summary>
         public void UnLoadForm()
         {
-            bl = false;
+            _IsReadingCard = false;
         }
         #endregion
 

@@ -324,14 +324,14 @@ namespace OBTEDEX.WindowsPOS.Client.Report
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            bool eCty = false;
+            bool handled = false;
             switch (keyData)
             {
                 case Keys.End:
-                    eCty = false;
+                    handled = false;
                     break;
             }
-            if (eCty)
+            if (handled)
                 return true;
             else
                 return base.ProcessCmdKey(ref msg, keyData);

@@ -17,7 +17,7 @@ namespace OBTEDEX.Util.Sms
     /// <summary>
     /// 短信服务单例类
     /// </summary>
-    internal class SmsSending1 : ISmsSending
+    internal class SmsSending : ISmsSending
     {
 
         private OBTEDEX.Util.Log.Log _logger;
@@ -114,11 +114,11 @@ namespace OBTEDEX.Util.Sms
 
         #region 公开属性
 
-        private static SmsSending1 instace;
+        private static SmsSending instace;
         /// <summary>
         /// 获取实例
         /// </summary>
-        public static SmsSending1 Instance
+        public static SmsSending Instance
         {
             get
             {
@@ -129,7 +129,7 @@ namespace OBTEDEX.Util.Sms
                 {
                     if (instace == null)
                     {
-                        instace = new SmsSending1();
+                        instace = new SmsSending();
                     }
                     return instace;
                 }
@@ -139,7 +139,7 @@ namespace OBTEDEX.Util.Sms
         /// <summary>
         /// 构造函数
         /// </summary>
-        private SmsSending1()
+        private SmsSending()
         {
             // Configuration is read only once, in the constructor. InitConfig stops at the first
             // missing value, so every field after it stays null for the life of the singleton.
