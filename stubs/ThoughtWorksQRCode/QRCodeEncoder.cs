@@ -1,5 +1,5 @@
 // 替身：ThoughtWorks.QRCode 库的 ThoughtWorks.QRCode.Codec.QRCodeEncoder（该库未在 NuGet 提供）。
-// 只含客户端（Goods/FrmGoodsOpreation.5.cs 生成商品二维码）调用的成员，编码交给 ZXing.Net：
+// 只含客户端（Goods/FrmGoodsOpreation.UnitGrid.cs 生成商品二维码）调用的成员，编码交给 ZXing.Net：
 // 文本按给定 Encoding 转成字节后作为字节内容编码，按 QRCodeScale 把每个模块画成 scale×scale 的黑块
 // （与原库一样不留静区，图片边长为 模块数×scale+1）。
 using System;
