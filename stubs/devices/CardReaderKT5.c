@@ -1,6 +1,6 @@
 /*
  * Stand-in for CardReaderKT5.dll, the SDK of the 卡尔 KT5 (KRLT) ID-card reader used by
- * 017_OBTEDEXEquipmentIDCardKRLT. Exports only the functions that code calls; the card is the file
+ * OBTEDEX.Equipment.IDCard.KRLT. Exports only the functions that code calls; the card is the file
  * idcard.txt in the device folder (see device.h). Text comes back in the system's ANSI code page,
  * which is UTF-8 here.
  */

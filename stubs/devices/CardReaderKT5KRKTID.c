@@ -1,6 +1,6 @@
 /*
  * Stand-in for CardReaderKT5KRKTID.dll, the SDK of the 卡尔 KT8010(A) reader (member cards and ID
- * cards) used by 014_OBTEDEXEquipmentRFIDKT8010A (and through it 010 and 013). Exports only the
+ * cards) used by OBTEDEX.Equipment.RFID.KT8010A (and through it IDCard.KRKTID and RFCard.KRKTID). Exports only the
  * functions that code calls; works offline (the vendor DLL decodes ID cards through Kaer's cloud).
  * The cards are rfcard.txt and idcard.txt in the device folder (see device.h).
  */

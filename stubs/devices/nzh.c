@@ -1,6 +1,6 @@
 /*
  * Stand-in for nzh.dll, the SDK of the 美和 (MHKB) USB PIN pad used by
- * 006_OBTEDEXEquipmentCipherKeyboardMH. Exports only the functions that code calls; the PIN
+ * OBTEDEX.Equipment.CipherKeyboard.MHKB. Exports only the functions that code calls; the PIN
  * "typed" on the pad is the file pin.txt in the device folder (see device.h).
  */
 #include "device.h"

@@ -1,6 +1,6 @@
 /*
  * Stand-in for sdtapi.dll, the SDT interface of the 卡尔 (KR) second-generation ID-card reader used
- * by 009_OBTEDEXEquipmentIDCardKR (reader on USB port 1001). Exports only the functions that
+ * by OBTEDEX.Equipment.IDCard.KR (reader on USB port 1001). Exports only the functions that
  * IDCardOpreation calls; the card is the file idcard.txt in the device folder (see device.h).
  */
 #include "device.h"

@@ -1,6 +1,6 @@
 /*
  * Stand-in for termb.dll, the SDK of the TY second-generation ID-card reader used by
- * 012_OBTEDEXEquipmentIDCardTY. Exports only the functions that code calls. Like the vendor DLL it
+ * OBTEDEX.Equipment.IDCard.TY. Exports only the functions that code calls. Like the vendor DLL it
  * writes wz.txt and xp.wlt beside the running exe (Application.StartupPath); the card is the file
  * idcard.txt in the device folder (see device.h). The "wlt" here holds the photo as a BMP, so
  * GetBmpPhoto decodes it by copying it to zp.bmp.

@@ -1,6 +1,6 @@
 /*
  * Stand-in for umf.dll, the SDK of the 莱卡 (LKRF) Mifare member-card reader used by
- * 004_OBTEDEXEquipmentRFCardLKRF. Exports only the functions that code calls; the card is the
+ * OBTEDEX.Equipment.RFCard.LKRF. Exports only the functions that code calls; the card is the
  * file rfcard.txt in the device folder (see device.h).
  */
 #include "device.h"
