@@ -1,4 +1,4 @@
-// 替身：阿里云 OSS SDK 中 OssClient 所用的请求/结果类（真实 SDK 无法获得），只含 007 FileManage 用到的成员。
+// 替身：阿里云 OSS SDK 中 OssClient 所用的请求/结果类（真实 SDK 无法获得），只含 Util.OSS FileManage 用到的成员。
 using System.Collections.Generic;
 using System.IO;
 

@@ -1,4 +1,4 @@
-// 替身：阿里云 OSS SDK 的 Aliyun.OSS.OssClient（真实 SDK 无法获得）。只实现 007 FileManage 调用的成员，
+// 替身：阿里云 OSS SDK 的 Aliyun.OSS.OssClient（真实 SDK 无法获得）。只实现 Util.OSS FileManage 调用的成员，
 // 对象存于本机文件夹：endpoint 为绝对路径时即该文件夹，否则为程序目录下 OSSStore/<endpoint>；
 // 每个桶是其中一个子文件夹，桶的所有者密钥与访问权限记在同级的 <桶名>.bucket 文件里。
 // 桶在 CreateBucket 或第一次 PutObject 时建立；之后用别的 AccessKey 访问该桶会被拒绝（OssException AccessDenied）。

@@ -1,6 +1,6 @@
-// 替身：ERP 平台服务器（真实的 SSO、AMS 权限系统与平台/公共服务接口无法获得），供 015 OBTEDEX.ERP.PlatformApi 调用。
+// 替身：ERP 平台服务器（真实的 SSO、AMS 权限系统与平台/公共服务接口无法获得），供 OBTEDEX.ERP.PlatformApi 调用。
 // 一个端口上同时回答三类表单 POST（application/x-www-form-urlencoded，字段作 URL 编码）：
-//  * 平台/公共服务接口（RequestTool，路由见 015 FunctionRequstUrl）：核对 apiKey 与签名
+//  * 平台/公共服务接口（RequestTool，路由见 ERP.PlatformApi FunctionRequstUrl）：核对 apiKey 与签名
 //    sign = Base64(HMAC-SHA1(apiKey, 按字段名排序后各值相连))，其中 '+' '/' 换成 timestamp、去掉 '='；
 //    回答 {status, code:"1", msg, result}（分页：result = {total, per_page, current_page, last_page, data}）。
 //  * AMS 权限系统（AmsRequestTool，Role/*）：核对 SystemPer，回答 {status, code, msg, result}。
@@ -57,7 +57,7 @@ namespace OBTEDEX.Stubs.ErpPlatform
         }
 
         /// <summary>
-        /// 015 的表单作 URL 编码：按 '&' 与第一个 '=' 拆分后解码
+        /// ERP.PlatformApi 的表单作 URL 编码：按 '&' 与第一个 '=' 拆分后解码
         /// </summary>
         static Dictionary<string, string> ParseForm(string body)
         {

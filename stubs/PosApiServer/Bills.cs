@@ -1,5 +1,5 @@
 // 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中单据与业务的接口：
-// 采购入库/退货、其他出入库及红冲（库存经 016 同名方法，单据存 stub_doc）、改动库存的接口记库存变动（stub_stock_move），
+// 采购入库/退货、其他出入库及红冲（库存经 LocalBussiness 同名方法，单据存 stub_doc）、改动库存的接口记库存变动（stub_stock_move），
 // 会员还款与欠款记录、供应商往来余额、包装废弃物回收（包装档案、回收单位、回收入库与交售、回收台账与回收率）、
 // 会员短信（按条扣减门店短信余额）与短信套餐购买（订单未付款，仅测试可经 /test/smspaid 标为已付并加余额）、
 // 政策法规与反馈、促销执行、员工姓名、零售客户。每个回答都由替身库或数据文件中的数据算出。
@@ -45,7 +45,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 if (customer != null && Succeeded(result)) Store.Save(new StubDoc { doc_id = IdIn(result, "retail_id"), kind = Kinds.RetailCustomer, org_id = customer.org_id, shop_id = customer.shop_id, data = JsonConvert.SerializeObject(customer) });
                 return result;
             });
-            // 011 按单号取零售单（1 个参数），016 同名方法多一个 isOnline：在替身库上取
+            // WebBussiness 按单号取零售单（1 个参数），LocalBussiness 同名方法多一个 isOnline：在替身库上取
             Table["Retail/RetailBillDataGet"] = b => Routes.Local("RetailBusiness", "RetailBillDataGet", (long)b["SoRetailID"], true);
             Table["RetailBack/SavaRetailBackBillCheck"] = b => Tracked(667, r => IdIn(r, "retail_back_id"), () => SaveRetailBack(b));
             Table["mb_integral/ExchangeMbIntegral"] = b => Tracked(777, r => IdIn(r, "integral_id"), () => ExchangeIntegral(b));
@@ -152,7 +152,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return (CodePrefix.TryGetValue(kind, out prefix) ? prefix : "D") + date.ToDateTimeFromTimeStamp().ToString("yyyyMMddHHmmssfff");
         }
 
-        /// <summary>保存单据：服务器给单号与日期，库存经 016 同名方法，成功后整单存 stub_doc</summary>
+        /// <summary>保存单据：服务器给单号与日期，库存经 LocalBussiness 同名方法，成功后整单存 stub_doc</summary>
         static object SaveBill(string path, Bill bill, JObject body)
         {
             var main = (JObject)body[bill.Main];
@@ -192,7 +192,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return JObject.Parse(doc.data);
         }
 
-        /// <summary>红冲：原单标为已红冲(1)，另存红冲单(2)，库存经 016 反向调整</summary>
+        /// <summary>红冲：原单标为已红冲(1)，另存红冲单(2)，库存经 LocalBussiness 反向调整</summary>
         static object RedBill<T>(int kind, JObject body, Func<JToken, object> reverse, Func<JToken, T> details)
         {
             var doc = Store.Docs(kind, "doc_id=@id", Store.Args("id", Long(body["originalBillId"]))).FirstOrDefault();
@@ -211,7 +211,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 供应商往来余额 fc_ys_balance（客户端经 FcYsBalanceList 取回，付款经 016 SaveRecepitPayBillCheck 减去）：
+        /// 供应商往来余额 fc_ys_balance（客户端经 FcYsBalanceList 取回，付款经 LocalBussiness SaveRecepitPayBillCheck 减去）：
         /// 采购入库加、采购退货减单据未现付（未现退）的部分，红冲时 sign 为 -1 反向
         /// </summary>
         static void AddPayable(StubDoc doc, Bill bill, int sign)
@@ -321,7 +321,7 @@ namespace OBTEDEX.Stubs.PosApiServer
 
         static readonly Dictionary<string, int> Catalogues = new Dictionary<string, int> { { "company", Kinds.Company }, { "packing", Kinds.Packing } };
 
-        /// <summary>回收档案与回收单（011 经 Shop/SpecialCommand 以命令名提交，回答为字符串）</summary>
+        /// <summary>回收档案与回收单（WebBussiness 经 Shop/SpecialCommand 以命令名提交，回答为字符串）</summary>
         static object SpecialCommand(JObject body)
         {
             string command = ((string)body["command"] ?? "").ToLower(), content = (string)body["commandConent"] ?? "";

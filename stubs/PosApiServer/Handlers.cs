@@ -1,4 +1,4 @@
-// 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中 016 本地层没有的接口：
+// 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中 LocalBussiness 本地层没有的接口：
 // 登录与改密、服务器时间、升级检查、广告与服务、组织信息、消费/充值/零售报表、单据明细与赊欠、短信账户、签名与群发模板（数据文件 message_templates）。
 // 每个回答都由替身库或数据文件中的数据算出。
 using System;
@@ -126,7 +126,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(true);
         }
 
-        /// <summary>新增商品：后台把新商品记为启用、未删除（客户端不传这两项），商品、单位与价格记为登录的组织（客户端不传），再经 016 同名方法保存</summary>
+        /// <summary>新增商品：后台把新商品记为启用、未删除（客户端不传这两项），商品、单位与价格记为登录的组织（客户端不传），再经 LocalBussiness 同名方法保存</summary>
         static object AddGoods(JObject body)
         {
             var goods = body["goods"] as JObject;
@@ -139,7 +139,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Routes.InvokeLocal(Routes.Find("Goods/AddGoods", body), body);
         }
 
-        /// <summary>修改商品：修改时新加的单位与价格行同样记为登录的组织，再经 016 同名方法保存</summary>
+        /// <summary>修改商品：修改时新加的单位与价格行同样记为登录的组织，再经 LocalBussiness 同名方法保存</summary>
         static object EditGoods(JObject body)
         {
             StampOrg(body);
@@ -153,7 +153,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 row["org_id"] = Login().OrganizationID;
         }
 
-        /// <summary>停用/启用供应商：后台改供应商的状态（016 同名方法是客户端删去本地缓存的该供应商）</summary>
+        /// <summary>停用/启用供应商：后台改供应商的状态（LocalBussiness 同名方法是客户端删去本地缓存的该供应商）</summary>
         static object SupplierStatus(JObject body, int status)
         {
             foreach (long id in body["BaseSupplierID"].ToObject<List<long>>())
@@ -167,7 +167,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(true);
         }
 
-        /// <summary>新增供应商：随供应商建的联系人由后台记为主联系人、未删除（客户端只传姓名），再经 016 同名方法保存；建该供应商的往来余额</summary>
+        /// <summary>新增供应商：随供应商建的联系人由后台记为主联系人、未删除（客户端只传姓名），再经 LocalBussiness 同名方法保存；建该供应商的往来余额</summary>
         static object AddSupplier(JObject body)
         {
             var linkman = body["SupplierLinkman"] as JObject;
@@ -180,7 +180,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return result;
         }
 
-        /// <summary>修改供应商：客户端只传联系人姓名，后台改的是该供应商的主联系人（编号、供应商、主联系人标记照旧），再经 016 同名方法保存</summary>
+        /// <summary>修改供应商：客户端只传联系人姓名，后台改的是该供应商的主联系人（编号、供应商、主联系人标记照旧），再经 LocalBussiness 同名方法保存</summary>
         static object EditSupplier(JObject body)
         {
             var linkman = body["SupplierLinkman"] as JObject;
@@ -234,7 +234,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(true);
         }
 
-        /// <summary>门店信息（FrmOrganStoreSet）：改存门店资料，此后的登录与 OrgShopGet 都读到（016 同名方法只改本机登录信息）</summary>
+        /// <summary>门店信息（FrmOrganStoreSet）：改存门店资料，此后的登录与 OrgShopGet 都读到（LocalBussiness 同名方法只改本机登录信息）</summary>
         static object EditShop(JObject body)
         {
             var entity = body["CmShop"].ToObject<ShopEntity>();
@@ -247,7 +247,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok(true);
         }
 
-        /// <summary>操作员姓名：016 同名方法改用户名表，替身另改操作员（登录时的姓名）</summary>
+        /// <summary>操作员姓名：LocalBussiness 同名方法改用户名表，替身另改操作员（登录时的姓名）</summary>
         static object EditSysUser(JObject body)
         {
             var result = (AjaxResult<bool>)Routes.InvokeLocal(Routes.Find("User/EditSysUser", body), body);
@@ -259,7 +259,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return result;
         }
 
-        /// <summary>零售退货：016 同名方法更新会员卡与库存，成功后替身保存整张退货单，各行退货数量记入原单该行的已退数量</summary>
+        /// <summary>零售退货：LocalBussiness 同名方法更新会员卡与库存，成功后替身保存整张退货单，各行退货数量记入原单该行的已退数量</summary>
         static object SaveRetailBack(JObject body)
         {
             var result = (AjaxResult<SavaRetailBackBillCheckParam>)Routes.InvokeLocal(Routes.Find("RetailBack/SavaRetailBackBillCheck", body), body);

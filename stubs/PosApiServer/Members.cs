@@ -15,7 +15,7 @@ namespace OBTEDEX.Stubs.PosApiServer
 {
     public static partial class Handlers
     {
-        /// <summary>办卡：服务器填组织、门店、创建人与时间后经 016 保存；已有的会员（编辑）只改资料与卡号，卡上的余额、积分等不变</summary>
+        /// <summary>办卡：服务器填组织、门店、创建人与时间后经 LocalBussiness 保存；已有的会员（编辑）只改资料与卡号，卡上的余额、积分等不变</summary>
         static object AddMember(JObject b)
         {
             var info = b["entity_info"].ToObject<mb_member_infoEntity>();
@@ -74,7 +74,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             return Ok<IEnumerable<mb_cardEntity>>(Store.Db.GetListWhere<mb_cardEntity>(where, p));
         }
 
-        /// <summary>积分兑换：积分不足则拒绝；扣会员卡积分，记兑换单、明细与会员变动，按明细扣仓库库存（先进先出），经 016 同名方法存入替身库</summary>
+        /// <summary>积分兑换：积分不足则拒绝；扣会员卡积分，记兑换单、明细与会员变动，按明细扣仓库库存（先进先出），经 LocalBussiness 同名方法存入替身库</summary>
         static object ExchangeIntegral(JObject b)
         {
             decimal integral = (decimal)b["integral"];

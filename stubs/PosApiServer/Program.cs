@@ -1,7 +1,7 @@
 // 替身：门店后台服务器（OBTEDEX 的门店后台，客户端设置 OBTEDEXApiUrl 所指，无法获得）。
-// 回答 011 线上业务提交的每个地址（011 FunctionRequstUrl）：JSON POST，请求体为 011 方法的形参名与值，
+// 回答 WebBussiness 线上业务提交的每个地址（WebBussiness FunctionRequstUrl）：JSON POST，请求体为 WebBussiness 方法的形参名与值，
 // 另有 org_id/user_id/shop_id、ClientData、appkey/timestamp/signature；回答为 AjaxResult<T> 的 JSON。
-// 数据存在替身自己的 SQLite 库里：016 本地层有同名方法的在该库上调用它（Routes），其余由 Handlers 计算。
+// 数据存在替身自己的 SQLite 库里：LocalBussiness 本地层有同名方法的在该库上调用它（Routes），其余由 Handlers 计算。
 // 用法：mono bin/PosApiServer.exe [端口，默认 8080] [--test]，只监听 127.0.0.1。
 // 数据文件为程序目录下 PosApiServer/operators.json；库为同目录 PosApiServer.db（--test 时为临时目录中的新库）。
 // 只有 --test 启动时才提供 POST /test/paid {"orgCode"} 把该组织的门店标为已付费，供测试登录；
@@ -33,7 +33,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosApiServer");
             string db = test ? Path.Combine(Path.GetTempPath(), "PosApiServer-" + Guid.NewGuid().ToString("N") + ".db") : Path.Combine(folder, "PosApiServer.db");
             Store.Init(Path.Combine(folder, "operators.json"), db);
-            // 016 有几处在保存后再调线上业务取服务器数据（如供应商往来余额）：替身里指向自己的第二个端口，
+            // LocalBussiness 有几处在保存后再调线上业务取服务器数据（如供应商往来余额）：替身里指向自己的第二个端口，
             // 由另一线程回答（此时外层请求正等待它，不会同时处理两个请求）
             Routes.Build();
             var inner = new TcpListener(IPAddress.Loopback, 0);
@@ -50,7 +50,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
             listener.Start();
             Console.WriteLine("PosApiServer listening on 127.0.0.1:{0}, database {1}", port, db);
-            // 016 通过全局登录信息取组织、门店、操作员，所以请求逐个处理
+            // LocalBussiness 通过全局登录信息取组织、门店、操作员，所以请求逐个处理
             Serve(listener);
         }
 

@@ -1,5 +1,5 @@
 // 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）中单据撤销（红冲）的接口：
-// 011 BillBusiness.RedBill 按单据类型提交的零售单、零售退货单、积分兑换单、其他入库/出库单红冲。
+// WebBussiness BillBusiness.RedBill 按单据类型提交的零售单、零售退货单、积分兑换单、其他入库/出库单红冲。
 // 原单记为已红冲（再次撤销被拒，已有退货的零售单也被拒），库存、会员储值/积分/欠款/奖励金按原单反向，回答 AjaxResult<int>（1 为撤销成功）。
 using System;
 using System.Collections.Generic;
@@ -22,7 +22,7 @@ namespace OBTEDEX.Stubs.PosApiServer
             Table["Retail/RedRetail"] = RedRetail;
             Table["RetailBack/RedRetailBack"] = RedRetailBack;
             Table["mb_integral/RedIntegralExchange"] = RedIntegralExchange;
-            // 其他入库撤销即扣回入库数量，其他出库撤销即加回出库数量（016 的采购入库/退货红冲同样调整库存）
+            // 其他入库撤销即扣回入库数量，其他出库撤销即加回出库数量（LocalBussiness 的采购入库/退货红冲同样调整库存）
             Table["po_in_other/InOtherRed"] = b => Red(b, 201, d => Routes.Local("UpdateLocalDataBusiness", "ReceiptInRed", d.ToObject<List<po_in_receipt_detailEntity>>()));
             Table["po_back_other/BackOtherRed"] = b => Red(b, 202, d => Routes.Local("UpdateLocalDataBusiness", "ReceilpBackRed", d.ToObject<List<po_back_receipt_detailEntity>>()));
         }

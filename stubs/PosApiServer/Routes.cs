@@ -1,7 +1,7 @@
 // 替身：门店后台服务器（OBTEDEX 的门店后台无法获得）的路由表。
-// 路由取自 011 FunctionRequstUrl 的常量；常量名 = 011 中向该地址提交的方法名 = 016 本地层同名类的同名方法
-// （= 024 接口成员）。请求体里按 011 方法的形参名取值，按 016 方法的形参类型反序列化后在替身自己的库上调用，
-// 返回其 AjaxResult。016 没有的路由由 Handlers 计算。
+// 路由取自 WebBussiness FunctionRequstUrl 的常量；常量名 = WebBussiness 中向该地址提交的方法名 = LocalBussiness 本地层同名类的同名方法
+// （= Interface 接口成员）。请求体里按 WebBussiness 方法的形参名取值，按 LocalBussiness 方法的形参类型反序列化后在替身自己的库上调用，
+// 返回其 AjaxResult。LocalBussiness 没有的路由由 Handlers 计算。
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,8 +20,8 @@ namespace OBTEDEX.Stubs.PosApiServer
     public class Route
     {
         public string Path;
-        public MethodInfo Web;    // 011 中提交到该地址的方法
-        public MethodInfo Local;  // 016 中的同名方法（没有则为 null）
+        public MethodInfo Web;    // WebBussiness 中提交到该地址的方法
+        public MethodInfo Local;  // LocalBussiness 中的同名方法（没有则为 null）
         public Type LocalType;
     }
 
@@ -45,7 +45,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                     string path;
                     if (!paths.TryGetValue(m.Name, out path)) continue;
                     var route = new Route { Path = path, Web = m };
-                    // 同名类的同名方法；没有时取 016 UpdateLocalDataBusiness 中同名、同参数个数的方法
+                    // 同名类的同名方法；没有时取 LocalBussiness UpdateLocalDataBusiness 中同名、同参数个数的方法
                     foreach (Type t in new[] { localType, updateLocal })
                     {
                         MethodInfo lm = t == null ? null : t.GetMethods(BindingFlags.Public | BindingFlags.Instance)
@@ -60,7 +60,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 同一地址有多个 011 方法时，取形参名都在请求体中、且形参最多的那个
+        /// 同一地址有多个 WebBussiness 方法时，取形参名都在请求体中、且形参最多的那个
         /// </summary>
         public static Route Find(string path, JObject body)
         {
@@ -71,7 +71,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 在 016 同名方法上回答：新建的实体由服务器给主键
+        /// 在 LocalBussiness 同名方法上回答：新建的实体由服务器给主键
         /// </summary>
         public static object InvokeLocal(Route route, JObject body)
         {
@@ -112,7 +112,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 直接调用 016 中某类的方法（按方法名与参数个数），参数为已有对象
+        /// 直接调用 LocalBussiness 中某类的方法（按方法名与参数个数），参数为已有对象
         /// </summary>
         public static object Local(string typeName, string method, params object[] args)
         {
@@ -167,7 +167,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 服务器记下客户端同步的基础资料（016 ContrastBaseDataTime 所比的表）的保存时间：没有创建时间的记创建时间，已有的记修改时间；
+        /// 服务器记下客户端同步的基础资料（LocalBussiness ContrastBaseDataTime 所比的表）的保存时间：没有创建时间的记创建时间，已有的记修改时间；
         /// 客户端每分钟的更新按此取回改动
         /// </summary>
         static void Stamp(object[] args)

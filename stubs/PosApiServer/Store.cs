@@ -48,7 +48,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         [JsonIgnore] public string permissions { get; set; }
     }
 
-    /// <summary>零售退货单（016 只更新会员卡与库存、不存退货单，服务器在此保存整单 JSON）</summary>
+    /// <summary>零售退货单（LocalBussiness 只更新会员卡与库存、不存退货单，服务器在此保存整单 JSON）</summary>
     [Table("stub_retail_back", true, false)]
     public class StubRetailBack
     {
@@ -62,7 +62,7 @@ namespace OBTEDEX.Stubs.PosApiServer
     }
 
     /// <summary>
-    /// 服务器保存的单据与档案（016 不存的采购入库/退货、其他出入库、会员还款、回收、短信订单等）：
+    /// 服务器保存的单据与档案（LocalBussiness 不存的采购入库/退货、其他出入库、会员还款、回收、短信订单等）：
     /// kind 为单据类型（BillType）或 Kinds 中的档案类型，data 为整单 JSON
     /// </summary>
     [Table("stub_doc", true, false)]
@@ -253,7 +253,7 @@ namespace OBTEDEX.Stubs.PosApiServer
         }
 
         /// <summary>
-        /// 每个请求按其 org_id/user_id/shop_id 设置本地层（016）所用的登录信息
+        /// 每个请求按其 org_id/user_id/shop_id 设置本地层（LocalBussiness）所用的登录信息
         /// </summary>
         public static void SetContext(JObject body)
         {

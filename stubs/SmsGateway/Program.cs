@@ -1,4 +1,4 @@
-// 替身：短信平台网关（真实的第三方短信平台无法获得），回答 002 SmsSendingNew 发出的请求：
+// 替身：短信平台网关（真实的第三方短信平台无法获得），回答 Util.Sms SmsSendingNew 发出的请求：
 //  * 单条/模板短信：POST /send，表单 CorpID=&Pwd=&Mobile=手机号[,手机号…]&Content=<UTF-8 URL 编码>，
 //    或（SendSms）同一地址的查询串 CorpID、Pwd、Mobile、Content（GBK 两次编码）、SvrType，正文为空；
 //    回答 "代码,消息编号\r\n"（查询串方式只回答代码）：多个号码 0、单个号码 3（SmsReturnCodeEnumNew）。

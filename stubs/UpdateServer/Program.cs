@@ -1,7 +1,7 @@
 // 替身：OBTEDEX 的升级服务器（真实服务器无法获得）。
-// 供 019 升级程序 UpdateInfoReq.CheckUpdateInfo（POST {version} 到 UpdateInfo/GetUpdateInfo，
+// 供 Updater 升级程序 UpdateInfoReq.CheckUpdateInfo（POST {version} 到 UpdateInfo/GetUpdateInfo，
 // 返回 {code, message, resultdata:{update_major, update_minor, update_build, update_down, update_info,
-// update_publisher, update_modified_time}}）、下载升级包，以及客户端 011 UpdateBusiness.IsAvailable
+// update_publisher, update_modified_time}}）、下载升级包，以及客户端 WebBussiness UpdateBusiness.IsAvailable
 // （POST {customVersion,...} 到 UpdateInfo/CheckUpdateInfo，返回 AjaxResult<bool>）。
 // 最新版本取自所服务目录中的 update.json，升级包为该目录中 update_file 所指的 zip。
 // 用法：mono UpdateServer.exe <端口> [目录，默认 stubs/UpdateServer/package]，只监听 127.0.0.1。

@@ -17,7 +17,7 @@ using Xunit;
 namespace Bussiness.Tests
 {
     /// <summary>
-    /// 业务门面(001)经反射连到线上层(011)与本地层(016)
+    /// 业务门面(Bussiness)经反射连到线上层(WebBussiness)与本地层(LocalBussiness)
     /// </summary>
     public class BussinessTests
     {
@@ -32,7 +32,7 @@ namespace Bussiness.Tests
         public void FacadeProperties_CreateTheClassOfTheirLayer()
         {
             AssertLayer(WebBussiness.Instance, "OBTEDEX.WindowsPOS.WebBussiness");
-            // 016 没有 OtherBackBusiness 类(门面改用 UpdateLocalDataBusiness.AddOtherBack)
+            // LocalBussiness 没有 OtherBackBusiness 类(门面改用 UpdateLocalDataBusiness.AddOtherBack)
             AssertLayer(LocalBussiness.Instance, "OBTEDEX.WindowsPOS.LocalBussiness", "OtherBackBusiness");
         }
 

@@ -42,7 +42,7 @@ namespace Client.Goods.Tests
 
             FillGoods(frm, ids, "扫码草甘膦");
             Ui.SetText(Ui.Find<Control>(frm, "txtRegistrationKeyword"), "PD20240001");
-            // 商品图片（图片框中选好的文件）经 007 FileManage 存入门店设置的 OSS（替身：程序目录下 OSSStore/<OSSEndPoint>/<桶>）
+            // 商品图片（图片框中选好的文件）经 Util.OSS FileManage 存入门店设置的 OSS（替身：程序目录下 OSSStore/<OSSEndPoint>/<桶>）
             string png = Temp(".png");
             using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             Ui.Invoke(() => Ui.Find<OBTEDEX.WindowsPOS.BaseControls.Controls.PicBox.ImageBoxList>(frm, "imageBoxListGoods").ListImagePath = new System.Collections.Generic.List<string> { png });

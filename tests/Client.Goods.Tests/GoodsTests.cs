@@ -21,7 +21,7 @@ namespace Client.Goods.Tests
         
         
 
-        /// <summary>基础数据：单位 瓶/桶/箱、品牌、分类（经 001 门面，同各基础数据窗体所存）</summary>
+        /// <summary>基础数据：单位 瓶/桶/箱、品牌、分类（经 Bussiness 门面，同各基础数据窗体所存）</summary>
         static Dictionary<string, long> BaseData()
         {
             long org = GlobalData.LoginMessage.OrganizationID;

@@ -7,7 +7,7 @@ using OBTEDEX.WindowsPOS.Model;
 
 namespace Client.Receipt.Tests
 {
-    /// <summary>测试数据：经 001 门面建供应商与商品；读供应商应付（FrmReceiptInManageAccount 所显示的余额）</summary>
+    /// <summary>测试数据：经 Bussiness 门面建供应商与商品；读供应商应付（FrmReceiptInManageAccount 所显示的余额）</summary>
     static class Seed
     {
         public static base_supplierEntity Supplier(string name)

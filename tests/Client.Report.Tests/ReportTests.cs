@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Client.Report.Tests
 {
-    /// <summary>报表与台账：经 001 门面（如程序保存）在替身上入库一个商品 10 件（单价 6）、现金卖出 3 件（单价 12.5），再从主窗体菜单打开报表</summary>
+    /// <summary>报表与台账：经 Bussiness 门面（如程序保存）在替身上入库一个商品 10 件（单价 6）、现金卖出 3 件（单价 12.5），再从主窗体菜单打开报表</summary>
     public class ReportTests : IClassFixture<ClientSession>
     {
         readonly ClientSession session;

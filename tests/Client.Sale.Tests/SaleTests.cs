@@ -26,7 +26,7 @@ namespace Client.Sale.Tests
         readonly ClientSession s;
         public SaleTests(ClientSession s) { this.s = s; }
 
-        /// <summary>经 001 门面建商品（单位、零售价 12.5、会员价 10；如商品新增窗体，商品与单位不带组织）、其他入库 10 件（stockIn 时）、会员（储值 100）</summary>
+        /// <summary>经 Bussiness 门面建商品（单位、零售价 12.5、会员价 10；如商品新增窗体，商品与单位不带组织）、其他入库 10 件（stockIn 时）、会员（储值 100）</summary>
         static (long goodsId, long memberId, string code, string tel) Seed(bool stockIn = true)
         {
             var login = GlobalData.LoginMessage;

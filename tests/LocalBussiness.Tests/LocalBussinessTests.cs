@@ -12,7 +12,7 @@ using Xunit;
 namespace LocalData.Tests
 {
     /// <summary>
-    /// 本地(016)往返：经001的LocalBussiness.Instance（按名称反射加载）读写临时SQLite文件
+    /// 本地(LocalBussiness)往返：经 Bussiness 的 LocalBussiness.Instance（按名称反射加载）读写临时SQLite文件
     /// </summary>
     public class LocalBussinessTests : IDisposable
     {

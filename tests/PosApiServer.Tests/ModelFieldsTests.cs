@@ -8,7 +8,7 @@ using Xunit;
 namespace PosApiServer.Tests
 {
     /// <summary>
-    /// 替身回答的字段经 011 反序列化后落到报表界面读取的模型字段上
+    /// 替身回答的字段经 WebBussiness 反序列化后落到报表界面读取的模型字段上
     /// </summary>
     [Collection("server")]
     public class ModelFieldsTests

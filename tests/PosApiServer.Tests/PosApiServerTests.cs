@@ -15,7 +15,7 @@ using Xunit;
 namespace PosApiServer.Tests
 {
     /// <summary>
-    /// 启动门店后台替身（mono bin/PosApiServer.exe 端口 --test），客户端业务门面(001)经线上层(011)连到它
+    /// 启动门店后台替身（mono bin/PosApiServer.exe 端口 --test），客户端业务门面(Bussiness)经线上层(WebBussiness)连到它
     /// </summary>
     public class ServerFixture : IDisposable
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Updater.Tests
 {
     /// <summary>
-    /// 升级程序（019）整体流程：替身升级服务器提供新版本 zip，按客户端传参方式启动升级程序（独立进程，放在 update 目录）。
+    /// 升级程序（Updater）整体流程：替身升级服务器提供新版本 zip，按客户端传参方式启动升级程序（独立进程，放在 update 目录）。
     /// </summary>
     public class UpdaterTests
     {
@@ -82,7 +82,7 @@ namespace Updater.Tests
                 try
                 {
                     WaitForPort(port);
-                    // 参数与 001 UpdateBusiness.Execute 相同：名称、路径、版本、进程名，UTF8 的 Base64
+                    // 参数与 Bussiness UpdateBusiness.Execute 相同：名称、路径、版本、进程名，UTF8 的 Base64
                     var args = string.Join(" ", new[] { "Client.exe", app + Path.DirectorySeparatorChar, "100", "FakeClient" + port }
                         .Select(s => Convert.ToBase64String(Encoding.UTF8.GetBytes(s))));
                     using (var updater = Mono(Path.Combine(update, "OBTEDEX.Updater.exe"), args))
