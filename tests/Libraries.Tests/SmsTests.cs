@@ -45,6 +45,7 @@ namespace OBTEDEX.Libraries.Tests
                     SmsContent = "绿野农资," + Convert.ToBase64String(Encoding.UTF8.GetBytes("春耕化肥到货，满100减10")) };
 
                 Assert.True(await sms.ImmediateSendAsyn(model));
+                Assert.Equal("obtedex", Util.Config.GetValue("UserName")); // 发送后仍读得到配置
 
                 var sent = File.ReadAllLines(records).Select(JObject.Parse).ToList();
                 Assert.Equal(new[] { "13800000001", "13900000002" }, sent.Select(p => (string)p["mobile"]));

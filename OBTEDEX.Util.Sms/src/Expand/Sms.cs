@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Web;
 
 namespace OBTEDEX.Util.Sms.Expand
 {
@@ -56,7 +55,19 @@ namespace OBTEDEX.Util.Sms.Expand
         /// </summary>
         public static string SmsParameterEncode(this string parameter, Encoding encoding)
         {
-            return HttpUtility.UrlEncode(parameter ?? string.Empty, encoding);
+            // 与 HttpUtility.UrlEncode 相同的编码（空格为 +）。不用 System.Web：Mono 下在非默认的 AppDomain（如测试宿主）里它首次使用时换掉配置系统，此后 appSettings 全读为空
+            StringBuilder builder = new StringBuilder();
+            foreach (byte b in encoding.GetBytes(parameter ?? string.Empty))
+            {
+                char c = (char)b;
+                if (b < 0x80 && (char.IsLetterOrDigit(c) || "-_.!*()".IndexOf(c) >= 0))
+                    builder.Append(c);
+                else if (c == ' ')
+                    builder.Append('+');
+                else
+                    builder.Append('%').Append(b.ToString("x2"));
+            }
+            return builder.ToString();
         }
 
         /// <summary>
