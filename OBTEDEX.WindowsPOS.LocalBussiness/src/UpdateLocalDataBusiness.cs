@@ -17,6 +17,14 @@ using OBTEDEX.WindowsPOS.Model.RecyclingManage;
 
 namespace OBTEDEX.WindowsPOS.LocalBussiness {
    public class UpdateLocalDataBusiness : BaseBusiness, IUpdateLocalDataBusiness {
+        /// <summary>
+        /// 商品的库存行：本单前面的明细已改过（已排队待写）的行优先，否则从库里读，使同一商品的多行明细都记在同一行上
+        /// </summary>
+        private List<StockQtyEntity> QueuedOrStoredStock(List<StockQtyEntity> queued, long? goodsId) {
+            var rows = queued.Where(T => T.goods_id == goodsId).ToList();
+            return rows.Count > 0 ? rows : BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + goodsId);
+        }
+
         #region 入库红冲 2014-12-23 [出0，入1]
         /// <summary>
         /// 入库红冲
@@ -36,14 +44,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                     // For example, 3 cases at a conversion_rate of 24 give 72 base units. A null
                     // qty makes qty.Value throw, which ends in an error result.
                     decimal? qty = pordel.qty * multiModel.conversion_rate;
-                    var pending = createStock.FirstOrDefault(T => T.goods_id == pordel.goods_id);
-                    if (pending != null) {
-                        pending.int_qty -= qty.Value;
-                        pending.modifier = GlobalData.LoginMessage.UserID;
-                        pending.modified_time = _currTime;
-                        continue;
-                    }
-                    var stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
+                    var stockModel = QueuedOrStoredStock(createStock, pordel.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = pordel.goods_id,
@@ -64,7 +65,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                         stock.int_qty -= qty.Value;
                         stock.modifier = GlobalData.LoginMessage.UserID;
                         stock.modified_time = _currTime;
-                        createStock.Add(stock);
+                        if (!createStock.Contains(stock)) createStock.Add(stock);
                         break;
                     }
                 }
@@ -93,10 +94,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 foreach (var pordel in backDetail) {
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format(" goods_id={0} and unit_id={1}", pordel.goods_id, pordel.unit_id))[0];
                     decimal? qty = pordel.qty * multiModel.conversion_rate.Value;
-                    // A row already queued by an earlier line for the same goods is changed again,
-                    // not read afresh.
-                    var stockModel = createStock.Where(T => T.goods_id == pordel.goods_id).ToList();
-                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
+                    var stockModel = QueuedOrStoredStock(createStock, pordel.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = pordel.goods_id,
@@ -257,8 +255,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 var createStockModel = new List<StockQtyEntity>();
                 foreach (var retailBackDetailEntity in listRetailBackDetail) {
                     var totalQty = retailBackDetailEntity.back_qty;
-                    var stockModel = createStockModel.Where(T => T.goods_id == retailBackDetailEntity.goods_id).ToList();
-                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>("goods_id=" + retailBackDetailEntity.goods_id);
+                    var stockModel = QueuedOrStoredStock(createStockModel, retailBackDetailEntity.goods_id);
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format("goods_id={0} and unit_id={1}", retailBackDetailEntity.goods_id, retailBackDetailEntity.unit_id));
                     totalQty = totalQty * multiModel[0].conversion_rate.Value;
                     // Goods with no stock row get a new one holding the full returned quantity.
@@ -387,8 +384,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                 foreach (var pordel in backDetail) {
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format(" goods_id={0} and unit_id={1}", pordel.goods_id, pordel.unit_id))[0];
                     decimal? qty = pordel.qty * multiModel.conversion_rate.Value;
-                    var stockModel = createStock.Where(T => T.goods_id == pordel.goods_id).ToList();
-                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + pordel.goods_id);
+                    var stockModel = QueuedOrStoredStock(createStock, pordel.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = pordel.goods_id,
@@ -758,8 +754,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness {
                     // created.
                     var multiModel = BaseManagerHelper.GetListWhere<GoodsMultiUnitsEntity>(string.Format(" goods_id={0} and unit_id={1}", item.goods_id, item.unit_id))[0];
                     decimal? qty = item.qty * multiModel.conversion_rate.Value;
-                    var stockModel = createStock.Where(T => T.goods_id == item.goods_id).ToList();
-                    if (stockModel.Count == 0) stockModel = BaseManagerHelper.GetListWhere<StockQtyEntity>(" goods_id=" + item.goods_id);
+                    var stockModel = QueuedOrStoredStock(createStock, item.goods_id);
                     if (stockModel == null || stockModel.Count == 0) {
                         createStock.Add(new StockQtyEntity() {
                             goods_id = item.goods_id.Value,
