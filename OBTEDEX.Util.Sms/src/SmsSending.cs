@@ -585,7 +585,7 @@ namespace OBTEDEX.Util.Sms
             string strCheckedSensitiveWords = string.Empty;
             // Every distinct content is checked for banned words, so each record is covered.
             var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct();
-            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Sms.Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
+            strCheckedSensitiveWords = Sms.Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
 
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
@@ -725,7 +725,7 @@ namespace OBTEDEX.Util.Sms
 
             string strCheckedSensitiveWords = string.Empty;
             var smsContentItems = groupEnity.items.Select(p => p.content).Distinct();
-            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Sms.Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
+            strCheckedSensitiveWords = Sms.Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
 
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {

@@ -338,7 +338,7 @@ namespace OBTEDEX.Util.Sms
             string strCheckedSensitiveWords = string.Empty;
             // Every distinct content is checked for sensitive words, so each record is covered.
             var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct();
-            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
+            strCheckedSensitiveWords = Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
                 smsSendSmsByGroupsErrorOccurred?.Invoke(this, new OnSmsSendSmsByGroupsErrorOccurredParam { ErrorCode = SmsReturnCodeEnum.ParameterError, ErrorData = model, Exception = new Exception(string.Format("短信内容包含敏感字：【{0}】", strCheckedSensitiveWords)) });
@@ -397,7 +397,7 @@ namespace OBTEDEX.Util.Sms
             var sensitiveWords = Expand.Sms.GetSensitiveWordList(SensitiveWordsUrl);
             string strCheckedSensitiveWords = string.Empty;
             var smsContentItems = smsGroupEntity.items.Select(p => p.content).Distinct();
-            strCheckedSensitiveWords = string.Join(",", smsContentItems.Select(c => Expand.Sms.CheckSensitiveWords(c, sensitiveWords)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
+            strCheckedSensitiveWords = Expand.Sms.CheckSensitiveWords(smsContentItems, sensitiveWords);
             if (!string.IsNullOrEmpty(strCheckedSensitiveWords))
             {
                 smsSendSmsByGroupsErrorOccurredAysn?.Invoke(this, new OnSmsSendSmsByGroupsErrorOccurredAysnParam { ErrorCode = SmsReturnCodeEnum.ParameterError, ErrorData = model, Exception = new Exception(string.Format("短信内容包含敏感字：【{0}】", strCheckedSensitiveWords)) });

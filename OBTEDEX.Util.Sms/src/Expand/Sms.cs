@@ -51,6 +51,14 @@ namespace OBTEDEX.Util.Sms.Expand
         }
 
         /// <summary>
+        /// 检查每条内容中含有的敏感词，返回以逗号连接、去重的敏感词，没有时返回空字符串
+        /// </summary>
+        public static string CheckSensitiveWords(IEnumerable<string> contents, IList<string> words)
+        {
+            return string.Join(",", contents.Select(c => CheckSensitiveWords(c, words)).Where(w => !string.IsNullOrEmpty(w)).Distinct());
+        }
+
+        /// <summary>
         /// 按指定编码对短信参数作 URL 编码
         /// </summary>
         public static string SmsParameterEncode(this string parameter, Encoding encoding)
