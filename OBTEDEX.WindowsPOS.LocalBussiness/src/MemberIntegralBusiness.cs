@@ -29,11 +29,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
                 // success.
                 if (mbCardEntity != null && mbCardEntity.Count > 0)
                 {
-                    var card = string.IsNullOrEmpty(card_no) ? mbCardEntity[0] : null;
-                    foreach (var item in mbCardEntity)
-                    {
-                        if (card == null && item.card_no == card_no) card = item;
-                    }
+                    var card = mbCardEntity.Find(T => string.IsNullOrEmpty(card_no) || T.card_no == card_no);
                     if (card == null) return Success(true);
                     BaseManagerHelper.Delete<mb_cardEntity>(card);
                     // The change is added to the current value, so a negative integral lowers the
