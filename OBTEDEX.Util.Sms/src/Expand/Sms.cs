@@ -63,19 +63,9 @@ namespace OBTEDEX.Util.Sms.Expand
         /// </summary>
         public static string SmsParameterEncode(this string parameter, Encoding encoding)
         {
-            // 与 HttpUtility.UrlEncode 相同的编码（空格为 +）。不用 System.Web：Mono 下在非默认的 AppDomain（如测试宿主）里它首次使用时换掉配置系统，此后 appSettings 全读为空
-            StringBuilder builder = new StringBuilder();
-            foreach (byte b in encoding.GetBytes(parameter ?? string.Empty))
-            {
-                char c = (char)b;
-                if (b < 0x80 && (char.IsLetterOrDigit(c) || "-_.!*()".IndexOf(c) >= 0))
-                    builder.Append(c);
-                else if (c == ' ')
-                    builder.Append('+');
-                else
-                    builder.Append('%').Append(b.ToString("x2"));
-            }
-            return builder.ToString();
+            // 按字节编码（空格为 +），用 System.Net 的 WebUtility，不用 System.Web：Mono 下在非默认的 AppDomain（如测试宿主）里 HttpUtility 首次使用时换掉配置系统，此后 appSettings 全读为空
+            byte[] bytes = encoding.GetBytes(parameter ?? string.Empty);
+            return Encoding.ASCII.GetString(WebUtility.UrlEncodeToBytes(bytes, 0, bytes.Length));
         }
 
         /// <summary>
