@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Client.Goods.Tests
 {
-    /// <summary>扫码新增商品（二维码显示在商品窗体中）、按登记证号查商品、修改时载入二维码；换基本单位后价格按新基本单位</summary>
+    /// <summary>扫码新增商品（二维码显示在商品窗体中）、按登记证号查商品、修改时载入二维码；换基本单位后价格按新基本单位，已勾的基本单位再点仍是基本单位</summary>
     public partial class GoodsJobsTests
     {
         /// <summary>BaseData 再加一个分类（商品编号前缀与其他测试的分类不同）</summary>
@@ -109,6 +109,28 @@ namespace Client.Goods.Tests
             });
             Assert.Equal(new object[] { false, true }, Ui.Invoke(() => new[] { grid.Rows[0].Cells[6].Value, grid.Rows[1].Cells[6].Value }));
             Assert.Equal(125m, Ui.Invoke(() => System.Convert.ToDecimal(grid.Rows[1].Cells[4].Value)));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void BaseUnitTickedCellClickedAgain_StaysBase()
+        {
+            var main = Login();
+            var ids = BaseDataIn("杀螨剂");
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "MenuItemGoodsAdd"));
+            var frm = FillGoods(Ui.WaitForm<FrmGoodsOpreation>(), ids, "哒螨灵");
+            var grid = Ui.Find<DataGridView>(frm, "dgvMulUnit");
+            // 点“基本单位”格：已勾的瓶行（选过第二个单位后），再勾箱行，再点箱行：始终一行为基本单位，箱行价格不归零
+            foreach (int row in new[] { 0, 1, 1 })
+            {
+                Ui.Invoke(() =>
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[6];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(6, row) });
+                });
+                Assert.Equal(new[] { row == 0, row == 1 }, Ui.Invoke(() => new[] { System.Convert.ToBoolean(grid.Rows[0].Cells[6].Value), System.Convert.ToBoolean(grid.Rows[1].Cells[6].Value) }));
+                Assert.Equal(125m, Ui.Invoke(() => System.Convert.ToDecimal(grid.Rows[1].Cells[4].Value)));
+            }
             Ui.CloseAll();
         }
     }

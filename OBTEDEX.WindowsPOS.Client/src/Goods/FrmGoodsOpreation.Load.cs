@@ -502,13 +502,13 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                 dgvMulUnit.Rows[rowIndex].Cells[3].ReadOnly = false;
                 dgvMulUnit.Rows[rowIndex].Cells[4].ReadOnly = false;
                 dgvMulUnit.Rows[rowIndex].Cells[5].ReadOnly = false;
-                //已选择单位的行，默认单位列可编辑
+                //已选择单位的行，默认单位列可编辑（已勾选的基本单位仍锁定，不能点掉）
                 foreach (DataGridViewRow rw in this.dgvMulUnit.Rows)
                 {
                     long _tagID = rw.Cells[0].Tag.ToLong();
                     if (_tagID > 0)
                     {
-                        rw.Cells[6].ReadOnly = false;
+                        rw.Cells[6].ReadOnly = rw.Cells[6].Value.ToBool();
                         rw.Cells[7].ReadOnly = false;
                         rw.Cells[8].ReadOnly = false;
                         rw.Cells[9].ReadOnly = false;

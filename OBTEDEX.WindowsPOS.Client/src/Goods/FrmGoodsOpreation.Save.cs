@@ -63,7 +63,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                 dgvMulUnit.CurrentRow.Cells[5].ReadOnly = false;
                 // Rows with a chosen unit (Tag above 0) get their four flag columns unlocked, so
                 // the user can move the base and default roles to another unit. Rows without a
-                // unit stay as they are.
+                // unit stay as they are. 已勾选的基本单位格仍锁定，不能点掉。
                 foreach (DataGridViewRow row in dgvMulUnit.Rows)
                 {
                     // An empty row's Tag is passed through ToLong, and only ids above 0 count as
@@ -71,7 +71,7 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                     long unit_id = row.Cells[0].Tag.ToLong();
                     if (unit_id > 0)
                     {
-                        row.Cells[6].ReadOnly = false;
+                        row.Cells[6].ReadOnly = row.Cells[6].Value.ToBool();
                         row.Cells[7].ReadOnly = false;
                         row.Cells[8].ReadOnly = false;
                         row.Cells[9].ReadOnly = false;

@@ -429,10 +429,9 @@ namespace OBTEDEX.WindowsPOS.Client.Goods
                     }
 
                 }
-                // Clearing ReadOnly under the flag leaves the new base cell editable until the
-                // next pass.
+                // 勾选的基本单位格锁定（同 7~9 列），再点不能取消勾选；只能勾选别的行来换基本单位
                 _IsSystemSetData = true;
-                dgvMulUnit.CurrentCell.ReadOnly = false;
+                dgvMulUnit.CurrentCell.ReadOnly = true;
                 _IsSystemSetData = false;
                 CreateGoodsSpec();
 
