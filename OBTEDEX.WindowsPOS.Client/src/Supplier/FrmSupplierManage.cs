@@ -431,8 +431,8 @@ namespace OBTEDEX.WindowsPOS.Client.Supplier
                     num++;
                 }
             }
-            //删除剩余行
-            for (var i = count; i < dgvSupplierList.Rows.Count; i++)
+            //删除剩余行（从后往前删，序号不错位）
+            for (var i = dgvSupplierList.Rows.Count - 1; i >= count; i--)
             {
                 dgvSupplierList.Rows.RemoveAt(i);
             }
