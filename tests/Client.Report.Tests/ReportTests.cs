@@ -415,6 +415,42 @@ namespace Client.Report.Tests
             Ui.CloseAll();
         }
 
+        /// <summary>没有成本、利润、利润率列权限（有导出权限）的操作员导出客户明细与商品销售明细：这三列不写入文件，其余各列照常</summary>
+        [Fact]
+        public void SaleDetailExport_LeavesOutColumnsHiddenByPermission()
+        {
+            LoginAndSeed("咪鲜胺");
+            var login = GlobalData.LoginMessage;
+            string tel = "136" + DateTime.Now.Ticks.ToString().Substring(10, 8);
+            long memberId = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "导出农户", member_tel = tel, user_shop_id = login.ShopID },
+                new mb_cardEntity { org_id = login.OrganizationID, card_no = "E" + tel, user_shop_id = login.ShopID }).resultdata.mb_member_info.member_id;
+            var sale = Sale(goods, 3, 12.5m, memberId);
+            var search = new searchTemp { member = new memberTemp { member_id = memberId, member_name = "导出农户", member_tel = tel, is_member = true }, goods = new goodsTemp { goods_id = goods.goods_id },
+                dateFrom = DateTime.Today, dateTo = DateTime.Today, saleManList = "" };
+            var lacking = new[] { "1.99.3.2.5.3", "1.99.3.2.5.4", "1.99.3.2.5.5", "1.99.3.2.2.5", "1.99.3.2.2.6", "1.99.3.2.2.7" };
+            login.Permissions.RemoveAll(lacking.Contains);
+            try
+            {
+                foreach (var open in new Func<BaseForm>[] { () => new FrmMemberSaleDetail(search), () => new FrmGoodsSaleDetail(search) })
+                {
+                    var form = Ui.Invoke(() => { var f = open(); f.Show(); return f; });
+                    Ui.WaitFor(() => Ui.Find<DataGridView>(form, "dgvRetailList").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[1].Value) == sale.bill_code), form.GetType().Name);
+                    string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                    Ui.Reset();
+                    Ui.Click(Ui.Find<Button>(form, "btn_OutPutExcel"));
+                    AnswerFileDialog(file);
+                    Ui.WaitFor(() => Ui.Messages.Contains("导出成功！"), "导出成功");
+                    var sheet = OBTEDEX.Util.Offices.ExcelHelper.ExcelImport(file, 0);
+                    var columns = sheet.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName).ToList();
+                    Assert.Empty(columns.Intersect(new[] { "成本金额", "利润", "利润率" }));
+                    var row = sheet.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["单据编号"] == sale.bill_code);
+                    Assert.Equal("37.5|导出农户", row["折后金额"] + "|" + row["购买人"]);
+                    Ui.Invoke(() => form.Close());
+                }
+            }
+            finally { login.Permissions.AddRange(lacking); Ui.CloseAll(); }
+        }
+
         /// <summary>卖给会员 3 件后，旧版主窗体“回收”（FrmGoodsRecycleRecod）查出该会员的商品行并回收 1 件；超过未回收数被拒</summary>
         [Fact]
         public void MemberSale_RecycledPartlyInGoodsRecycleRecord_MoreThanOutstandingRefused()

@@ -595,6 +595,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     return;
                 }
                 System.Data.DataTable dt = new System.Data.DataTable();
+                List<int> hideColumns = new List<int>();
 
                 CrossThreadCalls(this, () =>
                 {
@@ -606,6 +607,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                         dc.ColumnName = dgvRetailList.Columns[i].HeaderText;
                         dt.Columns.Add(dc);
                     }
+                    //按权限隐藏的价格、金额、成本、利润、利润率列不导出
+                    hideColumns = new DataGridViewColumn[] { SaleAVGPrice, DiscountPreAmount, DiscountAftAmount, CostAvgPrice, CostAmount, Profit, ProfitMargin }.Where(p => !p.Visible).Select(p => p.Index).ToList();
                 });
                 // The two removals drop the hidden bill id and bill type columns, leaving 18
                 // columns; the 操作 column stays empty in the sheet. They rely on the columns having
@@ -682,6 +685,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     }
                     row++;
                 }
+                //从后往前移除，前面的列序号不变
+                hideColumns.OrderByDescending(p => p).ForEach(p => dt.Columns.RemoveAt(p));
 
                 CrossThreadCalls(this, () =>
                 {

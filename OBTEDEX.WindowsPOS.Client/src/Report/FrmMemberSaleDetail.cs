@@ -612,6 +612,7 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                 // must stay unique, or Columns.Add throws DuplicateNameException. The two removals
                 // below assume this has finished. They drop the trailing Column2 and bill_typeInt,
                 // so the bill id and numeric type are not exported.
+                List<int> hideColumns = new List<int>();
                 CrossThreadCalls(this,()=>{
                 for (int i = 0; i < this.dgvRetailList.Columns.Count; i++)
                 {
@@ -619,6 +620,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
                     dc.ColumnName = this.dgvRetailList.Columns[i].HeaderText;
                     dt.Columns.Add(dc);
                 }
+                //按权限隐藏的金额、成本、利润、利润率列不导出
+                hideColumns = new DataGridViewColumn[] { DiscountPreAmount, DiscountAftAmount, CostAmount, Profit, ProfitMargin }.Where(p => !p.Visible).Select(p => p.Index).ToList();
                 });
                 dt.Columns.Remove(dt.Columns[dt.Columns.Count - 1]);
                 dt.Columns.Remove(dt.Columns[dt.Columns.Count - 1]);
@@ -685,7 +688,8 @@ namespace OBTEDEX.WindowsPOS.Client.Report
 
                     rowIndex++;
                 }
-
+                //从后往前移除，前面的列序号不变
+                hideColumns.OrderByDescending(p => p).ForEach(p => dt.Columns.RemoveAt(p));
 
 
                 CrossThreadCalls(this, () =>
