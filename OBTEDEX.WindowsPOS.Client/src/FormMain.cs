@@ -1004,9 +1004,9 @@ namespace OBTEDEX.WindowsPOS.Client
                 FrmMemberRecharge fMemberRecharge = new FrmMemberRecharge(_MemberInfo, 0, false);//会员充值
                 if (fMemberRecharge.ShowDialog(this) == DialogResult.OK)
                 {
+                    SystemNoticeEvent.NoticeMemberChange(_MemberInfo.member_id);
                     _MemberCardInfo = null;
                     _MemberInfo = null;
-                    SystemNoticeEvent.NoticeMemberChange(_MemberInfo.member_id);
                 }
             }
         }
