@@ -68,5 +68,29 @@ namespace Client.Member.Tests
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
+
+        /// <summary>折扣率 80 的一行再扫一次同一商品：单价列仍为零售价 30、折后价 24，数量 2 金额 48（折扣只打一次）</summary>
+        [Fact]
+        public void RatedRow_ScannedAgain_DiscountAppliedOnce()
+        {
+            var main = MemberTests.Login(_s);
+            Assert.Equal(ResultType.success, GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = 1001, goods_name = "药箱", goods_code = "JF0002", base_unit_id = 1 },
+                new List<GoodsMultiUnitsEntity>(), new List<ShopGoodsPriceEntity> { new ShopGoodsPriceEntity { shop_id = 2001, unit_id = 1, retail_price = 30, member_price = 25 } },
+                new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).type);
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemExchange"));
+            var exchange = Ui.WaitForm<FrmIntegralExchange>();
+            var grid = Ui.Find<DataGridView>(exchange, "dgvProductList");
+            Func<string> shown = () => Ui.Invoke(() => grid.Rows[0].Cells[4].Value + "|" + grid.Rows[0].Cells[6].Value + "|" + Ui.Find<Control>(exchange, "lblQtyDiscount").Text + " " + Ui.Find<Control>(exchange, "lblCostDiscount").Text);
+            Action scan = () => { Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0002"); Ui.Click(Ui.Find<Button>(exchange, "btnSearchGoods")); };
+            scan();
+            Ui.WaitFor(() => grid.Rows.Count == 1, "加商品");
+            Ui.Invoke(() => grid.Rows[0].Cells[5].Value = "80"); // 折扣率改为 80
+            Assert.Equal("30|24|商品数量：1 金额：¥ 24", shown());
+            scan();
+            Ui.WaitFor(() => Ui.Find<Control>(exchange, "lblQtyDiscount").Text == "商品数量：2", "再扫一次");
+            Assert.Equal("30|24|商品数量：2 金额：¥ 48", shown());
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
     }
 }

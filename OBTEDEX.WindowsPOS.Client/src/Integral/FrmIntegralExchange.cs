@@ -333,8 +333,8 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
             dgvProductList.Rows[rowIndex].Cells[3].Value = BaseDataHeper.Instance.GetGoodsUnitName(goodsData.goods.base_unit_id);
             dgvProductList.Rows[rowIndex].Cells[3].ReadOnly = true;
 
-            // Column 4 shows discount_price, as does column 6.
-            dgvProductList.Rows[rowIndex].Cells[4].Value = goodsRetail.discount_price.ToString("0.##");
+            // 单价列（4）显示折前单价 bill_tax_price，折后价列（6）显示 discount_price
+            dgvProductList.Rows[rowIndex].Cells[4].Value = goodsRetail.bill_tax_price.ToString("0.##");
             dgvProductList.Rows[rowIndex].Cells[4].ReadOnly = false;
 
 
@@ -507,7 +507,7 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
                     // The handler is detached while it writes its own results back, so those
                     // writes do not re-enter it.
                     this.dgvProductList.CellValueChanged -= new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductList_CellValueChanged);
-                    dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = data.discount_price;
+                    dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = data.bill_tax_price;
                     dgvProductList.Rows[e.RowIndex].Cells[6].Value = data.discount_price;
                     dgvProductList.Rows[e.RowIndex].Cells[8].Value = data.integral_amount;
                     this.dgvProductList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductList_CellValueChanged);
