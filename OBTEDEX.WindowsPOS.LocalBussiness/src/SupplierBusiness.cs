@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Transactions;
 using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
@@ -95,7 +96,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplierID);
+                // 停用只改状态（0停用，与供应商列表一致），本地的供应商保留，可再启用
+                SetBaseSupplierStatus(BaseSupplierID, 0);
             }
             catch (Exception)
             {
@@ -113,13 +115,32 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                BaseManagerHelper.Delete<base_supplierEntity>(BaseSupplierID);
+                SetBaseSupplierStatus(BaseSupplierID, 1);
             }
             catch (Exception)
             {
                 throw;
             }
             return Success(true);
+        }
+
+        /// <summary>
+        /// 改供应商状态：取出各供应商改状态后删除再写回，在同一事务里（写回失败时原行不丢）
+        /// </summary>
+        private void SetBaseSupplierStatus(List<long> BaseSupplierID, int status)
+        {
+            using (TransactionScope scope = new TransactionScope())
+            {
+                foreach (long id in BaseSupplierID)
+                {
+                    var supplier = BaseManagerHelper.GetEntity<base_supplierEntity>(id);
+                    if (supplier == null) continue;
+                    supplier.status = status;
+                    BaseManagerHelper.Delete<base_supplierEntity>(id);
+                    BaseManagerHelper.AddEntity(supplier);
+                }
+                scope.Complete();
+            }
         }
 
         /// <summary>

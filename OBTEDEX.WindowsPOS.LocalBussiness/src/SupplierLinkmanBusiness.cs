@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.Transactions;
 using OBTEDEX.PublicData.Enumeration;
 using OBTEDEX.Util;
 using OBTEDEX.Util.Extension;
@@ -90,7 +91,8 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                BaseManagerHelper.Delete<base_supplier_linkmanEntity>(BaseSupplierLinkmanID);
+                // 停用只改状态（0禁用），联系人保留，可再启用
+                SetBaseSupplierLinkmanStatus(BaseSupplierLinkmanID, 0);
             }
             catch (Exception)
             {
@@ -108,13 +110,32 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
         {
             try
             {
-                BaseManagerHelper.Delete<base_supplier_linkmanEntity>(BaseSupplierLinkmanID);
+                SetBaseSupplierLinkmanStatus(BaseSupplierLinkmanID, 1);
             }
             catch (Exception)
             {
                 throw;
             }
             return Success(true);
+        }
+
+        /// <summary>
+        /// 改供应商联系人状态：取出各联系人改状态后删除再写回，在同一事务里（写回失败时原行不丢）
+        /// </summary>
+        private void SetBaseSupplierLinkmanStatus(List<long> BaseSupplierLinkmanID, byte status)
+        {
+            using (TransactionScope scope = new TransactionScope())
+            {
+                foreach (long id in BaseSupplierLinkmanID)
+                {
+                    var linkman = BaseManagerHelper.GetEntity<base_supplier_linkmanEntity>(id);
+                    if (linkman == null) continue;
+                    linkman.status = status;
+                    BaseManagerHelper.Delete<base_supplier_linkmanEntity>(id);
+                    BaseManagerHelper.AddEntity(linkman);
+                }
+                scope.Complete();
+            }
         }
 
         /// <summary>

@@ -153,7 +153,7 @@ namespace OBTEDEX.Stubs.PosApiServer
                 row["org_id"] = Login().OrganizationID;
         }
 
-        /// <summary>停用/启用供应商：后台改供应商的状态（LocalBussiness 同名方法是客户端删去本地缓存的该供应商）</summary>
+        /// <summary>停用/启用供应商：后台改供应商的状态（LocalBussiness 同名方法改的是客户端本地库里该供应商的状态）</summary>
         static object SupplierStatus(JObject body, int status)
         {
             foreach (long id in body["BaseSupplierID"].ToObject<List<long>>())

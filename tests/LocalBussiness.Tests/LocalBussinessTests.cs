@@ -124,6 +124,25 @@ namespace LocalData.Tests
             Assert.Equal(5, Local.BaseDataBusiness.GetStockQtyList("goods_id=11").resultdata.Single().int_qty);
         }
 
+        [Fact]
+        public void Supplier_and_contact_stop_then_start_keep_rows_and_change_status()
+        {
+            var db = OBTEDEX.Data.DbHelperFactory.GetBaseManager();
+            Local.SupplierBusiness.AddBaseSupplier(new base_supplierEntity { supplier_id = 81, org_id = 100, supplier_name = "青禾", status = 1 },
+                new base_supplier_linkmanEntity { linkman_id = 82, supplier_id = 81, org_id = 100, linkman_name = "王青禾", status = 1 });
+
+            Assert.Equal(ResultType.success, Local.SupplierBusiness.StopBaseSupplier(new List<long> { 81 }).type);
+            Assert.Equal(ResultType.success, Local.SupplierLinkmanBusiness.StopBaseSupplierLinkman(new List<long> { 82 }).type);
+            Assert.Equal(0, db.GetEntity<base_supplierEntity>(81).status);
+            Assert.Equal((byte)0, db.GetEntity<base_supplier_linkmanEntity>(82).status);
+
+            Assert.Equal(ResultType.success, Local.SupplierBusiness.StartBaseSupplier(new List<long> { 81 }).type);
+            Assert.Equal(ResultType.success, Local.SupplierLinkmanBusiness.StartBaseSupplierLinkman(new List<long> { 82 }).type);
+            Assert.Equal(1, db.GetEntity<base_supplierEntity>(81).status);
+            Assert.Equal((byte)1, db.GetEntity<base_supplier_linkmanEntity>(82).status);
+            Assert.Equal("王青禾", db.GetEntity<base_supplier_linkmanEntity>(82).linkman_name);
+        }
+
         private decimal CardBalance()
         {
             return Local.MemberBusiness.SearchMemberByMemberID(31).resultdata.MemeberCardInfo.remaining_value;
