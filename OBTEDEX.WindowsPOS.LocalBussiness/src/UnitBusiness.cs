@@ -1,4 +1,5 @@
 using System;
+using System.Transactions;
 using OBTEDEX.WindowsPOS.Interface;
 using OBTEDEX.WindowsPOS.Model;
 using OBTEDEX.WindowsPOS.Model.ParameterModel;
@@ -41,8 +42,13 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             {
                 // Saving deletes any row with this unit_id and then inserts the entity, so a save
                 // works as an insert-or-replace keyed on unit_id.
-                BaseManagerHelper.Delete<sys_unitEntity>(unit.unit_id);
-                BaseManagerHelper.AddEntity<sys_unitEntity>(unit);
+                // 删除与写入在同一事务里：写入失败时删除一并回滚，原单位不丢
+                using (TransactionScope scope = new TransactionScope())
+                {
+                    BaseManagerHelper.Delete<sys_unitEntity>(unit.unit_id);
+                    BaseManagerHelper.AddEntity<sys_unitEntity>(unit);
+                    scope.Complete();
+                }
                 return Success(new CreateCommodityUnitParam { unit = unit });
             }
             catch (Exception ex)
