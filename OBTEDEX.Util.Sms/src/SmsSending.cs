@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using Flurl;
@@ -59,9 +60,9 @@ namespace OBTEDEX.Util.Sms
         private string _PassWord;
 
         /// <summary>
-        /// 发送方式
+        /// 发送方式（各调用方：线程及其异步流程，各存一份）
         /// </summary>
-        private SendSmsTypeEnum _SendSmsType;
+        private static readonly AsyncLocal<SendSmsTypeEnum> _SendSmsType = new AsyncLocal<SendSmsTypeEnum>();
 
         /// <summary>
         /// 即时下发URL地址
@@ -186,12 +187,10 @@ namespace OBTEDEX.Util.Sms
         /// </summary>
         public SendSmsTypeEnum SendSmsType
         {
-            get { return _SendSmsType; }
-            // This value is shared by every caller of the singleton. It decides which template
-            // LoadTemplate refreshes and which formatting branch the send methods take. Setting it
-            // and sending are separate steps, so two callers with different types can pick up each
-            // other's setting.
-            set { _SendSmsType = value; }
+            get { return _SendSmsType.Value; }
+            // 决定 LoadTemplate 刷新哪个模板、发送时走哪个格式分支。单例为各调用方共用，此值按调用方
+            // （线程及其异步流程）各存一份，别的线程设的类型不改变本调用方接着发送所用的模板与参数个数
+            set { _SendSmsType.Value = value; }
         }
 
         /// <summary>

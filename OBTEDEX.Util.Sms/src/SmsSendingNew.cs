@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using OBTEDEX.Util.Sms.Expand;
 using OBTEDEX.Util.Sms.EventParam;
@@ -32,7 +33,7 @@ namespace OBTEDEX.Util.Sms
         decimal _CurrentSendedQty;
         string _UserName;
         string _PassWord;
-        SendSmsTypeEnum _SendSmsType;
+        static readonly AsyncLocal<SendSmsTypeEnum> _SendSmsType = new AsyncLocal<SendSmsTypeEnum>();   //发送方式：各调用方（线程及其异步流程）各存一份
         string _ImmediateUrl;
         string _GroupSmsUrl;
         string _CheckBalanceUrl;
@@ -103,13 +104,13 @@ namespace OBTEDEX.Util.Sms
 
 
         /// <summary>
-        /// The instance is a shared singleton, so this value applies to every caller. Whoever set
-        /// it last decides which template and argument layout the next send uses.
+        /// 发送方式：单例为各调用方共用，此值按调用方（线程及其异步流程）各存一份，
+        /// 别的线程设的类型不改变本调用方接着发送所用的模板与参数个数
         /// </summary>
         public SendSmsTypeEnum SendSmsType
         {
-            get { return _SendSmsType; }
-            set { _SendSmsType = value; }
+            get { return _SendSmsType.Value; }
+            set { _SendSmsType.Value = value; }
         }
 
         /// <summary>

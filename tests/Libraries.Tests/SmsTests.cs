@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using OBTEDEX.Cache.Redis;
@@ -96,6 +98,40 @@ namespace OBTEDEX.Libraries.Tests
                     Assert.Empty(File.ReadAllLines(records));
                 }
                 finally { wordsUrl.SetValue(sms, null); }
+            }
+        }
+
+        /// <summary>
+        /// 旧发送类 SmsSending：其构造函数按 Base64 读配置（与本项目的配置不同），不经构造函数取实例，发送地址指向替身
+        /// </summary>
+        static ISmsSending OldSmsSending()
+        {
+            var type = typeof(ISmsSending).Assembly.GetType("OBTEDEX.Util.Sms.SmsSending");
+            var sms = (ISmsSending)FormatterServices.GetUninitializedObject(type);
+            type.GetField("_ImmediateUrl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sms, "http://127.0.0.1:" + Port + "/send");
+            return sms;
+        }
+
+        [Fact]
+        public async Task SendTypeSetOnAnotherThread_DoesNotChangeThisCallersMessage()
+        {
+            string records = Path.GetTempFileName();
+            using (new StandIn("SmsGateway.exe", Port, "obtedex sms-pwd \"" + records + "\""))
+            {
+                ISmsSending sms = SmsFactory.CreateSmsSending(), old = OldSmsSending();
+                string oldError = null;
+                old.OnSmsImmediateSendErrorOccurred += (s, e) => oldError = e.Exception.Message;
+                sms.SendSmsType = old.SendSmsType = SendSmsTypeEnum.GroupSms;
+                // 另一线程（如催款通知）在本次发送前设了自己的类型
+                var other = new Thread(() => sms.SendSmsType = old.SendSmsType = SendSmsTypeEnum.Dunning);
+                other.Start();
+                other.Join();
+
+                Assert.True(await sms.ImmediateSendAsyn(new SmsModel { SerialNumber = "7", Tel = "13800000001", SmsContent = "绿野农资," + Convert.ToBase64String(Encoding.UTF8.GetBytes("新品上架")) }));
+                Assert.Equal("【绿野农资】新品上架 退订回T", (string)JObject.Parse(File.ReadAllLines(records).Single())["content"]);
+                // 旧类照群发原样发出（替身不认它的账户参数，回答 4），不按催款要 5 个参数
+                Assert.False(old.ImmediateSend(new SmsModel { SerialNumber = "8", Tel = "13800000001", SmsContent = "新品上架" }));
+                Assert.Equal("用户不存在或账户已被冻结", oldError);
             }
         }
     }
