@@ -847,9 +847,10 @@ namespace OBTEDEX.Util.Sms
                 })
                 .PostStringAsync(string.Empty)
                 .ReceiveString();
-            // Any numeric reply counts as success here. Unlike the template paths, this method
-            // does not compare the reply with SubmitSuccessful and raises no events; it only logs.
-            if (task == null || !ValidateUtil.IsNumber(task.Result ?? ""))
+            // 与模板发送相同，只有 SubmitSuccessful 算成功，其余代码（如 5 密码错误）为失败；
+            // 本方法不发事件，只记日志
+            if (task == null || !ValidateUtil.IsNumber(task.Result ?? "")
+                || (SmsReturnCodeEnum)Convert.ToInt32(task.Result) != SmsReturnCodeEnum.SubmitSuccessful)
             {
                 // The log line includes the phone number and the full message.
                 LogFactory.GetLogger(this.GetType()).Info(string.Format("发送短信失败！手机号码【{0}】，短信内容【{1}】",tel,message));

@@ -134,5 +134,18 @@ namespace OBTEDEX.Libraries.Tests
                 Assert.Equal("用户不存在或账户已被冻结", oldError);
             }
         }
+
+        [Fact]
+        public void SendSmsRefusedByGateway_ReturnsFalse()
+        {
+            string records = Path.GetTempFileName();
+            using (new StandIn("SmsGateway.exe", Port, "obtedex other-pwd \"" + records + "\""))
+            {
+                // 密码错误回答 5；旧类的账户参数替身不认，回答 4
+                Assert.False(SmsFactory.CreateSmsSending().SendSms("13800000001", "新品上架"));
+                Assert.False(OldSmsSending().SendSms("13800000001", "新品上架"));
+                Assert.Empty(File.ReadAllLines(records));
+            }
+        }
     }
 }
