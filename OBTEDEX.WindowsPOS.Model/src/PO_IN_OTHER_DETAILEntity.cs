@@ -111,7 +111,7 @@ namespace OBTEDEX.WindowsPOS.Model
         /// 是否必填：False
         ///</summary>
         [Description("说明")]
-        public decimal? explain { get; set; }
+        public string explain { get; set; }
 
         /// <summary>
         ///  
@@ -119,7 +119,7 @@ namespace OBTEDEX.WindowsPOS.Model
         /// 是否必填：False
         ///</summary>
         [Description("备注")]
-        public decimal? remark { get; set; }
+        public string remark { get; set; }
 
         /// <summary>
         ///  

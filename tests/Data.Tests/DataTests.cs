@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Transactions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using OBTEDEX.Data;
 using OBTEDEX.SqlLite;
 using OBTEDEX.WindowsPOS.Model;
@@ -111,6 +113,15 @@ namespace Data.Tests
                 scope.Complete();
             }
             Assert.Equal(2, DbHelperFactory.GetBaseManager().GetListWhere<GoodsEntity>(null).Count);
+        }
+
+        [Fact]
+        public void OtherInDetail_KeepsTextExplainAndRemark()
+        {
+            // 其他入库单明细行的说明、备注是文字：收到后再发出仍是原文
+            var line = JsonConvert.DeserializeObject<po_in_other_detailEntity>("{\"in_detail_id\":\"1\",\"goods_id\":\"2\",\"qty\":3,\"explain\":\"赠品\",\"remark\":\"外包装破损\"}");
+            var sent = JObject.FromObject(line);
+            Assert.Equal(new[] { "赠品", "外包装破损" }, new[] { (string)sent["explain"], (string)sent["remark"] });
         }
     }
 }
