@@ -19,7 +19,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
         public static extern int KT_CloseDevice();
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetParam")]
-        public static extern int KT_GetParam(ref string buffer, int maxLen);
+        public static extern int KT_GetParam(byte[] buffer, int maxLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_ReadCard")]
         public static extern int KT_ReadCard();
@@ -28,47 +28,47 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
         public static extern int KT_ReadCardFP();
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetCardInfo")]
-        public static extern int KT_GetCardInfo(int index, ref string buffer, int maxLen);
+        public static extern int KT_GetCardInfo(int index, byte[] buffer, int maxLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_SendApdu")]
-        public static extern int KT_SendApdu(string inData, int inLen, ref string outData, ref int outLen, int timeout);
+        public static extern int KT_SendApdu(string inData, int inLen, byte[] outData, ref int outLen, int timeout);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_ReadDNCode")]
-        public static extern int KT_ReadDNCode(ref string buffer, int maxLen);
+        public static extern int KT_ReadDNCode(byte[] buffer, int maxLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetSAMIDStr")]
-        public static extern int KT_GetSAMIDStr(ref string buffer, int maxLen);
+        public static extern int KT_GetSAMIDStr(byte[] buffer, int maxLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetSAMID")]
-        public static extern int KT_GetSAMID(ref string buffer);
+        public static extern int KT_GetSAMID(byte[] buffer);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetStatus")]
         public static extern int KT_GetStatus();
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetUUID")]
-        public static extern int KT_GetUUID(ref string pUuid);
+        public static extern int KT_GetUUID(byte[] pUuid);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "I2C_WriteCrypt")]
         public static extern int I2C_WriteCrypt(ref string pData, int nLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "I2C_ReadCrypt")]
-        public static extern int I2C_ReadCrypt(ref string pData, int nLen);
+        public static extern int I2C_ReadCrypt(byte[] pData, int nLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_RF_FindCard")]
-        public static extern int KT_RF_FindCard(ref string uid);
+        public static extern int KT_RF_FindCard(byte[] uid);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_RF_Authentication")]
         public static extern int KT_RF_Authentication(char bn, char keyType, string keyData);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_RF_Read")]
-        public static extern int KT_RF_Read(char bn, ref string blockData);
+        public static extern int KT_RF_Read(char bn, byte[] blockData);
 
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_RF_Write")]
         public static extern int KT_RF_Write(char bn, string blockData);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_GetDeviceList")]
-        public static extern int KT_GetDeviceList(int type, ref string outStr, ref int outLen);
+        public static extern int KT_GetDeviceList(int type, byte[] outStr, ref int outLen);
 
         /// <summary>
         /// Opens a device handle into dev; callers pass it to every KT_Dev_* call and must close it
@@ -81,17 +81,17 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
         public static extern int KT_Dev_Close(IntPtr dev);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_GetVersion")]
-        public static extern int KT_Dev_GetVersion(IntPtr dev, ref string outVer, ref int outLen);
+        public static extern int KT_Dev_GetVersion(IntPtr dev, byte[] outVer, ref int outLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_GetParam")]
-        public static extern int KT_Dev_GetParam(IntPtr dev, ref string outVer, ref int outLen);
+        public static extern int KT_Dev_GetParam(IntPtr dev, byte[] outVer, ref int outLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_GetStatus")]
         public static extern int KT_Dev_GetStatus(IntPtr dev);
 
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_GetSAMIDStr")]
-        public static extern int KT_Dev_GetSAMIDStr(IntPtr dev, ref string outStr, ref int outLen);
+        public static extern int KT_Dev_GetSAMIDStr(IntPtr dev, byte[] outStr, ref int outLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_FindCard")]
         public static extern int KT_Dev_FindCard(IntPtr dev);
@@ -99,10 +99,10 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
 
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_SendApdu")]
-        public static extern int KT_Dev_SendApdu(IntPtr dev, string inData, int inLen, ref string outData, ref int outLen, int timeout);
+        public static extern int KT_Dev_SendApdu(IntPtr dev, string inData, int inLen, byte[] outData, ref int outLen, int timeout);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_ReadICCID")]
-        public static extern int KT_Dev_ReadICCID(IntPtr dev, ref string iccidData);
+        public static extern int KT_Dev_ReadICCID(IntPtr dev, byte[] iccidData);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_Dev_ReadIDCardFP")]
         public static extern int KT_Dev_ReadIDCardFP(IntPtr dev, byte[] wzData, byte[] zpData, byte[] fpData);
