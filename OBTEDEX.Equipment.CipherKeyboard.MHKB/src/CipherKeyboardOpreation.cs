@@ -41,6 +41,7 @@ namespace OBTEDEX.Equipment.CipherKeyboard.MHKB
                                 strKeyInput = Md5Helper.MD5(strKeyInput, 32);
                             CipherKeyboardNative.kb_close_port();
                             CipherKeyboardNative.kb_closepad();
+                            CipherKeyboardNative.kb_unlink_usb();     //关闭USB连接（kb_close_port 只关串口）
                             if (strKeyInput != passWord)  //密码错误
                             {
                                 return false;
@@ -50,6 +51,7 @@ namespace OBTEDEX.Equipment.CipherKeyboard.MHKB
                         {
                             CipherKeyboardNative.kb_close_port();
                             CipherKeyboardNative.kb_closepad();
+                            CipherKeyboardNative.kb_unlink_usb();
                             throw new Exception("设置加密模式失败");
                         }
                     }

@@ -7,10 +7,19 @@
 
 static int g_passlen = 6, g_open = 0;
 
+/* USB 连接：键盘只能被连接一次，未 kb_unlink_usb 前再连接失败 */
 int kb_link_usb(void)
 {
+    if (g_open) return 0;
     g_open = 1;
     return 1;
+}
+
+int kb_unlink_usb(void)
+{
+    if (!g_open) return 1;
+    g_open = 0;
+    return 0;
 }
 
 int kb_set_des_mode(int modex)
@@ -43,9 +52,9 @@ int kb_getpin(char *rdata, int timeout)
     return 0;
 }
 
+/* 关闭串口（kb_open_port 打开的）；不关 USB 连接 */
 void kb_close_port(void)
 {
-    g_open = 0;
 }
 
 int kb_closepad(void)

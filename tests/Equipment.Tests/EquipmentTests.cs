@@ -101,5 +101,14 @@ namespace Equipment.Tests
             File.WriteAllText(Path.Combine(_dir, "pin.txt"), "135791");
             Assert.False(CipherKeyboardOpreation.PasswordVerification(memberPassword, 15, "md5"));
         }
+
+        [Fact]
+        public void CipherKeyboard_OpensAgainAfterVerification()
+        {
+            // 每次校验经 USB 连接键盘，校验后断开，下一次校验才能再连接（原只关串口，第二次起“密码键盘打开失败”）
+            File.WriteAllText(Path.Combine(_dir, "pin.txt"), "246800");
+            for (int i = 0; i < 3; i++)
+                Assert.True(CipherKeyboardOpreation.PasswordVerification(Md5Helper.MD5("246800", 32), 15, "md5"));
+        }
     }
 }
