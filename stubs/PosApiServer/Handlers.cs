@@ -55,6 +55,8 @@ namespace OBTEDEX.Stubs.PosApiServer
             { "GoodsMultiUnits/MultiUnitsList", b => SyncList<GoodsMultiUnitsEntity>(b, "multiUnitsIds", "multi_units_id") },
             { "mb_member_level_info/MbMemberLevelInfoListGet", b => SyncList<mb_member_level_infoEntity>(b, "levelIds", "member_level_id") },
             { "BaseAccount/BaseAccountListGet", b => SyncList<BaseAccountEntity>(b) },
+            { "Goods/SysGoodsCodeListGet", SysGoodsCodeList },
+            { "BaseData/ContrastBaseDataTime", ContrastBaseDataTime },
             { "User/EmployeeList", EmployeeList },
             { "User/UserList", UserList },
             { "base_supplier/AddBaseSupplier", AddSupplier },

@@ -2,9 +2,11 @@
 // 与每分钟的更新（OfflineUpload/BaseDataUpdate，编号取自 BaseData/ContrastBaseDataTime）。queryJson 为 JSON 条件：
 // last_update_time/updateTime 为 -1 或不给时取本组织全部，否则取此后新建或修改的行；编号列表（brandIds 等）取这些行；
 // 库存按 stock_id/stockId、门店价格按 shop_id/shopId，其 goodsIds 为商品编号。条件值都按参数绑定。
+// 商品系统编号由商品编码算出（goodsIds 为商品编号），改动的商品中有系统编号的在对比更新时间时以 GoodsCodeEntity 报出。
 // 另有登录后下载的职员与操作员列表（本组织的操作员）。
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using OBTEDEX.WindowsPOS.Model;
 
@@ -36,6 +38,25 @@ namespace OBTEDEX.Stubs.PosApiServer
                 p[scope] = (long)value;
             }
             return Ok<IEnumerable<T>>(Store.Db.GetListWhere<T>(where, p));
+        }
+
+        /// <summary>商品系统编号：本组织未删除的商品中编码为 1 到 3 位字母或数字加 5 位数字的（同客户端新增商品时记下的），按 goodsIds 过滤</summary>
+        static object SysGoodsCodeList(JObject b)
+        {
+            var code = new Regex(@"^([a-zA-Z0-9]{1,3})(\d{5}$)");
+            var goods = ((AjaxResult<IEnumerable<GoodsEntity>>)SyncList<GoodsEntity>(b, "goodsIds", "goods_id")).resultdata.Where(g => g.is_deleted != 1);
+            return Ok<IEnumerable<SysGoodsCodeEntity>>(goods.Select(g => new { g, m = code.Match(g.goods_code ?? "") }).Where(x => x.m.Success)
+                .Select(x => new SysGoodsCodeEntity { goods_id = x.g.goods_id, org_id = x.g.org_id, goods_spec = x.m.Groups[1].Value, goods_number = int.Parse(x.m.Groups[2].Value) }).ToList());
+        }
+
+        /// <summary>对比基础数据更新时间：LocalBussiness 同名方法的各表，另加改动的商品中有系统编号的商品编号（GoodsCodeEntity）</summary>
+        static object ContrastBaseDataTime(JObject b)
+        {
+            var result = (AjaxResult<Dictionary<string, List<long>>>)Routes.InvokeLocal(Routes.Find("BaseData/ContrastBaseDataTime", b), b);
+            List<long> goods;
+            if (result.resultdata != null && result.resultdata.TryGetValue("GoodsEntity", out goods) && goods.Count > 0)
+                result.resultdata["GoodsCodeEntity"] = ((AjaxResult<IEnumerable<SysGoodsCodeEntity>>)SysGoodsCodeList(new JObject { ["queryJson"] = new JObject { ["goodsIds"] = new JArray(goods) }.ToString() })).resultdata.Select(c => c.goods_id).ToList();
+            return result;
         }
 
         /// <summary>职员列表：本组织的操作员</summary>

@@ -208,7 +208,11 @@ namespace Client.Sale.Tests
             // 后台改商品名（只改后台，如第三台收银机编辑）：每分钟的更新把改动写进本地库
             local.goods.goods_name += "改";
             Assert.Equal(ResultType.success, WebBussiness.Instance.GoodsBusiness.EditGoods(local.goods, local.multiUnits, local.shopGoodsPrice, new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).type);
-            Ui.WaitFor(() => GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single().goods.goods_name == local.goods.goods_name, "每分钟的基础数据更新", 90000);
+            // 后台新加编码为系统编号（dj + 5 位数字）的商品：其系统编号同样写进本地库
+            long coded = WebBussiness.Instance.GoodsBusiness.AddGoods(new GoodsEntity { goods_name = "多菌灵", goods_code = "dj" + new Random().Next(10000, 99999), base_unit_id = local.goods.base_unit_id },
+                new List<GoodsMultiUnitsEntity>(), new List<ShopGoodsPriceEntity>(), new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).resultdata.goods.goods_id;
+            Ui.WaitFor(() => GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single().goods.goods_name == local.goods.goods_name
+                && LocalBussiness.Instance.BaseDataBusiness.GetSysGoodsCodeList("goods_id=" + coded).resultdata.Any(), "每分钟的基础数据更新", 90000);
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }

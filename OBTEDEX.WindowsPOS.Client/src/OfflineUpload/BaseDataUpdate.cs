@@ -145,8 +145,11 @@ namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
                                 if (item.Key == "GoodsCodeEntity")
                                 {
                                     SystemNoticeEvent.Notice("正在获取商品分类所有编号……");
-                                    var ajax = WebBussiness.Instance.BaseDataBusiness.GetSysGoodsCodeList(null);
+                                    //商品系统编号以商品ID为主键
+                                    var ids = new { goodsIds = item.Value.ToJson() }.ToJson();
+                                    var ajax = WebBussiness.Instance.BaseDataBusiness.GetSysGoodsCodeList(ids);
                                     SystemNoticeEvent.Notice(string.Format("获取商品分类所有编号【{0}】条，正在插入本地数据库……", ajax.resultdata.Count()));
+                                    DataBusiness.Instance.BatchInsert(ajax.resultdata);
                                 }
                                 #endregion
 
