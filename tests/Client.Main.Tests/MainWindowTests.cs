@@ -150,6 +150,23 @@ namespace Client.Main.Tests
         }
 
         [Fact]
+        public void DefaultRate_IsFirstOfRateTable_AfterRateLookedUpByIdOrName()
+        {
+            session.LoginAsAdmin();
+            var rates = LocalBussiness.Instance.BaseDataBusiness.GetBaseRateList(null).resultdata.ToList();
+            Assert.Equal(3, rates.Count); // 农业 0、增值税 9、增值税 13
+            var cache = OBTEDEX.WindowsPOS.Client.BaseData.BaseDataHeper.Instance;
+            // 税率缓存为空时先按编号、按名称查后面的税率，默认税率仍为税率表的第一条
+            cache.ReloadRate();
+            Assert.Equal(13m, cache.GetReceiptRate(rates[2].rate_id));
+            Assert.Equal(rates[0].rate_id, cache.GetDefultRateID());
+            cache.ReloadRate();
+            Assert.Equal(rates[1].rate_id, cache.GetReceiptRateID("增值税"));
+            Assert.Equal(rates[0].rate_id, cache.GetDefultRateID());
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void TodayTradeSummary_CountsMemberAddedToday()
         {
             var main = session.LoginAsAdmin();

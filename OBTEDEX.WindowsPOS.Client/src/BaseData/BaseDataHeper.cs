@@ -640,11 +640,10 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
         public decimal GetReceiptRate(long rateID)
         {
             base_rateEntity rateEntity = null;
-            // The first query is filtered by rate_id, so on an empty cache only the requested rate
-            // is loaded, not the whole table.
+            // 缓存为空时取整个税率表（同品牌、单位等缓存），默认税率取缓存的第一条
             if (_listRate == null || _listRate.Count == 0)
             {
-                AjaxResult<IEnumerable<base_rateEntity>> rateDataTemp = LocalBussiness.Instance.BaseDataBusiness.GetBaseRateList(string.Format(" rate_id='{0}'", rateID)
+                AjaxResult<IEnumerable<base_rateEntity>> rateDataTemp = LocalBussiness.Instance.BaseDataBusiness.GetBaseRateList(string.Empty
         );
                 if (rateDataTemp.type == ResultType.Success)
                 {
@@ -700,7 +699,7 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
         {
             long returnrateid = 0;
             // An empty rate cache is filled with the whole rate table by an unfiltered query,
-            // unlike GetReceiptRate and GetReceiptRateID, which load only matching rows.
+            // as in GetReceiptRate and GetReceiptRateID.
             if (_listRate == null || _listRate.Count == 0)
             {
                 _listRate = new List<base_rateEntity>();
@@ -733,9 +732,8 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
             base_rateEntity rateEntity = null;
             if (_listRate == null || _listRate.Count == 0)
             {
-                // Single quotes are doubled before the name goes into the filter string, and a
-                // null name is sent as an empty string.
-                AjaxResult<IEnumerable<base_rateEntity>> rateDataTemp = LocalBussiness.Instance.BaseDataBusiness.GetBaseRateList(string.Format(" ratename='{0}'", (rateName ?? string.Empty).Replace("'", "''"))
+                // 缓存为空时取整个税率表（同 GetReceiptRate）
+                AjaxResult<IEnumerable<base_rateEntity>> rateDataTemp = LocalBussiness.Instance.BaseDataBusiness.GetBaseRateList(string.Empty
         );
                 if (rateDataTemp.type == ResultType.Success)
                 {
@@ -758,6 +756,8 @@ namespace OBTEDEX.WindowsPOS.Client.BaseData
 
             if (rateEntity != null)
                 return rateEntity.rate_id;
+            // Single quotes are doubled before the name goes into the filter string, and a null
+            // name is sent as an empty string.
             AjaxResult <IEnumerable<base_rateEntity >> rateDataTemp1 = LocalBussiness.Instance.BaseDataBusiness.GetBaseRateList(string.Format(" ratename='{0}'", (rateName ?? string.Empty).Replace("'", "''"))
         );
             if (rateDataTemp1.type == ResultType.Success)
