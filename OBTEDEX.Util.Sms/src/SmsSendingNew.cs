@@ -453,7 +453,7 @@ namespace OBTEDEX.Util.Sms
             // Result 等到应答才返回。应答为代码：0（多个号码）、3（单个号码）为提交成功，
             // 其余代码（如 5 密码错误、9 手机号有误）为失败
             if (response == null || !(response.Result ?? "").IsNumber()
-                || ((SmsReturnCodeEnumNew)Convert.ToInt32(response.Result) != SmsReturnCodeEnumNew.Successful && (SmsReturnCodeEnumNew)Convert.ToInt32(response.Result) != SmsReturnCodeEnumNew.SingleSubmitSuccessful))
+                || !new[] { SmsReturnCodeEnumNew.Successful, SmsReturnCodeEnumNew.SingleSubmitSuccessful }.Contains((SmsReturnCodeEnumNew)Convert.ToInt32(response.Result)))
                 {
                 LogFactory.GetLogger(this.GetType()).Info(string.Format("发送短信失败！手机号码【{0}】，短信内容【{1}】", tel, message));
                 return false;
