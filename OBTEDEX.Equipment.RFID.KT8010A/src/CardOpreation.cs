@@ -116,7 +116,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                         }
                     }
                     // Write-back always targets sector 4, piece 2 (block 17), regardless of the
-                    // sector read; its return code is not checked.
+                    // sector read; a failed write returns false like WriteCardManual.
                     if (flagWrite)
                     {
                         int write_Sector = 4;
@@ -129,7 +129,12 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                         //转换卡号
                         blockData = HexToBin(writeData);
                         //写入
-                        CardReaderKTApi.KT_Dev_RF_WriteBlock(dev, bn, keyType, keyData, blockData);
+                        nRet = CardReaderKTApi.KT_Dev_RF_WriteBlock(dev, bn, keyType, keyData, blockData);
+                        if (nRet != 0)
+                        {
+                            errorMsg = string.Format("KT_Dev_RF_WriteBlock失败 ErrorCode:{0}", nRet);
+                            return false;
+                        }
                     }
                     DoBuzzing(dev);
                 }
@@ -143,7 +148,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
                 {
                     CardReaderKTApi.KT_Dev_Close(dev);
                 }
-                // Reached only when the read succeeded.
+                // Reached only when the read (and the write-back, if asked) succeeded.
                 return true;
             }
         }

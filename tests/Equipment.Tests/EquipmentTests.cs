@@ -57,6 +57,17 @@ namespace Equipment.Tests
             Assert.Equal("8800012345", cardNo);
         }
 
+        [Fact]
+        public void RFCard_KRKTID_ReadWithWriteBackFails_WhenWriteBlockRefused()
+        {
+            RFCard.RFCardTypeName = "KRKTID";
+            // 块 21（扇区 5）有卡号可读；扇区 4 的尾块 19 密钥 A 非零，回写块 17 认证失败
+            File.WriteAllText(Path.Combine(_dir, "rfcard.txt"), new string('\n', 19) + "FFFFFFFFFFFF" + new string('0', 20) + "\n\n8800012345" + new string('0', 20) + "10\n");
+            string cardNo = string.Empty, cardSn = string.Empty;
+            Assert.False(RFCard.RFCardOpreation.ReadCardManual(ref cardNo, ref cardSn, 5, 2, true, true));
+            Assert.StartsWith("KT_Dev_RF_WriteBlock失败", cardSn);
+        }
+
         [Theory]
         [InlineData(IDCardType.KR)]
         [InlineData(IDCardType.KRKTID)]
