@@ -13,7 +13,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
         public static extern int KT_ErrorCodeDecription(int code, byte[] buf, int maxLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_OpenDevice")]
-        public static extern int KT_OpenDevice(int type, ref string param);
+        public static extern int KT_OpenDevice(int type, string param);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "KT_CloseDevice")]
         public static extern int KT_CloseDevice();
@@ -49,7 +49,7 @@ namespace OBTEDEX.Equipment.RFID.KT8010A
         public static extern int KT_GetUUID(byte[] pUuid);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "I2C_WriteCrypt")]
-        public static extern int I2C_WriteCrypt(ref string pData, int nLen);
+        public static extern int I2C_WriteCrypt(string pData, int nLen);
 
         [DllImport(@"CardReaderKT5KRKTID.dll", EntryPoint = "I2C_ReadCrypt")]
         public static extern int I2C_ReadCrypt(byte[] pData, int nLen);
