@@ -41,7 +41,7 @@ namespace OBTEDEX.WindowsPOS.LocalBussiness
             // A "database does not exist" exception is thrown when the table check returns false.
             if (SqlLite.Datainitializate.IsTableCreated())
             {
-                return SqlLite.Datainitializate.RebuilTable(Assembly.Load("OBTEDEX.WindowsPOS.Model"));
+                return BaseManagerHelper.AddEntity(t) > 0;
             }
             else
             {

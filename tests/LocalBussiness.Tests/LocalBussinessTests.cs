@@ -50,6 +50,13 @@ namespace LocalData.Tests
             Assert.Equal(0, Local.BrandBusiness.BrandPageList(new Pagination { page = 1, rows = 10 }, "{\"keyword\":\"丰收\"}").resultdata.records);
         }
 
+        [Fact]
+        public void InsertModel_inserts_the_entity()
+        {
+            Assert.True(new OBTEDEX.WindowsPOS.LocalBussiness.BaseBusiness().InsertModel(new base_brandEntity { brand_id = 3, org_id = 100, brand_name = "丰收牌" }));
+            Assert.Equal("丰收牌", OBTEDEX.Data.DbHelperFactory.GetBaseManager().GetEntity<base_brandEntity>(3)?.brand_name);
+        }
+
         private void AddGoodsAndMember()
         {
             var db = OBTEDEX.Data.DbHelperFactory.GetBaseManager();
