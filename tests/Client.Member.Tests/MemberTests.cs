@@ -219,6 +219,19 @@ namespace Client.Member.Tests
         }
     
         [Fact]
+        public void FrmMemberImport_FileNotAWorkbook_UserToldImportFailed()
+        {
+            Login(_s);
+            string file = Path.Combine(Path.GetTempPath(), "members-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            File.WriteAllText(file, "不是 Excel 工作簿");
+            var import = Ui.Invoke(() => { var f = new FrmMemberImport(); f.Show(); return f; });
+            Ui.Invoke(() => Ui.Field<OpenFileDialog>(import, "openFileDialog1").FileName = file); // 同“选择文件”选中 file
+            Ui.Click(Ui.Find<Button>(import, "BtnImport"));
+            Ui.WaitFor(() => Ui.Messages.Any(m => m.StartsWith("导入失败!")), "导入失败提示");
+            Ui.CloseAll();
+        }
+    
+        [Fact]
         public void PartRepaymentFromList_OwingGoesDown_MoreThanOwingRefused()
         {
             var main = Login(_s);

@@ -26,7 +26,7 @@ namespace OBTEDEX.WindowsPOS.Client.Member
     {
         public MemberInfoModel _memberInfo = null;
 
-        private Log _log;
+        private Log _log = LogFactory.GetLogger(typeof(FrmMemberImport));
 
         public FrmMemberImport()
         {
@@ -1917,11 +1917,14 @@ namespace OBTEDEX.WindowsPOS.Client.Member
             {
                 
                 // Matches on the exception's message text, not its type. Any other exception ends
-                // the import with no message to the user and is only written to _log when _log is
-                // not null.
+                // the import with its message shown to the user. Every exception is written to _log.
                 if (ex.Message.Contains("正由另一进程使用，因此该进程无法访问此文件。"))
                 {
                     this.Info("导入失败! 必须先关闭会员导入模板文件才能执行导入操作请检查!");
+                }
+                else
+                {
+                    this.Info("导入失败!" + ex.Message);
                 }
                 if (_log != null)
                     _log.Error("导入失败", ex);
