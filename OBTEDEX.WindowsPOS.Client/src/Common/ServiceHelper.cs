@@ -134,9 +134,9 @@ namespace OBTEDEX.WindowsPOS.Client.Common
                     serNewVer = fvi.FileVersion;
                 }
                 // Compares the installed copy in the parent folder with the copy bundled beside
-                // the client. Any difference triggers an update, including one side missing (empty
-                // string), so a downgrade also copies over.
-                if (serUpdateVer != serNewVer)
+                // the client, only when a bundled copy exists. Any difference triggers an update,
+                // including a missing installed copy (empty string), so a downgrade also copies over.
+                if (!String.IsNullOrEmpty(serNewVer) && serUpdateVer != serNewVer)
                 {
                     #region 停止服务
                     try
