@@ -92,5 +92,36 @@ namespace Client.Member.Tests
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
+
+        static void AddGoods(string name, string code, decimal? retail, decimal? member)
+        {
+            Assert.Equal(ResultType.success, GoodsBusiness.Instance.AddGoods(new GoodsEntity { org_id = 1001, goods_name = name, goods_code = code, base_unit_id = 1 },
+                new List<GoodsMultiUnitsEntity>(), new List<ShopGoodsPriceEntity> { new ShopGoodsPriceEntity { shop_id = 2001, unit_id = 1, retail_price = retail, member_price = member } },
+                new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).type);
+        }
+
+        /// <summary>未选会员，扫入无会员价（null）的商品按零售价 12 计；再扫一件后删掉它，剩下的一行重算价格后仍为 12</summary>
+        [Fact]
+        public void NullMemberPriceGoods_Scanned_OtherRowDeleted()
+        {
+            var main = MemberTests.Login(_s);
+            AddGoods("手套", "JF0003", 12, null);
+            AddGoods("水壶", "JF0004", 20, 18);
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemExchange"));
+            var exchange = Ui.WaitForm<FrmIntegralExchange>();
+            var grid = Ui.Find<DataGridView>(exchange, "dgvProductList");
+            Func<string> total = () => Ui.Invoke(() => grid.Rows.Count + "|" + Ui.Find<Control>(exchange, "lblCostDiscount").Text);
+            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0003");
+            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
+            Assert.Equal("1|金额：¥ 12", total());
+            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0004");
+            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
+            Assert.Equal("2|金额：¥ 32", total());
+            // 点第一行（后扫的水壶）的删除格
+            Ui.Invoke(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(9, 0) }));
+            Assert.Equal("1|金额：¥ 12", total());
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
     }
 }

@@ -380,15 +380,14 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
                 if (goodsData.shopGoodsPrice != null && goodsData.shopGoodsPrice.Exists(P => P.unit_id == goodsData.goods.base_unit_id))
                 {
                     var temp = goodsData.shopGoodsPrice.Find(P => P.unit_id == goodsData.goods.base_unit_id);
-                    // Unlike AddGoodsToListShow, a null price is not replaced with 0 here.
-                    costprice = temp.retail_price.Value;
-                    price = temp.member_price.Value;
+                    costprice = temp.retail_price == null ? 0 : temp.retail_price.Value;
+                    price = temp.member_price == null ? 0 : temp.member_price.Value;
                 }
                 else
                 {
                     var temp = goodsData.multiUnits.Find(P => P.unit_id == goodsData.goods.base_unit_id);
-                    costprice = temp.retail_price.Value;
-                    price = temp.member_price.Value;
+                    costprice = temp.retail_price == null ? 0 : temp.retail_price.Value;
+                    price = temp.member_price == null ? 0 : temp.member_price.Value;
                 }
                 T.bill_tax_price = ConvertHelper.RoundDecimal(IsMemberPay() ? price : costprice);
                 T.bill_tax_amount = ConvertHelper.RoundDecimal(IsMemberPay() ? price : costprice);
@@ -469,14 +468,14 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
             if (goodsTemp.shopGoodsPrice != null && goodsTemp.shopGoodsPrice.Exists(T => T.unit_id == goodsTemp.goods.base_unit_id))
             {
                 var temp = goodsTemp.shopGoodsPrice.Find(T => T.unit_id == goodsTemp.goods.base_unit_id);
-                costprice = temp.retail_price.Value;
-                price = temp.member_price.Value;
+                costprice = temp.retail_price == null ? 0 : temp.retail_price.Value;
+                price = temp.member_price == null ? 0 : temp.member_price.Value;
             }
             else
             {
                 var temp = goodsTemp.multiUnits.Find(T => T.unit_id == goodsTemp.goods.base_unit_id);
-                costprice = temp.retail_price.Value;
-                price = temp.member_price.Value;
+                costprice = temp.retail_price == null ? 0 : temp.retail_price.Value;
+                price = temp.member_price == null ? 0 : temp.member_price.Value;
             }
             var memPay = IsMemberPay();
             //本次折扣商品
