@@ -123,5 +123,31 @@ namespace Client.Member.Tests
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
+
+        /// <summary>先扫商品（零售价 30）再选会员：该行改按会员价 25；之后扫入无零售价（null）、会员价 8 的商品，合计 33</summary>
+        [Fact]
+        public void GoodsScannedThenMemberChosen_RepricedAtMemberPrice()
+        {
+            var main = MemberTests.Login(_s);
+            MemberTests.AddMember(main, "王农户", "13966668888", "");
+            Ui.WaitFor(() => Ui.Messages.Contains("会员办理成功！"), "办卡");
+            AddGoods("锄头", "JF0005", 30, 25);
+            AddGoods("草帽", "JF0006", null, 8);
+            Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemExchange"));
+            var exchange = Ui.WaitForm<FrmIntegralExchange>();
+            var grid = Ui.Find<DataGridView>(exchange, "dgvProductList");
+            Func<string> total = () => Ui.Invoke(() => grid.Rows[0].Cells[4].Value + "|" + Ui.Find<Control>(exchange, "lblCostDiscount").Text);
+            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0005");
+            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
+            Assert.Equal("30|金额：¥ 30", total());
+            Ui.SetText(Ui.Find<Control>(exchange, "txtMemberKeyword"), "13966668888");
+            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchMember"));
+            Assert.Equal("25|金额：¥ 25", total());
+            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0006");
+            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
+            Assert.Equal("8|金额：¥ 33", total());
+            Assert.Empty(Ui.Errors);
+            Ui.CloseAll();
+        }
     }
 }

@@ -138,6 +138,7 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
             _MemberInfo = memberInfo;
             _MemberCardInfo = memberCard;
             ShowMemberInfo();
+            IntegralGoodsData();
         }
 
         /// <summary>
