@@ -100,6 +100,12 @@ namespace Client.Member.Tests
                 new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).type);
         }
 
+        /// <summary>把表格画到位图上（各行的单元格绘制即刻执行）</summary>
+        static void Draw(DataGridView grid)
+        {
+            Ui.Invoke(() => { using (var b = new System.Drawing.Bitmap(grid.Width, grid.Height)) grid.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height)); });
+        }
+
         /// <summary>未选会员，扫入无会员价（null）的商品按零售价 12 计；再扫一件后删掉它，剩下的一行重算价格后仍为 12</summary>
         [Fact]
         public void NullMemberPriceGoods_Scanned_OtherRowDeleted()
@@ -120,6 +126,7 @@ namespace Client.Member.Tests
             // 点第一行（后扫的水壶）的删除格
             Ui.Invoke(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(9, 0) }));
             Assert.Equal("1|金额：¥ 12", total());
+            Draw(grid);
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }
@@ -146,6 +153,7 @@ namespace Client.Member.Tests
             Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0006");
             Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
             Assert.Equal("8|金额：¥ 33", total());
+            Draw(grid);
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();
         }

@@ -751,14 +751,14 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
                     if (goodsData != null && goodsData.shopGoodsPrice != null && goodsData.shopGoodsPrice.Exists(T => T.unit_id == goodsData.goods.base_unit_id))
                     {
                         var temp = goodsData.shopGoodsPrice.Find(T => T.unit_id == goodsData.goods.base_unit_id);
-                        costprice = temp.retail_price.Value;
-                        price = temp.member_price.Value;
+                        costprice = temp.retail_price == null ? 0 : temp.retail_price.Value;
+                        price = temp.member_price == null ? 0 : temp.member_price.Value;
                     }
                     else if (goodsData != null)
                     {
                         var temp = goodsData.multiUnits.Find(T => T.unit_id == goodsData.goods.base_unit_id);
-                        costprice = temp.retail_price.Value;
-                        price = temp.member_price.Value;
+                        costprice = temp.retail_price == null ? 0 : temp.retail_price.Value;
+                        price = temp.member_price == null ? 0 : temp.member_price.Value;
                     }
                     // "惠" marks a price below the retail price, but only when the goods has a shop
                     // price list.
