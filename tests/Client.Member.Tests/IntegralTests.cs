@@ -131,7 +131,7 @@ namespace Client.Member.Tests
             Ui.CloseAll();
         }
 
-        /// <summary>先扫商品（零售价 30）再选会员：该行改按会员价 25；之后扫入无零售价（null）、会员价 8 的商品，合计 33</summary>
+        /// <summary>先扫商品（零售价 30）与无零售价（null，按 0 计）、会员价 8 的商品，再选会员：两行改按会员价，合计 25 + 8</summary>
         [Fact]
         public void GoodsScannedThenMemberChosen_RepricedAtMemberPrice()
         {
@@ -143,16 +143,16 @@ namespace Client.Member.Tests
             Ui.Click(Ui.Field<ToolStripMenuItem>(main, "menuItemExchange"));
             var exchange = Ui.WaitForm<FrmIntegralExchange>();
             var grid = Ui.Find<DataGridView>(exchange, "dgvProductList");
-            Func<string> total = () => Ui.Invoke(() => grid.Rows[0].Cells[4].Value + "|" + Ui.Find<Control>(exchange, "lblCostDiscount").Text);
-            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0005");
-            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
-            Assert.Equal("30|金额：¥ 30", total());
+            Func<string> total = () => Ui.Invoke(() => Ui.Find<Control>(exchange, "lblCostDiscount").Text);
+            foreach (var code in new[] { "JF0005", "JF0006" })
+            {
+                Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), code);
+                Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
+            }
+            Assert.Equal("金额：¥ 30", total());
             Ui.SetText(Ui.Find<Control>(exchange, "txtMemberKeyword"), "13966668888");
             Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchMember"));
-            Assert.Equal("25|金额：¥ 25", total());
-            Ui.SetText(Ui.Find<Control>(exchange, "txtProductKeyWords"), "JF0006");
-            Ui.ClickSync(Ui.Find<Button>(exchange, "btnSearchGoods"));
-            Assert.Equal("8|金额：¥ 33", total());
+            Assert.Equal("金额：¥ 33", total());
             Draw(grid);
             Assert.Empty(Ui.Errors);
             Ui.CloseAll();

@@ -486,8 +486,9 @@ namespace OBTEDEX.WindowsPOS.Client.Integral
                 decimal rate = ConvertHelper.RoundDecimal(dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToDecimal());
                 // Prices must satisfy 0 < price ≤ 99,999,999.99. Anything else, including text
                 // that converts to 0, restores the member or retail price. That write raises this
-                // handler again with the valid value.
-                if (rate <= 0 || rate > 99999999.99m)
+                // handler again with the list price, which is taken even when it is 0 (a goods
+                // without that price); else the restore would raise this handler without end.
+                if ((rate <= 0 || rate > 99999999.99m) && rate != (memPay ? price : costprice))
                 {
                     if (memPay)
                         dgvProductList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = price;
