@@ -218,6 +218,31 @@ namespace Client.Sale.Tests
         }
 
         [Fact]
+        public void MinuteUpdateFailsToWriteLocally_ServerEditArrivesWithNextPass()
+        {
+            s.LoginAsAdmin();
+            var seed = Seed();
+            var local = GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single();
+            var notices = new List<string>();
+            Action<string> note = m => { lock (notices) notices.Add(m); };
+            // 本地库被另一连接占着写锁（如别的程序正在写）：后台改商品名后，这一遍更新取回的商品写不进本地库
+            using (var busy = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + OBTEDEX.SqlLite.Datainitializate.DataBaseFile))
+            {
+                busy.Open();
+                new Mono.Data.Sqlite.SqliteCommand("BEGIN IMMEDIATE", busy).ExecuteNonQuery();
+                local.goods.goods_name += "改";
+                Assert.Equal(ResultType.success, WebBussiness.Instance.GoodsBusiness.EditGoods(local.goods, local.multiUnits, local.shopGoodsPrice, new List<GoodsImageEntity>(), new GoodsQrCodeEntity(), new List<GoodsMedicalinfo>()).type);
+                SystemNoticeEvent.NoticeEvent += note;
+                // 取回商品列表之后又有下一条提示：商品的写入已失败
+                Ui.WaitFor(() => { lock (notices) { int i = notices.FindIndex(m => m.StartsWith("获取商品列表")); return i >= 0 && i < notices.Count - 1; } }, "更新中商品写入失败", 150000);
+                SystemNoticeEvent.NoticeEvent -= note;
+            }
+            // 写锁放开后，下一遍更新仍从失败前的时间取改动，改名到达本地
+            Ui.WaitFor(() => GoodsBusiness.Instance.SearchGoodsByKeyWords(seed.code).Single().goods.goods_name == local.goods.goods_name, "下一遍基础数据更新", 90000);
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void HoldTwoOrders_RecallOneThroughFrmGetOrder()
         {
             var main = s.LoginAsAdmin();

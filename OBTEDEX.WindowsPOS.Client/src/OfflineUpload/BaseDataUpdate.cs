@@ -63,6 +63,7 @@ namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
                     // Asks the server which tables changed since LastUpdateTime for this shop and
                     // stock. The result maps a table key to a list of changed IDs.
                     var result = WebBussiness.Instance.BaseDataBusiness.ContrastBaseDataTime(GlobalData.LoginMessage.ShopID, GlobalData.LoginMessage.StockID, GlobalData.LastUpdateTime);
+                    bool updated = result != null && result.type == ResultType.Success;
                     if (result != null && result.type == ResultType.Success && result.resultdata != null && result.resultdata.Count > 0)
                     {
                         foreach (var item in result.resultdata)
@@ -258,14 +259,16 @@ namespace OBTEDEX.WindowsPOS.Client.OfflineUpload
                             }
                             catch (Exception ex)
                             {
+                                updated = false;
                                 LogHelper.Error(ex);
                             }
                         }
                     }
-                    // The timestamp advances even when the pass partly failed or the server call
-                    // returned an error. Changes to a failed table are then not requested again
-                    // until the server reports them as changed later.
-                    GlobalData.LastUpdateTime = GlobalData.SystemDataNow.ToTimestamp();
+                    // The timestamp advances only when the server call succeeded and no table
+                    // failed in this pass. Otherwise the next pass asks again from the old time,
+                    // so the failed changes are requested again.
+                    if (updated)
+                        GlobalData.LastUpdateTime = GlobalData.SystemDataNow.ToTimestamp();
                 }
                 catch (Exception ex)
                 {
