@@ -37,6 +37,14 @@ namespace Client.Report.Tests
             return goods;
         }
 
+        /// <summary>新增会员（卡号为前缀加手机号），返回会员编号</summary>
+        static long AddMember(string name, string tel, string cardPrefix)
+        {
+            var login = GlobalData.LoginMessage;
+            return MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = name, member_tel = tel, user_shop_id = login.ShopID },
+                new mb_cardEntity { org_id = login.OrganizationID, card_no = cardPrefix + tel, user_shop_id = login.ShopID }).resultdata.mb_member_info.member_id;
+        }
+
         /// <summary>如 FrmAccount 结算：现金多付时 zase 为找零，现金账户记收下的金额；非会员单带结算时录入的客户</summary>
         static RetailEntity Sale(GoodsEntity goods, decimal qty, decimal price, long member = 0, decimal change = 0, string buyer = "钱散客")
         {
@@ -190,8 +198,7 @@ namespace Client.Report.Tests
             // 会员充值 200 后在销售台账撤销该充值单：提示成功并刷新列出充值撤销单，余额回到 0
             var login = GlobalData.LoginMessage;
             string tel = "137" + DateTime.Now.Ticks.ToString().Substring(10, 8);
-            long memberId = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "充值农户", member_tel = tel, user_shop_id = login.ShopID },
-                new mb_cardEntity { org_id = login.OrganizationID, card_no = "Z" + tel, user_shop_id = login.ShopID }).resultdata.mb_member_info.member_id;
+            long memberId = AddMember("充值农户", tel, "Z");
             long rechargeId = MemberBusiness.Instance.MemberRecharge(new mb_rechargeEntity { member_id = memberId, recharge_org_id = login.OrganizationID, user_shop_id = login.ShopID, recharge_amount = 200m, recharge_man = login.EmployeeID },
                 new List<mb_recharge_accountEntity> { new mb_recharge_accountEntity { account_id = login.cash_id, pay_method = 0, pay_amount = 200m } }, null).resultdata.rechargeEntity.recharge_id;
             var ledger = Open<FrmConsumeRecord>(main, "MenuItemConsume");
@@ -422,8 +429,7 @@ namespace Client.Report.Tests
             LoginAndSeed("咪鲜胺");
             var login = GlobalData.LoginMessage;
             string tel = "136" + DateTime.Now.Ticks.ToString().Substring(10, 8);
-            long memberId = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "导出农户", member_tel = tel, user_shop_id = login.ShopID },
-                new mb_cardEntity { org_id = login.OrganizationID, card_no = "E" + tel, user_shop_id = login.ShopID }).resultdata.mb_member_info.member_id;
+            long memberId = AddMember("导出农户", tel, "E");
             var sale = Sale(goods, 3, 12.5m, memberId);
             var search = new searchTemp { member = new memberTemp { member_id = memberId, member_name = "导出农户", member_tel = tel, is_member = true }, goods = new goodsTemp { goods_id = goods.goods_id },
                 dateFrom = DateTime.Today, dateTo = DateTime.Today, saleManList = "" };
@@ -456,11 +462,9 @@ namespace Client.Report.Tests
         public void MemberSale_RecycledPartlyInGoodsRecycleRecord_MoreThanOutstandingRefused()
         {
             LoginAndSeed("氟虫腈");
-            var login = GlobalData.LoginMessage;
             string tel = "139" + DateTime.Now.Ticks.ToString().Substring(10, 8);
-            var member = MemberBusiness.Instance.AddMember(new mb_member_infoEntity { org_id = login.OrganizationID, member_name = "回收农户", member_tel = tel, user_shop_id = login.ShopID },
-                new mb_cardEntity { org_id = login.OrganizationID, card_no = "R" + tel, user_shop_id = login.ShopID }).resultdata;
-            Sale(goods, 3, 12.5m, member.mb_member_info.member_id); // 每张零售单 37.5（收银对账按此核对）
+            long memberId = AddMember("回收农户", tel, "R");
+            Sale(goods, 3, 12.5m, memberId); // 每张零售单 37.5（收银对账按此核对）
             Ui.Invoke(() => OBTEDEX.WindowsPOS.Client.Common.CommomData.IsOldVersion = true);
             try
             {
